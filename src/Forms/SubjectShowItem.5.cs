@@ -1,0 +1,253 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using CL.Entity;
+using CL.BLLClient;
+using MellaZa.Forms;
+using MellaZa.Subject;
+using CL.Utility;
+using HtmlRenderer;
+namespace MellaZa.Forms
+{
+	public partial class SubjectShowItem : UserControl
+	{
+		private void DoWriteLog(int type)
+		{
+			// A zero id means no subject is loaded, so no note dialog is opened.
+			if (this._subjectId == 0)
+			{
+				return;
+			}
+			frmWriteNote frmWriteNote = new frmWriteNote(this._subjectId, type);
+			if (!frmWriteNote.IsDisposed && frmWriteNote.ShowDialog() == DialogResult.OK)
+			{
+				this._mynote = frmWriteNote.Mynote;
+				this.RefreshControls();
+			}
+		}
+
+		private void DoCollectSubject()
+		{
+			if (this._subjectId != 0)
+			{
+				if (this._dalCourse == null)
+				{
+					this._dalCourse = new CourseHelper();
+				}
+				// The collect call and the saved collect state are both updated before the flag
+				// changes, so the flag follows the stored state.
+				this._dalCourse.SingleCollect(this._subjectId);
+				this._dalCourse.SaveCollectState(this._subjectId);
+				this.CollectSubject = true;
+				Msg.Write("添加收藏成功", 1);
+			}
+		}
+
+		private void DoDeleteCollectSubject()
+		{
+			if (this._subjectId != 0)
+			{
+				if (this._dalCourse == null)
+				{
+					this._dalCourse = new CourseHelper();
+				}
+				this._dalCourse.DeleteCollect(this._subjectId);
+				this._dalCourse.DeleteCollectState(this._subjectId);
+				this.CollectSubject = false;
+				Msg.Write("取消收藏成功", 1);
+			}
+		}
+
+		private void DoErrorRecovery()
+		{
+			if (this._subjectId != 0)
+			{
+				frmWriteError frmWriteError = new frmWriteError(this._subjectId);
+				if (!frmWriteError.IsDisposed)
+				{
+					frmWriteError.ShowDialog();
+				}
+			}
+		}
+
+		private void DoFinishAnswerTheSubject()
+		{
+			// Finishing twice is ignored, so the button text and the subscriber callback run once
+			// per finish.
+			if (this._finish)
+			{
+				return;
+			}
+			if (this.btnFinishAnswer != null && !this.btnFinishAnswer.IsDisposed)
+			{
+				this.Finish = true;
+				this.btnFinishAnswer.Text = "重新做题";
+				this.btnFinishAnswer.Visible = true;
+				this.DoShowAnswer();
+			}
+			else if (this._showSingleItem)
+			{
+				this.DoShowAnswer();
+			}
+			if (this.ar != null)
+			{
+				// Subscribers are notified even when neither the button path nor the single-item
+				// path ran.
+				this.ar(this, new EventArgs());
+			}
+		}
+
+		private void DoRedoAnswer()
+		{
+			// Redo only applies after a finish; the stored answer is cleared before the state
+			// flips back.
+			if (!this._finish)
+			{
+				return;
+			}
+			this._myanswer = string.Empty;
+			this.ClearMyAnswer();
+			this.Finish = false;
+			if (this._showAnswer)
+			{
+				this.DoHiddenAnswer();
+			}
+			if (this.btnFinishAnswer != null && !this.btnFinishAnswer.IsDisposed)
+			{
+				this.btnFinishAnswer.Text = "完成答题";
+			}
+			if (this.ar != null)
+			{
+				this.ar(this, new EventArgs());
+			}
+		}
+
+		public void CalcDefaultHeight()
+		{
+			this.CalcDefaultHeight(true);
+		}
+
+		public void CalcDefaultHeight(bool checkHeight)
+		{
+			// Skips relayout when both HTML panels already match their content heights and the
+			// description's visibility matches the answer state; passing false forces a full
+			// relayout.
+			if (checkHeight
+				&& this.htmSubjectTitle.Height == (int)this.htmSubjectTitle.AutoScrollMinSize.Height
+				&& this.htmDescription.Height == (int)this.htmDescription.AutoScrollMinSize.Height
+				&& this._showAnswer == this.htmDescription.Visible)
+			{
+				return;
+			}
+			this.htmSubjectTitle.Location = new Point(5, 1);
+			int width = this.Width - 10;
+			this.htmDescription.Width = width;
+			this.htmSubjectTitle.Width = width;
+			this.panFun.Width = this.Width - 2;
+			int num = 0;
+			SizeF titleSize = this.htmSubjectTitle.AutoScrollMinSize;
+			// Remeasures only when the title's scroll size and its height differ; the measuring
+			// Graphics is created once on first need and then reused.
+			if ((int)titleSize.Height != this.htmSubjectTitle.Height)
+			{
+				if (this.gMesaure == null)
+				{
+					this.gMesaure = this.CreateGraphics();
+				}
+				SizeF sizeF = HtmlRender.Measure(this.gMesaure, this.htmSubjectTitle.Text, (float)this.htmSubjectTitle.Width, null, null, null);
+				num = (int)sizeF.Height;
+				this.htmSubjectTitle.Height = num;
+				if (num > this.htmSubjectTitle.Height)
+				{
+					this.htmSubjectTitle.Height = num;
+				}
+			}
+			if (this._showAnswer)
+			{
+				SizeF descriptionSize = this.htmDescription.AutoScrollMinSize;
+				if ((int)descriptionSize.Height != this.htmDescription.Height)
+				{
+					if (this.gMesaure == null)
+					{
+						this.gMesaure = this.CreateGraphics();
+					}
+					SizeF sizeF2 = HtmlRender.Measure(this.gMesaure, this.htmDescription.Text, (float)this.htmDescription.Width, null, null, null);
+					num = (int)sizeF2.Height;
+					this.htmDescription.Height = num;
+					if (num != this.htmDescription.Height)
+					{
+						this.htmDescription.Height = num;
+					}
+				}
+			}
+			// Items with no subject type show only the title, so the function panel and
+			// description are not positioned.
+			if (this._subjectType == SubjectType.None)
+			{
+				this.Height = this.htmSubjectTitle.Height + 2;
+				return;
+			}
+			int val = this.funPanelHeight;
+			// The function panel sits one pixel under the title and the description starts right
+			// below the panel, so the title height must be final before this point.
+			this.panFun.Location = new Point(1, this.htmSubjectTitle.Top + this.htmSubjectTitle.Height + 1);
+			this.panFun.Height = val;
+			this.htmDescription.Location = new Point(this.htmSubjectTitle.Left, this.panFun.Top + this.panFun.Height);
+			this.kryptonBorderEdge5.Visible = true;
+			this.panFun.Visible = true;
+			this.htmDescription.Visible = this._showAnswer;
+			// Total height is title plus function panel plus, when the answer shows, description
+			// plus 5, plus 2; e.g. 40 + 30 + 100 + 5 + 2 = 177.
+			this.Height = this.htmSubjectTitle.Height + this.panFun.Height + ((!this._showAnswer) ? 0 : (this.htmDescription.Height + 5)) + 2;
+		}
+
+		public void LayoutSubjectToForm(bool resize)
+		{
+			this.RefreshControls();
+			if (resize)
+			{
+				// A single-item view always forces a full relayout instead of the height check.
+				this.CalcDefaultHeight(!this._showSingleItem);
+			}
+		}
+
+		private string BuildPStringOfHtml()
+		{
+			string[] array = new string[7];
+			array[0] = "<P class=" + Language.Translate(Define.GetClassTitleMark, string.Empty) + ">";
+			array[1] = ((this.ForeColor != Color.Black) ? string.Concat(new string[]
+			{
+				"<font color='",
+				ColorTranslator.ToHtml(this.ForeColor),
+				"'>"
+			}) : string.Empty);
+			array[2] = Define.GetSubjectTypeDisplayName(this._subjectType) + ".";
+			array[3] = ((int)this.SubjectType).ToString();
+			array[4] = "</font></P>";
+			// Open-ended subjects leave out the answer text.
+			array[5] = ((this._subjectType == SubjectType.OpenEnd) ? string.Empty : this._answer);
+			array[6] = "</P>";
+			return string.Concat(array);
+		}
+
+		private void BuildDescriptionHTML(StringBuilder sbhtml, string pstring)
+		{
+			if (this._subjectType != SubjectType.OpenEnd && this._subjectType != SubjectType.MultipleCloze)
+			{
+				sbhtml.Append(string.Concat(pstring, "</P>", this._answer, string.Empty));
+			}
+			// With an empty description nothing more is appended after the answer part.
+			if (this._description.Length <= 0)
+			{
+				return;
+			}
+			sbhtml.Append(string.Concat(pstring, string.Empty));
+			sbhtml.Append(pstring);
+			sbhtml.Append("<P class=" + Language.Translate(Define.GetSubjectDescriptionTitleMark, string.Empty) + ">");
+			sbhtml.Append(this._description.Replace("</P>", string.Empty));
+			sbhtml.Append(string.Empty);
+		}
+	}
+}
