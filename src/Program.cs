@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Diagnostics;
 
-using CL.DBUtility;
-using CL.Utility;
-using CL.BLLClient;
-using CL.DAL;
+using TALVITOR.DBUtility;
+using TALVITOR.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.DAL;
 
 namespace MellaZa
 {
@@ -38,7 +38,7 @@ namespace MellaZa
         public static System.Collections.Generic.List<string> lstSubjectType = null;
 
 
-        public static Object lstSubjectScore=null;
+        public static System.Collections.Generic.List<decimal> lstSubjectScore=null;
         /// <summary>
         /// 单个科目题型对应的字体
         /// </summary>

@@ -17,7 +17,7 @@ namespace MellaZa
         public frmLogo()
         {
             InitializeComponent();
-            string strFilename = CL.Utility.FileHelper.GetFullFileName("Logo.jpg");
+            string strFilename = TALVITOR.Utility.FileHelper.GetFullFileName("Logo.jpg");
             if (!System.IO.File.Exists(strFilename))
             {
                 // If the file doesn't exist, use the embedded background image

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using MellaZa.Common.Properties;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CL.Utility;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {

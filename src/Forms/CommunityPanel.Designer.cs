@@ -232,7 +232,7 @@ namespace MellaZa.Forms
             this.lblTotalCount.Name = "lblTotalCount";
             this.lblTotalCount.Size = new System.Drawing.Size(39, 24);
             this.lblTotalCount.StateCommon.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 13F, System.Drawing.FontStyle.Bold);
-            this.lblTotalCount.StateCommon.ShortText.Trim = ComponentFactory.Krypton.Toolkit.StringTrimming.EllipsisCharacter;
+            this.lblTotalCount.StateCommon.ShortText.Trim = ComponentFactory.Krypton.Toolkit.PaletteTextTrim.EllipsisCharacter;
             this.lblTotalCount.TabIndex = 7;
             this.lblTotalCount.Values.Text = "0";
             // 
@@ -513,12 +513,12 @@ namespace MellaZa.Forms
             this.grid.StateCommon.DataCell.Border.Color2 = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(241)))), ((int)(((byte)(250)))));
             this.grid.StateCommon.DataCell.Content.Padding = new System.Windows.Forms.Padding(-1, 0, 0, 0);
             this.grid.StateCommon.DataCell.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(33)))), ((int)(((byte)(33)))));
-            this.grid.StateCommon.DataCell.Content.ShortText.Trim = ComponentFactory.Krypton.Toolkit.StringTrimming.EllipsisCharacter;
+            this.grid.StateCommon.DataCell.Content.ShortText.Trim = ComponentFactory.Krypton.Toolkit.PaletteTextTrim.EllipsisCharacter;
             this.grid.StateCommon.HeaderColumn.Back.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(103)))), ((int)(((byte)(164)))), ((int)(((byte)(244)))));
             this.grid.StateCommon.HeaderColumn.Content.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
             this.grid.StateCommon.HeaderColumn.Content.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
             this.grid.StateCommon.HeaderColumn.Content.Padding = new System.Windows.Forms.Padding(6, 0, 0, 0);
-            this.grid.StateCommon.HeaderColumn.Content.ShortText.Trim = ComponentFactory.Krypton.Toolkit.StringTrimming.EllipsisCharacter;
+            this.grid.StateCommon.HeaderColumn.Content.ShortText.Trim = ComponentFactory.Krypton.Toolkit.PaletteTextTrim.EllipsisCharacter;
             this.grid.StateCommon.HeaderColumn.Content.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
             this.grid.TabIndex = 21;
             this.grid.DoubleClick += new System.EventHandler(this.grid_DoubleClick);

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using CL.Utility;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {

@@ -9,7 +9,6 @@ using MellaZa.Entity;
 using MellaZa.DbUtility;
 using TALVITOR.IBLL.Other;
 using TALVITOR.BLLClient.Other;
-using MellaZa.HtmlRenderer;
 using HtmlRenderer.Utils;
 
 #endregion

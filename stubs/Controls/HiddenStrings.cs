@@ -1,0 +1,16 @@
+// Stand-in for the obfuscator's string-lookup runtime that the first commit's code calls
+// (PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id)). The hidden strings stay hidden:
+// it recovers nothing and gives the id back as text.
+namespace MellaZa
+{
+    internal static class PRyNfW6mjuaTGj2S0j
+    {
+        internal static class x2e4SAFyXo7xT4t2H1
+        {
+            internal static string x18ZyIKtY(int id)
+            {
+                return id.ToString();
+            }
+        }
+    }
+}
