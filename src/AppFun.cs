@@ -14,7 +14,7 @@ using ComponentFactory.Krypton.Toolkit;
 
 namespace MellaZa
 {
-    public class AppFun
+    public partial class AppFun
     {
         private static WaitDialogForm waitform = null;
         private static WaitDialogFormAllowClose waitform_allowclose = null;

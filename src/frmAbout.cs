@@ -175,7 +175,7 @@ namespace MellaZa
                 // An empty or missing AboutUs setting does nothing.
                 if (!string.IsNullOrEmpty(aboutUs) && aboutUs.Length > 0)
                 {
-                    FileHelper.OpenHTML(aboutUs);
+                    CLHelper.OpenBrowserUrl(aboutUs);
                 }
             }
             catch

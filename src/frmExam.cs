@@ -1,4 +1,4 @@
-using CL.DBUtility;
+using TALVITOR.DBUtility;
 using System;
 using System.Windows.Forms;
 

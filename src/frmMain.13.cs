@@ -2,16 +2,9 @@ using System;
 using TALVITOR.Utility;
 using TALVITOR.BLLClient;
 using Newtonsoft.Json;
-using TALVITOR.BLLClient.System;
-using TALVITOR.BLLClient.Error;
-using TALVITOR.Utility.Timer;
 using System.Windows.Forms;
 using MellaZa.Forms;
-using TALVITOR.Msg;
 using TALVITOR.Entity;
-using MellaZa.UserControls;
-using TALVITOR.Utility.Configuration;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 using ComponentFactory.Krypton.Toolkit;
 

@@ -334,7 +334,7 @@ namespace MellaZa
                 // from ComputerHelper aborts the course with -1.
                 if ((Program.MachineId.Length == 0))
                 {
-                    Program.MachineId = ComputerHelper.GetMachineID();
+                    Program.MachineId = AppFun.GetMacAddress();
 
                     if ((Program.MachineId.Length == 0))
                     {

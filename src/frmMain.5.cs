@@ -6,32 +6,14 @@ using System.IO;
 using System.Data;
 using System.Management;
 using MellaZa.Forms;
-using MellaZa.Core;
-using MellaZa.Controls.Menu;
 using TALVITOR.DBUtility;
 using TALVITOR.BLLClient;
-using MellaZa.Controls.Panel;
 using TALVITOR.Utility;
 using System.Threading;
-using MellaZa.Enum;
 using TALVITOR.Entity;
 using MellaZa.Common;
 using Newtonsoft.Json;
-using MellaZa.Enums;
-using MellaZa.Controls.Cus;
-using MellaZa.Controls;
-using TALVITOR.BLLClient.Download;
-using MellaZa.WinDataContext;
-using MellaZa.Controls.Menu.Mobile;
-using MellaZa.Controls.Cus.Dialog;
-using MellaZa.Controls.Cus.Panel;
-using MellaZa.HttpWebRequest;
-using MellaZa.Controls.Cus.Win8Metro;
-using MellaZa.Controls.ADV;
-using MellaZa.Controls.Cus.Common;
-using MellaZa.Controls.Cus.Library;
 using System.Web;
-using MellaZa.ModifyMember;
 
 namespace MellaZa
 {
@@ -205,7 +187,7 @@ namespace MellaZa
                         downloadThread.Start();
                         if (string.IsNullOrEmpty(Program.MachineId))
                         {
-                            Program.MachineId = SerialCommonHepler.GetHDModel();
+                            Program.MachineId = AppFun.GetMacAddress();
                         }
                     }
                 }
@@ -347,7 +329,7 @@ namespace MellaZa
                     }
                     catch (Exception ex)
                     {
-                        Logger.Error(SetupHelper.TimeStringToStringWithLongFormat(DateTime.Now) + "下载基础数据报错：" + ex.Source.ToString(), "frmMain.StartDownLoadBaseItemFromServer", ex);
+                        Logger.Error(TypeConvert.ToDateTimeString(DateTime.Now) + "下载基础数据报错：" + ex.Source.ToString(), "frmMain.StartDownLoadBaseItemFromServer", ex);
                     }
                     finally
                     {

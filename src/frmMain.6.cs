@@ -86,7 +86,7 @@ namespace MellaZa
             }
             catch (Exception ex)
             {
-                ShowExceptionMessage("同步到数据库时发生错误。'" + ex.Message + "'.\n\n" + ex.StackTrace);
+                AppFun.ShowErrorMessage("同步到数据库时发生错误。'" + ex.Message + "'.\n\n" + ex.StackTrace, string.Empty);
             }
             finally
             {
@@ -146,7 +146,7 @@ namespace MellaZa
         [MethodImpl(MethodImplOptions.NoInlining)]//编译器将不会必内联该方法
         private void UploadMyDataToServer(object state)
         {
-            TALVITOR.Utility.SoftWareStatisticsHelper.AddRunState(this.GetType().ToString());
+            StatisticsHelper.AddOperation(this.GetType().ToString(), 1);
             // Upload runs only online. The uploading flag keeps a second timer tick or caller from
             // starting while one upload is still running.
             if (!Program.IsOnline)
@@ -351,7 +351,7 @@ namespace MellaZa
                 {
                     if (!Program.IsOnline)
                     {
-                        ShowMessageBox("添加失败，当前系统离线，请上线之后再尝试。", MenuItem_Caption_CheckVersion);
+                        AppFun.ShowInformationMessage("添加失败，当前系统离线，请上线之后再尝试。", MenuItem_Caption_CheckVersion);
                     }
                     else
                     {
@@ -376,7 +376,7 @@ namespace MellaZa
                     }
                     catch (Exception ex)
                     {
-                        ShowMessageBox(ex.Message, MenuItem_Caption_Exit);
+                        AppFun.ShowInformationMessage(ex.Message, MenuItem_Caption_Exit);
                         return;
                     }
                 }
@@ -386,7 +386,7 @@ namespace MellaZa
                     // Utils.ProcessStart.
                     if (mnuItem.Tag.ToString().Length > 0)
                     {
-                        Utils.ProcessStart(mnuItem.Tag.ToString());
+                        CLHelper.OpenBrowserUrl(mnuItem.Tag.ToString());
                     }
 
                     //是一个链接
@@ -453,12 +453,12 @@ namespace MellaZa
                     // re-download data that is already stored.
                     if (!Program.IsOnline)
                     {
-                        ShowMessageBox("当前系统离线，请上线之后再尝试下载。", MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
+                        AppFun.ShowInformationMessage("当前系统离线，请上线之后再尝试下载。", MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
                         return;
                     }
                     if(downloadingSubject)
                     {
-                        ShowMessageBox("当前系统正在同步试题数据，请同步试题数据完成之后再尝试。", MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
+                        AppFun.ShowInformationMessage("当前系统正在同步试题数据，请同步试题数据完成之后再尝试。", MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
                         return;
                     }
                     if(ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show("该功能仅在第一次使用软件或者你升级了软件的主题库或者你加载了新的专业之后你才使用本功能。\n\n"
@@ -493,7 +493,7 @@ namespace MellaZa
                     }
                     catch (Exception ex)
                     {
-                        ShowMessageBox(ex.Message, MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
+                        AppFun.ShowInformationMessage(ex.Message, MenuItem_Caption_Download + "(" + Program.AppVersion + ")");
                     }
                 }
 

@@ -96,14 +96,14 @@ namespace MellaZa
                             // chosen under the lock.
                             this.Invoke(new EventHandler((s2, e2) =>
                             {
-                                lblSystemMsg.Text = TypeConvert.ObjectToString(drmsg["Content"]);
+                                lblSystemMsg.Text = TypeConvert.ToString(drmsg["Content"]);
                             }));
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    Program.WriteLog("显示系统消息异常，" + TypeConvert.ObjectToString(ex.ToString()));
+                    Logger.Error("显示系统消息异常，" + TypeConvert.ToString(ex.ToString()));
                 }
             }
         }
@@ -169,12 +169,12 @@ namespace MellaZa
                                 if (this.picAD.Height == 0)
                                 {
                                     CusSettingHelper cHelper = new CusSettingHelper();
-                                    int left = TypeConvert.ParseInt(cHelper.ReadSetting("PicADLocationX"),247);
-                                    int top = TypeConvert.ParseInt(cHelper.ReadSetting("PicADLocationY"),8);
-                                    int width = TypeConvert.ParseInt(cHelper.ReadSetting("PicADWidth"),396);
-                                    int height = TypeConvert.ParseInt(cHelper.ReadSetting("PicADHeight"),71);
+                                    int left = TypeConvert.ToInt(cHelper.ReadSetting("PicADLocationX"),247);
+                                    int top = TypeConvert.ToInt(cHelper.ReadSetting("PicADLocationY"),8);
+                                    int width = TypeConvert.ToInt(cHelper.ReadSetting("PicADWidth"),396);
+                                    int height = TypeConvert.ToInt(cHelper.ReadSetting("PicADHeight"),71);
 
-                                    int topStyle = TypeConvert.ParseInt(cHelper.ReadSetting("PicADTopStyle"),0);
+                                    int topStyle = TypeConvert.ToInt(cHelper.ReadSetting("PicADTopStyle"),0);
                                     if (topStyle == 2)//水平居中
                                     {
                                         // Centring uses the form width; with a 396-pixel image on
@@ -209,7 +209,7 @@ namespace MellaZa
                                 // The link is kept in the picture box Text and read back by the
                                 // click handler; an empty link leaves the default cursor so the
                                 // image does not look clickable.
-                                this.picAD.Text = TypeConvert.ObjectToString(dr["ADLink"]);
+                                this.picAD.Text = TypeConvert.ToString(dr["ADLink"]);
                                 picAD.Image = ImageHelper.ByteArrayToImage((byte[])dr["ImageData"]);
 
 
@@ -228,7 +228,7 @@ namespace MellaZa
                 }
                 catch (Exception ex)
                 {
-                    Program.WriteLog("显示系统广告异常，" + TypeConvert.ObjectToString(ex.ToString()));
+                    Logger.Error("显示系统广告异常，" + TypeConvert.ToString(ex.ToString()));
                 }
             }
         }
@@ -290,11 +290,11 @@ namespace MellaZa
                     DataRow dr = (DataRow)tblSimulationlog.Rows[showSimulationlogIndex];
                     // The reminder text is built once per row and cached in ContentToSystem; later
                     // rotations reuse it without querying the question again.
-                    if (TypeConvert.ObjectToString(dr["ContentToSystem"]).Length <= 0)
+                    if (TypeConvert.ToString(dr["ContentToSystem"]).Length <= 0)
                     {
                         // An unknown question id stops this tick without advancing past it again;
                         // the index has already moved on.
-                        DataTable dt = (DataTable)dalCusMsg.GetChoiceQuestion(TypeConvert.ObjectToString(dr["questionId"]));
+                        DataTable dt = (DataTable)dalCusMsg.GetChoiceQuestion(TypeConvert.ToString(dr["questionId"]));
                         if (dt.Rows.Count <= 0)
                         {
                             this.Invoke(new EventHandler((s2, e2) =>
@@ -330,11 +330,11 @@ namespace MellaZa
                         // minutes gives "2天".
                         if (time < 60)
                         {
-                            contentToSystem.Append(TypeConvert.ObjectToString(time) + "分钟");
+                            contentToSystem.Append(TypeConvert.ToString(time) + "分钟");
                         }
                         else if (time < 24 * 60)
                         {
-                            contentToSystem.Append(TypeConvert.ObjectToString(time / 60) + "小时");
+                            contentToSystem.Append(TypeConvert.ToString(time / 60) + "小时");
                         }
                         else
                         {
@@ -344,11 +344,11 @@ namespace MellaZa
                             {
                                 day = 2;
                             }
-                            contentToSystem.Append(TypeConvert.ObjectToString(day) + "天");
+                            contentToSystem.Append(TypeConvert.ToString(day) + "天");
                         }
-                        contentToSystem.Append(TypeConvert.ObjectToString(drNew["content"]));
+                        contentToSystem.Append(TypeConvert.ToString(drNew["content"]));
                         contentToSystem.Append("，考试结果：");
-                        contentToSystem.Append(TypeConvert.ObjectToString(drNew["Pingyu"]));
+                        contentToSystem.Append(TypeConvert.ToString(drNew["Pingyu"]));
                         contentToSystem.Append("TEXT_PLACEHOLDER_2");
                         contentToSystem.Append(Convert.ToDecimal(drNew["FullMark"]).ToString("0.##"));
                         contentToSystem.Append("，您是否还记得，对此题记住了吗？");
@@ -393,7 +393,7 @@ namespace MellaZa
 
                     this.Invoke(new EventHandler((s2, e2) =>
                     {
-                        lblSystemMsg.Text = TypeConvert.ObjectToString(dr["ContentToSystem"]);
+                        lblSystemMsg.Text = TypeConvert.ToString(dr["ContentToSystem"]);
                         expandableSplitter1.Expand();
                     }));
 
@@ -524,7 +524,7 @@ namespace MellaZa
         {
             try
             {
-                string info = TypeConvert.ObjectToString((sender as Control).Tag);
+                string info = TypeConvert.ToString((sender as Control).Tag);
 
                 // A notice link is opened only when its Tag contains the expected marker text and
                 // is also a web address.

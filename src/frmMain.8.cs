@@ -11,11 +11,11 @@ using System.Timers;
 using System.Windows.Forms;
 
 using MellaZa.Forms;
-using CL.Utility;
-using CL.DAL;
-using CL.Entity;
-using CL.DBUtility;
-using CL.BLLClient;
+using TALVITOR.Utility;
+using TALVITOR.DAL;
+using TALVITOR.Entity;
+using TALVITOR.DBUtility;
+using TALVITOR.BLLClient;
 
 namespace MellaZa
 {
@@ -194,7 +194,7 @@ namespace MellaZa
             }
             catch ( Exception ex )
             {
-                Log.WriteException( ex.ToString() );
+                Logger.Error( ex.ToString() );
             }
         }
 
@@ -221,7 +221,7 @@ namespace MellaZa
             // registration dialog is not opened.
             if ( _curCourseId > 0 && _curCourseType > 0 )
             {
-                MessageBoxEx.Show( mtkbase.GetLangText( 23134 ), mtkbase.GetLangText( 23164 ) );
+                AppFun.ShowInformationMessage( mtkbase.GetLangText( 23134 ), mtkbase.GetLangText( 23164 ) );
                 return;
             }
             try
@@ -241,7 +241,7 @@ namespace MellaZa
             }
             catch ( Exception )
             {
-                MessageBoxEx.Show( mtkbase.GetLangText( 23172 ), mtkbase.GetLangText( 23186 ) );
+                AppFun.ShowInformationMessage( mtkbase.GetLangText( 23172 ), mtkbase.GetLangText( 23186 ) );
             }
         }
 
@@ -290,7 +290,7 @@ namespace MellaZa
                 group = "";
                 encryptSettings = 0;
                 PubConstant.GetRemoteEncryptSettings( out group, out encryptSettings );
-                CL.DAL.ServerParaHelper.GetDBConnectParas( group, encryptSettings, DatabaseType.Access, out host, out provider, out dbuser, out dbpassword, out dbport );
+                TALVITOR.DAL.ServerParaHelper.GetDBConnectParas( group, encryptSettings, DatabaseType.Access, out host, out provider, out dbuser, out dbpassword, out dbport );
             }
             hostdb = "";
             hostport = "";

@@ -1,4 +1,3 @@
-using MellaZa.Entity;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using TALVITOR.DBUtility;
 using Newtonsoft.Json;
 using MellaZa.Member;
 using System.Data;
-using TALVITOR.Utility.Http;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace MellaZa
@@ -154,7 +152,7 @@ namespace MellaZa
             }
             catch
             {
-                MessageBoxEx.Show("程序初始化失败", this.Text);
+                AppFun.ShowInformationMessage("程序初始化失败", this.Text);
             }
         }
 
@@ -213,11 +211,11 @@ namespace MellaZa
                 {
                     // The prompt has only an OK button, so the close is cancelled whatever the
                     // user does. The user has to close again after the download ends.
-                    MessageBoxEx.Show("要等正在下载的试题结束吗？", this.Text);
+                    AppFun.ShowInformationMessage("要等正在下载的试题结束吗？", this.Text);
                     e.Cancel = true;
                     return;
                 }
-                else if (MessageBoxEx.Show("确认退出程序吗", this.Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                else if (AppFun.ShowQuestionMessage("确认退出程序吗", this.Text, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                 {
                     e.Cancel = true;
                     return;

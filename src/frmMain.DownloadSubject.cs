@@ -7,8 +7,6 @@ using System.Threading;
 using System.Linq;
 using TALVITOR.BLLClient;
 using TALVITOR.Utility;
-using TALVITOR.Utility.Extensions;
-using TALVITOR.Exam.InterfaceObject;
 using MellaZa.Common;
 using TALVITOR.DBUtility;
 using MellaZa.Subject;
@@ -38,7 +36,7 @@ namespace MellaZa
                 string downArea = string.Empty;
                 if (IsCourseArea(dalupdate, courseId))
                 {
-                    downArea = CommonMethods.ReadIni(KeyList.CONFIG_SECTION, "DownArea");
+                    downArea = CusSettingHelper.GetSettingValue("DownArea");
                     // An empty setting, or one that contains ",-1,", holds no usable district, so
                     // the user is asked to choose one.
                     if (downArea.Length == 0
@@ -119,11 +117,11 @@ namespace MellaZa
                                 DBCommandItemCollection list = new DBCommandItemCollection();
                                 // A first row with id -1 means the whole table is passed in one
                                 // call. Otherwise each chapter id is downloaded on its own.
-                                if (ConvertUtility.ToInt32(dt.Rows[0]["ChapterId"]) == -1)
+                                if (TypeConvert.ToInt(dt.Rows[0]["ChapterId"]) == -1)
                                     dalupdate.DownloadCourseChapter(dt, ref list);
                                 else
                                     foreach (DataRow rowitem in dt.Rows)
-                                        dalupdate.DownloadCourseChapter(ConvertUtility.ToInt32(rowitem["ChapterId"]), ref list);
+                                        dalupdate.DownloadCourseChapter(TypeConvert.ToInt(rowitem["ChapterId"]), ref list);
                                 // The change date goes into the same command list, so it commits
                                 // in the same transaction as the rows. If that transaction fails,
                                 // the date is not advanced.
@@ -159,11 +157,11 @@ namespace MellaZa
                                 DBCommandItemCollection list = new DBCommandItemCollection();
                                 // Same rule as for chapters: an id of -1 in the first row passes
                                 // the whole table at once.
-                                if (ConvertUtility.ToInt32(dt.Rows[0]["OutlineId"]) == -1)
+                                if (TypeConvert.ToInt(dt.Rows[0]["OutlineId"]) == -1)
                                     dalupdate.DownloadCourseOutline(dt, ref list);
                                 else
                                     foreach (DataRow rowitem in dt.Rows)
-                                        dalupdate.DownloadCourseOutline(ConvertUtility.ToInt32(rowitem["OutlineId"]), ref list);
+                                        dalupdate.DownloadCourseOutline(TypeConvert.ToInt(rowitem["OutlineId"]), ref list);
 
                                 dalupdate.UpdateCourseOutlineChangeDate(courseId, strPredictDate, ref list);
                                 if (list.Count > 0)
@@ -251,8 +249,8 @@ namespace MellaZa
                 }
                 catch (Exception ex)
                 {
-                    CommonMethods.AddError(string.Format("{0}\r\n{1}", CommonMethods.GetResxString("MSG_DOWN_SUBJECT"), CommonMethods.FormatExceptionString(ex)));
-                    CustomMessageBox.Show(CommonMethods.GetResxString("MSG_DOWN_SUBJECT"), MessageBoxIcon.Error, ex);
+                    Logger.Error(string.Format("{0}\r\n{1}", AppFun.GetLanguageText("MSG_DOWN_SUBJECT"), ex.ToString()));
+                    AppFun.ShowErrorMessage(AppFun.GetLanguageText("MSG_DOWN_SUBJECT"), string.Empty);
                 }
                 finally
                 {
@@ -416,7 +414,7 @@ namespace MellaZa
                     // The dialog is stopped before the message box so the box is not hidden behind
                     // it.
                     StopProcessWaitDialog();
-                    CustomMessageBox.Show(CommonMethods.GetResxString("MSG_DOWN_SUBJECT_FULLINFO"), MessageBoxIcon.Error);
+                    AppFun.ShowErrorMessage(AppFun.GetLanguageText("MSG_DOWN_SUBJECT_FULLINFO"), string.Empty);
                 }
                 finally
                 {
@@ -514,7 +512,7 @@ namespace MellaZa
                                             }
                                             catch (Exception e1)
                                             {
-                                                CommonMethods.AddError("下载题目主信息出错! " + CommonMethods.FormatExceptionString(e1));
+                                                Logger.Error("下载题目主信息出错! " + e1.ToString());
                                             }
                                         }
                                     }
@@ -547,8 +545,8 @@ namespace MellaZa
                             log.Append(";");
                         log.Append(id.ToString());
                     }
-                CommonMethods.AddError(string.Format("更新题目主信息出错(subjectId from server):{0}\r\n{1}"
-                    , CommonMethods.FormatExceptionString(ex)
+                Logger.Error(string.Format("更新题目主信息出错(subjectId from server):{0}\r\n{1}"
+                    , ex.ToString()
                     , log.Length > 0 ? "错误的存用题ID:" + log.ToString() : ""));
             }
             finally

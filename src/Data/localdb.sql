@@ -65,7 +65,9 @@ CREATE TABLE Course (
     ChapterChangeDate DATETIME,
     OutlineChangeDate DATETIME,
     SubjectChangeDate DATETIME,
-    SortNo            INT NOT NULL DEFAULT 0
+    SortNo            INT NOT NULL DEFAULT 0,
+    PaperScore        DECIMAL NOT NULL DEFAULT 0,  -- built paper: reference total score (0 = setting 当前作业卷参考满分)
+    PaperMinutes      INT NOT NULL DEFAULT 0       -- built paper: time limit in minutes (0 = setting 当前作业卷考试时间限制)
 );
 
 CREATE TABLE CourseImg (
@@ -81,6 +83,7 @@ CREATE TABLE CourseSubjectType (
     TypeName      TEXT,
     TypeTitle     TEXT,
     DefaultScore  DECIMAL NOT NULL DEFAULT 1,
+    PaperItemNum  INT NOT NULL DEFAULT 0,     -- questions of this type in a built paper (0 = type not drawn)
     PRIMARY KEY (CourseId, SubjectTypeId)
 );
 
@@ -168,7 +171,8 @@ CREATE TABLE Subject (
     IsCollect           BIT NOT NULL DEFAULT 0,
     CollectDate         DATETIME,
     IsRemember          BIT NOT NULL DEFAULT 0,
-    RememberDate        DATETIME
+    RememberDate        DATETIME,
+    AnswerDate          DATETIME     -- when MyAnswer was last stored
 );
 
 -- ---------------------------------------------------------------- the user's records
@@ -472,5 +476,48 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         '法律事实分为法律事件和法律行为。',
         '正确 错误',
         '对', 2, '法律事实按是否以人的意志为转移分为事件和行为。', 1, 1, 2, 'S4002');
+
+-- Paper templates (CourseHelper.GetSubjectTypesOfPaper / CalcSubjectCountForBeforeBuildPaper / BuildNewPaper):
+-- questions drawn per type and the paper's reference total and time limit.
+UPDATE CourseSubjectType SET PaperItemNum = 1 WHERE CourseId = 1 AND SubjectTypeId IN (0, 1, 2, 3, 4, 5);
+UPDATE CourseSubjectType SET PaperItemNum = 3 WHERE CourseId = 3 AND SubjectTypeId = 0;
+UPDATE CourseSubjectType SET PaperItemNum = 2 WHERE CourseId = 3 AND SubjectTypeId IN (1, 2);
+UPDATE Course SET PaperScore = 13, PaperMinutes = 30 WHERE CourseId = 1;
+UPDATE Course SET PaperScore = 9, PaperMinutes = 20 WHERE CourseId = 3;
+
+-- Course 2 needs registration: its first chapter is open for trial, the second is not (LoadMyDoneResult.bAllowTest).
+UPDATE Chapter SET AllowTest = 0 WHERE ChapterId = 210;
+
+-- More questions for course 3, so that papers can be drawn per type (3 single, 2 multiple, 2 judge) from
+-- chapter 300 and its sections, while section 302 alone is too small for a chapter paper.
+INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, TypeTitle, Title, Question, Answer, AnswerCount, Analysis, Score, IsFree, SortNo, SubjectCode) VALUES
+    (3004, 3, 301, '第一节 会计要素', 0, '单选题',
+        '下列各项中，属于所有者权益要素的是：',
+        'A.应付职工薪酬 B.原材料 C.盈余公积 D.预付账款',
+        'C.', 4, '盈余公积属于所有者权益。', 1, 1, 3, 'S3004'),
+    (3005, 3, 301, '第一节 会计要素', 0, '单选题',
+        '企业销售商品取得的收入属于：',
+        'A.收入 B.利得 C.资产 D.负债',
+        'A.', 4, '日常活动形成的经济利益流入是收入。', 1, 1, 4, 'S3005'),
+    (3006, 3, 302, '第二节 会计等式', 0, '单选题',
+        '以银行存款偿还短期借款，会计等式两边：',
+        'A.同增 B.同减 C.一增一减 D.不变',
+        'B.', 4, '资产与负债同时减少。', 1, 1, 2, 'S3006'),
+    (3007, 3, 301, '第一节 会计要素', 1, '多选题',
+        '下列各项中，属于流动资产的有：',
+        'A.库存现金 B.应收账款 C.固定资产 D.存货',
+        'A.B.D.', 4, '固定资产属于非流动资产。', 2, 1, 5, 'S3007'),
+    (3008, 3, 302, '第二节 会计等式', 1, '多选题',
+        '下列经济业务中，会引起资产和负债同时增加的有：',
+        'A.赊购原材料 B.向银行借款存入银行 C.以存款购买设备 D.收回应收账款',
+        'A.B.', 4, '以存款购买设备、收回应收账款为资产内部一增一减。', 2, 1, 3, 'S3008'),
+    (3009, 3, 301, '第一节 会计要素', 2, '判断题',
+        '利润是企业在一定会计期间的经营成果。',
+        '正确 错误',
+        '对', 2, '利润反映经营成果。', 1, 1, 6, 'S3009'),
+    (3010, 3, 302, '第二节 会计等式', 2, '判断题',
+        '所有经济业务都会引起会计等式两边同时变动。',
+        '正确 错误',
+        '错', 2, '资产内部一增一减的业务不影响等式两边的总额。', 1, 1, 4, 'S3010');
 
 COMMIT;

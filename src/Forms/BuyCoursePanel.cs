@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using CL.Utility;
+using TALVITOR.Utility;
 using System.Resources;
 using System.Drawing.Text;
 using System;
@@ -85,7 +85,7 @@ namespace MellaZa.Forms
             {
                 if (dr[Global.DBField_CourseImage] != System.DBNull.Value)
                 {
-                    courseImage = (Image)TypeConvert.BytetoImage((byte[])dr[Global.DBField_CourseImage]);
+                    courseImage = (Image)ImageHelper.ByteArrayToImage((byte[])dr[Global.DBField_CourseImage]);
                 }
                 else
                 {

@@ -76,7 +76,7 @@ namespace MellaZa.Forms
             this.Controls.Clear();
             foreach (DataRow dr in tblchapter.Rows)
             {
-                BuildTitleButton(index, yPos, CL.Utility.TypeConvert.ToString(dr["ChapterName"]), CL.Utility.TypeConvert.ToInt(dr["ChapterID"]));
+                BuildTitleButton(index, yPos, TALVITOR.Utility.TypeConvert.ToString(dr["ChapterName"]), TALVITOR.Utility.TypeConvert.ToInt(dr["ChapterID"]));
                 index++;
             }
             // An empty table leaves nothing checked. SelectedChapterId then reports 0 and
@@ -98,7 +98,7 @@ namespace MellaZa.Forms
             {
                 // A result of 0 means that no chapter is selected.
                 if (chkSet.CheckedButton == null) return 0;
-                return CL.Utility.TypeConvert.ToInt(chkSet.CheckedButton.Tag);
+                return TALVITOR.Utility.TypeConvert.ToInt(chkSet.CheckedButton.Tag);
             }
         }
         /// <summary>
@@ -132,7 +132,7 @@ namespace MellaZa.Forms
             foreach (Control cl in Controls)
             {
                 if (cl is KryptonCheckButton == false) continue;
-                if (CL.Utility.TypeConvert.ToInt(cl.Tag) != chapterId) continue;
+                if (TALVITOR.Utility.TypeConvert.ToInt(cl.Tag) != chapterId) continue;
                 (cl as KryptonCheckButton).Text = "章节标题：" + chapterName;
                 break;
             }

@@ -136,7 +136,7 @@ namespace MellaZa.Forms
                         bool changed = false;
                         for (int i = 0; i < tblSubject.Rows.Count; i++)
                         {
-                            if (CommonUtils.ObjectToInt(tblSubject.Rows[i]["ID"]) != CommonUtils.ObjectToInt(tblCurrent.Rows[i]["ID"]))
+                            if (TypeConvert.ToInt(tblSubject.Rows[i]["ID"]) != TypeConvert.ToInt(tblCurrent.Rows[i]["ID"]))
                             {
                                 changed = true;
                                 break;
@@ -152,7 +152,7 @@ namespace MellaZa.Forms
                 {
                     // Normalises ChapterCaption through ObjectToString so each row holds a string
                     // instead of a DBNull.
-                    drSubject["ChapterCaption"] = CommonUtils.ObjectToString(drSubject["ChapterCaption"]);
+                    drSubject["ChapterCaption"] = TypeConvert.ToString(drSubject["ChapterCaption"]);
                 }
 
                 // The context box is cleared along with its Tag, so LoadSubjectContext will fetch
@@ -176,7 +176,7 @@ namespace MellaZa.Forms
                 {
                     // Panel 1 sends every row in the grid to the viewer, and panel 2 sends only
                     // the checked rows.
-                    if (showpanel != 1 && !CommonUtils.ObjectToBool(this.grid["checkflag", i].Value))
+                    if (showpanel != 1 && !TypeConvert.ToBool(this.grid["checkflag", i].Value))
                         continue;
 
                     if (stb.Length > 0)
@@ -230,7 +230,7 @@ namespace MellaZa.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadSubjectContext(int rowIndex)
         {
-            int subjectId = CommonUtils.ObjectToInt(this.grid.Rows[rowIndex].Cells["ID"].Value);
+            int subjectId = TypeConvert.ToInt(this.grid.Rows[rowIndex].Cells["ID"].Value);
             // A zero ID, which covers an empty or non-numeric cell, is ignored.
             if (subjectId == 0)
             {
@@ -238,7 +238,7 @@ namespace MellaZa.Forms
             }
             // The Tag caches the ID whose context is on display, so re-selecting the same row
             // skips the database lookup.
-            if (subjectId != CommonUtils.ObjectToInt(this.txtSubjectContext.Tag))
+            if (subjectId != TypeConvert.ToInt(this.txtSubjectContext.Tag))
             {
                 DataTable dtSubject = dalHelper.GetSubject(subjectId);
                 if (dtSubject.Rows.Count == 0)
@@ -248,9 +248,9 @@ namespace MellaZa.Forms
                 DataRow drSubject = dtSubject.Rows[0];
                 txtSubjectContext.Text = string.Concat(new string[]
 				{
-					CommonUtils.ObjectToString(drSubject["ChapterCaption"]),
+					TypeConvert.ToString(drSubject["ChapterCaption"]),
 					" ",
-					CommonUtils.ObjectToString(drSubject["type"])
+					TypeConvert.ToString(drSubject["type"])
 				});
                 txtSubjectContext.Tag = subjectId;
             }

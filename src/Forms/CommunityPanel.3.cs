@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using TALVITOR.Utility;
 using TALVITOR.Entity;
-using MellaZa.Exam;
 using TALVITOR.BLLClient;
 using MellaZa.Subject;
 using System.Data;
@@ -14,8 +13,6 @@ using System.Drawing.Printing;
 
 using Newtonsoft.Json;
 using ComponentFactory.Krypton.Toolkit;
-using MellaZa.DB;
-using MellaZa.Tools;
 
 namespace MellaZa.Forms
 {
@@ -89,7 +86,7 @@ namespace MellaZa.Forms
             {
                 if (grid.Rows.Count == 0)
                 {
-                    MsgBox.ShowInformation("未选择题数量为0");
+                    AppFun.ShowInformationMessage("未选择题数量为0", "信息");
                 }
                 else
                 {
@@ -112,7 +109,7 @@ namespace MellaZa.Forms
             {
                 if (grid.Rows.Count == 0)
                 {
-                    MsgBox.ShowInformation("未选择题数量为0");
+                    AppFun.ShowInformationMessage("未选择题数量为0", "信息");
                     return;
                 }
 
@@ -130,7 +127,7 @@ namespace MellaZa.Forms
 
                 if (!HasSelected)
                 {
-                    MsgBox.ShowInformation("未选择题数量为0");
+                    AppFun.ShowInformationMessage("未选择题数量为0", "信息");
                 }
                 else
                 {
@@ -229,10 +226,10 @@ namespace MellaZa.Forms
 
             if (!HasSelected)
             {
-                MsgBox.ShowInformation("未选择题，不需要删除");
+                AppFun.ShowInformationMessage("未选择题，不需要删除", "信息");
                 return;
             }
-            if (MsgBox.ShowQuestion("确认要删除选择的"+SelectTypeName) != DialogResult.Yes) return;
+            if (AppFun.ShowQuestionMessage("确认要删除选择的"+SelectTypeName, "信息") != DialogResult.Yes) return;
 
             try
             {
@@ -258,7 +255,7 @@ namespace MellaZa.Forms
                 return;
             }
             // The clear-all prompt covers every row in the grid, ticked or not.
-            if (MsgBox.ShowQuestion("确认要清空所有" + SelectTypeName) != DialogResult.Yes) return;
+            if (AppFun.ShowQuestionMessage("确认要清空所有" + SelectTypeName, "信息") != DialogResult.Yes) return;
 
             try
             {
@@ -340,17 +337,17 @@ namespace MellaZa.Forms
             // the old region.
             if (!Program.IsOnline)
             {
-                MsgBox.ShowInformation("正在下载题目...,暂时无法切换地区.", "信息");
+                AppFun.ShowInformationMessage("正在下载题目...,暂时无法切换地区.", "信息");
                 return;
             }
 
             if (((frmMain)Program.frmm).downloadingSubject)
             {
-                MsgBox.ShowInformation("正在下载题目...,暂时无法切换地区.", "信息");
+                AppFun.ShowInformationMessage("正在下载题目...,暂时无法切换地区.", "信息");
                 return;
             }
 
-            if (MsgBox.ShowQuestion("确认要删除本地旧地区题目吗", "信息") != DialogResult.Yes)
+            if (AppFun.ShowQuestionMessage("确认要删除本地旧地区题目吗", "信息") != DialogResult.Yes)
                 return;
 
             try
@@ -371,7 +368,7 @@ namespace MellaZa.Forms
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowInformation(ex.Message, "信息");
+                        AppFun.ShowInformationMessage(ex.Message, "信息");
                     }
                 }
             }

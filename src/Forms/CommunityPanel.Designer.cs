@@ -101,7 +101,7 @@ namespace MellaZa.Forms
             this.subjectShowPanel1.Margin = new System.Windows.Forms.Padding(7);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
             this.subjectShowPanel1.ShowAllAnswer = false;
-            this.subjectShowPanel1.ShowType = CL.Entity.SubjectShowTime.考生做题;
+            this.subjectShowPanel1.ShowType = TALVITOR.Entity.SubjectShowTime.考生做题;
             this.subjectShowPanel1.Size = new System.Drawing.Size(918, 496);
             this.subjectShowPanel1.TabIndex = 1;
             // 

@@ -3,10 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using TALVITOR.Utility.Log;
-using TALVITOR.Utility.Data;
 using TALVITOR.Utility.Con;
-using MellaZa.Helper;
 
 namespace MellaZa.Forms
 {
@@ -205,7 +202,7 @@ namespace MellaZa.Forms
                 // When the region tag is missing or still equals the configured value, only the
                 // counts are refreshed and the subject list is reloaded. A changed region falls
                 // through to a full reload, because the chapter set depends on the region filter.
-                if (lblDistrict.Tag == null || lblDistrict.Tag.ToString() == ConfigHelper.GetValue("我做过的卷"))
+                if (lblDistrict.Tag == null || lblDistrict.Tag.ToString() == TALVITOR.BLLClient.CusSettingHelper.GetSettingValue("我做过的卷"))
                 {
                     LoadChapter(courseId, courseType, true);
                     LoadSubject();
@@ -244,7 +241,7 @@ namespace MellaZa.Forms
             if (dalHelper == null)
             {
                 dalHelper = new TALVITOR.BLLClient.CourseHelper();
-                subjectShowPanel1.PageSize = Convert.ToInt32(ConfigHelper.GetValue(""), 10);
+                subjectShowPanel1.PageSize = Convert.ToInt32(TALVITOR.BLLClient.CusSettingHelper.GetSettingValue(""), 10);
                 RepairDB();
             }
             _courseid = courseId;
@@ -253,7 +250,7 @@ namespace MellaZa.Forms
             sqlCondition = string.Empty;
             if (dalHelper.IsDistrictCourse(courseId))
             {
-                district = ConfigHelper.GetValue("我做过的卷");
+                district = TALVITOR.BLLClient.CusSettingHelper.GetSettingValue("我做过的卷");
                 if (district.Length == 0)
                 {
                     district = "";

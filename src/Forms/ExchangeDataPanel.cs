@@ -51,7 +51,7 @@ namespace MellaZa.Forms
         {
             _courseType = courseType;
             if (dalHelper == null)
-                dalHelper = new BLLClient.CourseHelper();
+                dalHelper = new TALVITOR.BLLClient.CourseHelper();
             _courseid = courseId;
             RefreshTime();
         }

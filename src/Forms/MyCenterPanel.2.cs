@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using TALVITOR.BLLClient;
 using TALVITOR.Utility;
 using TALVITOR.Entity;
-using MellaZa.Math;
-using MellaZa.Chemistry;
 using HtmlRenderer;
 using ComponentFactory.Krypton.Toolkit;
 using MellaZa.Paper;
@@ -58,7 +56,7 @@ namespace MellaZa.Forms
             }
             catch (Exception ex)
             {
-                MyUtility.ShowMessageBoxOfInformation(ex.Message, Keys.message_caption_query);
+                AppFun.ShowInformationMessage(ex.Message, Keys.message_caption_query);
             }
         }
 
@@ -94,7 +92,7 @@ namespace MellaZa.Forms
             }
             catch (Exception ex)
             {
-                MyUtility.ShowMessageBoxOfInformation(ex.Message, Keys.message_caption_query);
+                AppFun.ShowInformationMessage(ex.Message, Keys.message_caption_query);
             }
         }
 
@@ -104,15 +102,15 @@ namespace MellaZa.Forms
             // while a subject download is already running.
             if (!Program.IsOnline || ((frmMain)Program.frmm).downloadingSubject)
             {
-                TALVITOR.Utility.MyUtility.ShowMessageBoxOfInformation(Keys.msg_offline, Keys.message_caption_query);
+                AppFun.ShowInformationMessage(Keys.msg_offline, Keys.message_caption_query);
                 return;
             }
-            if (TALVITOR.Utility.MyUtility.ShowMessageBoxOfConfirmation(Keys.msg_already_district,
+            if (AppFun.ShowQuestionMessage(Keys.msg_already_district,
                 Keys.message_caption_query) == DialogResult.Yes)
             {
                 try
                 {
-                    ExamClient.Subject.frmSelectDistrict frm = new Subject.frmSelectDistrict(false);
+                    MellaZa.Subject.frmSelectDistrict frm = new Subject.frmSelectDistrict(false);
                     if (frm.IsDisposed)
                         return;
                     if (DialogResult.OK == frm.ShowDialog())
@@ -121,14 +119,14 @@ namespace MellaZa.Forms
                         {
                             // The chapter tree is reloaded only when the download reports 1, so
                             // any other result leaves the current tree in place.
-                            if (MyUtility.DownloadUserData(Program.frmm, _courseid, _courseType, true, false) == 1)
+                            if (((frmMain)Program.frmm).DownloadSubject(_courseid, _courseType, true, false) == 1)
                             {
                                 LoadChapter(_courseid, _courseType);
                             }
                         }
                         catch (Exception ex)
                         {
-                            MyUtility.ShowMessageBoxOfInformation(ex.Message, Keys.message_caption_tip);
+                            AppFun.ShowInformationMessage(ex.Message, Keys.message_caption_tip);
                         }
                     }
                 }
@@ -148,19 +146,19 @@ namespace MellaZa.Forms
             {
                 return;
             }
-            if (TALVITOR.Utility.MyUtility.ShowMessageBoxOfConfirmation(Keys.msg_reload_district_chapter,
+            if (AppFun.ShowQuestionMessage(Keys.msg_reload_district_chapter,
                 Keys.message_caption_tip) == DialogResult.Yes)
             {
                 try
                 {
-                    if (MyUtility.DownloadUserData(Program.frmm, _courseid, _courseType, true, false) == 1)
+                    if (((frmMain)Program.frmm).DownloadSubject(_courseid, _courseType, true, false) == 1)
                     {
                         LoadChapter(_courseid, _courseType);
                     }
                 }
                 catch (Exception ex)
                 {
-                    MyUtility.ShowMessageBoxOfInformation(ex.Message, Keys.message_caption_tip);
+                    AppFun.ShowInformationMessage(ex.Message, Keys.message_caption_tip);
                 }
             }
         }
@@ -169,7 +167,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                Common.frmSelectHost frm = new ExamClient.Common.frmSelectHost();
+                Common.frmSelectHost frm = new MellaZa.Common.frmSelectHost();
                 if (DialogResult.OK == frm.ShowDialog())
                 {
                     // Other listeners are told about the host change before the new host is
@@ -177,7 +175,7 @@ namespace MellaZa.Forms
                     UDPServerHelper.Send(Keys.msg_change_host);
                     try
                     {
-                        MyUtility.CheckHostAndDown(Program.frmm);
+                        ((frmMain)Program.frmm).InitDownloadHost();
                     }
                     catch { }
                     finally
@@ -241,7 +239,7 @@ namespace MellaZa.Forms
                     {
                         imageName = imageName + "-down";
                     }
-                    img = MyUtility.ResourceImageSet.GetObject(imageName) as Image;
+                    img = Properties.Resources.ResourceManager.GetObject(imageName) as Image;
                     if (img == null)
                     {
                         return;

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using CL.Utility;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {

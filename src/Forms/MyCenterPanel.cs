@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 using System.Data;
-using CL.Utility;
+using TALVITOR.Utility;
 using MellaZa.SerialCode;
 using MellaZa.Subject;
 using MellaZa.Forms;
@@ -112,7 +112,7 @@ namespace MellaZa.Forms
             _courseType = -1;
             try
             {
-                dalHelper = new CL.BLLClient.CourseHelper();
+                dalHelper = new TALVITOR.BLLClient.CourseHelper();
                 panTest.BackButtonClick+=new EventHandler(panTest_BackButtonClick);
                 //初始化图片列
                 gridLog.Columns["bAllowTest"].CellTemplate = new DataGridViewFlagCell();
@@ -137,7 +137,7 @@ namespace MellaZa.Forms
             filter = string.Empty;
             if (dalHelper.IsPaperCourse(courseId))
             {
-                districtCode = (string)SharedServices.Instance.Item("DistrictCode");
+                districtCode = (string)CusSettingHelper.GetSettingValue("DistrictCode");
                 // An empty district code is treated as "0", and "0" means no district filter, so
                 // every paper is listed.
                 if (districtCode.Length == 0)
@@ -261,7 +261,7 @@ namespace MellaZa.Forms
             }
             // The parent id of the selected row, not its own id, is passed along with whether the
             // node has children.
-            logs = (DataTable)dalHelper.LoadMyDoneResult(_courseid, _courseType, node.IsParent(), Convert.ToInt32(row["iparentid"]), true);
+            logs = (DataTable)dalHelper.LoadMyDoneResult(_courseid, _courseType, node.Nodes.Count > 0, Convert.ToInt32(row["iparentid"]), true);
             gridLog.DataSource = logs;
         }
 
@@ -323,7 +323,7 @@ namespace MellaZa.Forms
 
             // HideWaiting is in finally so the waiting message closes even when opening the module
             // fails.
-            Sys.ShowWaiting("正在加载，请稍候...");
+            AppFun.CreateWaitDialog("正在加载，请稍候...");
             try
             {
                 this.OpenModuleInExamPanle(chapterid, 0);
@@ -332,7 +332,7 @@ namespace MellaZa.Forms
             {
                 MessageBox.Show(ex.Message, "提示");
             }
-            finally { Sys.HideWaiting(); }
+            finally { AppFun.StopWaitDialog(); }
 
         }
 

@@ -874,7 +874,7 @@ namespace MellaZa.Forms
             this.subjectShowPanel1.Location = new System.Drawing.Point(0, 41);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
             this.subjectShowPanel1.Size = new System.Drawing.Size(684, 495);
-            this.subjectShowPanel1.Time = CL.Entity.SubjectShowTime.OneMin;
+            this.subjectShowPanel1.Time = TALVITOR.Entity.SubjectShowTime.OneMin;
             this.subjectShowPanel1.TabIndex = 7;
             // 
             // SelectSubjectPanel

@@ -3,9 +3,9 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using CL.Utility;
-using CL.BLLClient;
-using CL.Entity;
+using TALVITOR.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Entity;
 
 namespace MellaZa.Forms
 {
@@ -235,7 +235,7 @@ namespace MellaZa.Forms
             }
             catch (Exception ex)
             {
-                MessageDxLib.ShowException(ex, "加载章节题目列表出错。");
+                AppFun.ShowErrorMessage(ex.Message, "加载章节题目列表出错。");
             }
 		}
 

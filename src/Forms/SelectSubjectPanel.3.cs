@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
-using CL.Entity;
+using TALVITOR.Entity;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
 using MellaZa.Subject;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 namespace MellaZa.Forms
 {
@@ -84,7 +83,7 @@ namespace MellaZa.Forms
             {
                 if (this.grid.RowCount == 0)
                 {
-                    SysUtils.Common.SetFormText("当前没有试题!", 1);
+                    AppFun.ShowInformationMessage("当前没有试题!", 1);
 
                     return;
                 }
@@ -102,7 +101,7 @@ namespace MellaZa.Forms
             {
                 if (this.grid.RowCount == 0)
                 {
-                    SysUtils.Common.SetFormText("当前没有试题!", 1);
+                    AppFun.ShowInformationMessage("当前没有试题!", 1);
 
                 }
                 else
@@ -121,7 +120,7 @@ namespace MellaZa.Forms
                         }
                     }
 
-                    SysUtils.Common.SetFormText("请先选择试题!", 1);
+                    AppFun.ShowInformationMessage("请先选择试题!", 1);
                 }
             }
             catch
@@ -214,7 +213,7 @@ namespace MellaZa.Forms
 
             if (!any)
             {
-                SysUtils.Common.SetFormText("请先勾选要删除的项!", string.Format("删除所选{0}", SelectTypeName));
+                AppFun.ShowInformationMessage("请先勾选要删除的项!", string.Format("删除所选{0}", SelectTypeName));
 
                 return;
             }
@@ -326,14 +325,14 @@ namespace MellaZa.Forms
         {
             if(!Program.IsOnline)
             {
-                SysUtils.Common.SetFormText("请先登录,谢谢配合!","切换网校");
+                AppFun.ShowInformationMessage("请先登录,谢谢配合!","切换网校");
                 return;
             }
             // Switching school is blocked while a subject download is in progress, so the course
             // data is not replaced under it.
             if (((frmMain)Program.frmm).downloadingSubject)
             {
-                SysUtils.Common.SetFormText("请先登录,谢谢配合!","切换网校");
+                AppFun.ShowInformationMessage("请先登录,谢谢配合!","切换网校");
                 return;
             }
             if (MessageBox.Show("确定要切换网校吗？", "切换网校", MessageBoxButtons.YesNo) != DialogResult.Yes)
@@ -356,14 +355,14 @@ namespace MellaZa.Forms
                     {
                         // The chapters are reloaded only when the switch check returns 1; any
                         // other result leaves the current list in place.
-                        if (CL.BLLClient.BLL.CheckSwitchCourse(Program.frmm, _courseid, _coursetype, true, false) == 1)
+                        if (TALVITOR.BLLClient.BLL.CheckSwitchCourse(Program.frmm, _courseid, _coursetype, true, false) == 1)
                         {
                             LoadChapter(_courseid, _coursetype, false);
                         }
                     }
                     catch (Exception ex)
                     {
-                        SysUtils.Common.SetFormText(ex.Message, "加载科目失败");
+                        AppFun.ShowInformationMessage(ex.Message, "加载科目失败");
                     }
                 }
             }

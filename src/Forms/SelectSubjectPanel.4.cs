@@ -1,10 +1,10 @@
 using System.Windows.Forms;
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data.SqlClient;
-using CL.Entity;
-using CL.DBUtility;
-using CL.DAL;
+using TALVITOR.Entity;
+using TALVITOR.DBUtility;
+using TALVITOR.DAL;
 namespace MellaZa.Forms
 {
     /// <summary>

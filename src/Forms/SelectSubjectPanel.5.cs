@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using CL.DAL;
-using CL.BLLClient;
+using TALVITOR.DAL;
+using TALVITOR.BLLClient;
 using HtmlRenderer;
 
 namespace MellaZa.Forms

@@ -147,7 +147,7 @@ namespace MellaZa.Forms
                 // Counts are only refreshed in place when the course is the same and the district
                 // either isn't used (Tag null) or still matches the setting. Otherwise the tree is
                 // rebuilt, because the filtered chapter set may differ.
-                if (lblDistrict.Tag == null || lblDistrict.Tag.ToString() == ConfigHelper.GetConfigString("district"))
+                if (lblDistrict.Tag == null || lblDistrict.Tag.ToString() == CusSettingHelper.GetSettingValue("district"))
                 {
                     LoadChapter(courseId, courseType, true);
                     LoadSubject();
@@ -179,7 +179,7 @@ namespace MellaZa.Forms
             {
                 dalHelper = new CourseHelper();
                 // Parses the configured page size as a base-10 number.
-                subjectShowPanel1.PageSize = Convert.ToInt32(ConfigHelper.GetConfigString("pagesize"), 10);
+                subjectShowPanel1.PageSize = Convert.ToInt32(CusSettingHelper.GetSettingValue("pagesize"), 10);
             }
 
             tlChapter.CourseType = courseType;
@@ -187,7 +187,7 @@ namespace MellaZa.Forms
             string strFilter = string.Empty;
             if (dalHelper.CanReloadChapter(courseId))
             {
-                string district = ConfigHelper.GetConfigString("district");
+                string district = CusSettingHelper.GetSettingValue("district");
                 // An empty district setting is treated as "全部", which applies no filter.
                 if (district.Length == 0)
                     district = "全部";

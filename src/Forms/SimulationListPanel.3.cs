@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 using System.Data;
 using MellaZa.Paper;
 
@@ -46,7 +46,7 @@ namespace MellaZa.Forms
             if (!CourseHelper.ExistDistrictInCourse(-1))
                 chapterListPanel.CourseType = -1;
             else
-                chapterListPanel.CourseType = Convert.ToInt32(AppFun.GetCommonSetting(CusSettingHelper.SettingItem.CourseType));
+                chapterListPanel.CourseType = Convert.ToInt32(CusSettingHelper.GetSettingValue("CourseType"));
             // Reload with the chapter that was selected before, so the selection survives the
             // course type change.
             chapterListPanel.LoadChapter(chapterId);
@@ -194,7 +194,7 @@ namespace MellaZa.Forms
                 formPaper = new frmPaperSimulationTest(chapterListPanel.SelectedChapterId, chapterListPanel.SelectedChapterName,
                     paperName, dt,this.HeadText,this.ucType);
                 formPaper.ShowInTaskbar = false;
-                formPaper.Owner = AppFun.CurMainForm;
+                formPaper.Owner = (Form)Program.frmm;
                 formPaper.SetToolbarStatus(onlyBrowse);
                 formPaper.CallBackHandle = new frmPaperSimulation.CallBack(OnCallBack);
                 if (isHistory)
@@ -298,7 +298,7 @@ namespace MellaZa.Forms
         {
             if (dgvPaperList.CurrentRow == null)
             {
-                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"));
+                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"), string.Empty);
                 return;
             }
             doPaper(false, false, false, -1);
@@ -311,7 +311,7 @@ namespace MellaZa.Forms
         {
             if (dgvPaperList.CurrentRow == null)
             {
-                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"));
+                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"), string.Empty);
                 return;
             }
             doPaper(false, true, false, -1);
@@ -324,7 +324,7 @@ namespace MellaZa.Forms
         {
             if (dgvChapterPaperList.CurrentRow == null)
             {
-                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"));
+                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"), string.Empty);
                 return;
             }
             doPaper(true, false, false, -1);
@@ -337,7 +337,7 @@ namespace MellaZa.Forms
         {
             if (dgvChapterPaperList.CurrentRow == null)
             {
-                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"));
+                AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "selected"), string.Empty);
                 return;
             }
             doPaper(true, true, false, -1);

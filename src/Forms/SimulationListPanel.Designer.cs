@@ -2,8 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {

@@ -5,11 +5,10 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using CL.BLLClient;
-using CL.Entity;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Entity;
+using TALVITOR.Utility;
 using MellaZa.Paper;
-using MellaZa.Exam;
 
 namespace MellaZa.Forms
 {
@@ -108,7 +107,7 @@ namespace MellaZa.Forms
             {
                 // "-----" stands for no region chosen; an empty option is treated the same, and
                 // only a real region adds a cdistrict filter.
-                strDistrict = (string)Options.GetValue("District");
+                strDistrict = (string)CusSettingHelper.GetSettingValue("District");
                 if (strDistrict.Length == 0)
                     strDistrict = "-----";
                 if (strDistrict != "-----")
@@ -144,7 +143,7 @@ namespace MellaZa.Forms
                 one = all[i];
                 // The title gains its paper count, e.g. a title "A" with 5 papers shows as "A(5)";
                 // this runs once per table load, so it is not appended twice.
-                one["cchptitle"] = one["cchptitle"].ToString() + "(" + SZConvert.ToInt32(one["ipapercount"]).ToString() + ")";
+                one["cchptitle"] = one["cchptitle"].ToString() + "(" + TypeConvert.ToInt(one["ipapercount"]).ToString() + ")";
             }
 
             // The "all" row is inserted after the counts are added, so it gets no count suffix,
@@ -256,7 +255,7 @@ namespace MellaZa.Forms
             try
             {
                 // The value read from the ipaperid cell is used as the chapter id here.
-                int chapterId = SZConvert.ToInt32(this.grid.Rows[this.grid.CurrentCellAddress.Y].Cells["ipaperid"].Value);
+                int chapterId = TypeConvert.ToInt(this.grid.Rows[this.grid.CurrentCellAddress.Y].Cells["ipaperid"].Value);
                 string cpapername = string.Empty;
                 // Only course type 0 checks that the chapter exists before building a paper.
                 if (this._courseType == 0)

@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
-using CL.DAL;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.DAL;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {
@@ -388,7 +388,7 @@ namespace MellaZa.Forms
         private void cmbPage_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Limits typing in the page box to numeric input.
-            Entity.KeyHelper.ValidateNumeric(sender, ref e, false, false);
+            AppFun.ValidateNumeric(sender, ref e, false, false);
         }
     }
 }

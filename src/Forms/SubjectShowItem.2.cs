@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CL.Entity;
+using TALVITOR.Entity;
 
 namespace MellaZa.Forms
 {

@@ -23,7 +23,7 @@ namespace MellaZa.Forms
             {
                 // The sound is looked up under a folder named after the sound type below the
                 // start-up path. A missing file gives no sound.
-                string soundfile = Path.CheckParent(Application.StartupPath,
+                string soundfile = FileHelper.GetFullFileName(
                     typename + @"\sounds\" + typename + ".wav");
 
                 if (!String.IsNullOrEmpty(soundfile))

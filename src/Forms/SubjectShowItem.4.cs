@@ -2,10 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using CL.Entity;
-using CL.BLLClient;
-using CL.Utility;
-using CL.Utility.Helper;
+using TALVITOR.Entity;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 
 namespace MellaZa.Forms
 {
@@ -161,9 +160,9 @@ namespace MellaZa.Forms
             btn.OverrideFocus.Content.DrawFocus = InheritBool.False;
             btn.OverrideDefault.Content.DrawFocus = InheritBool.False;
             btn.TabStop = false;
-            btn.Values.Image = AppThemeManager.Instance.GetThemeImage(imgName) as Image;
-            btn.Values.ImageStates.ImageTracking = AppThemeManager.Instance.GetThemeImage(imgName + "_hover") as Image;
-            btn.Values.ImageStates.ImagePressed = AppThemeManager.Instance.GetThemeImage(imgName + "_down") as Image;
+            btn.Values.Image = Properties.Resources.ResourceManager.GetObject(imgName) as Image;
+            btn.Values.ImageStates.ImageTracking = Properties.Resources.ResourceManager.GetObject(imgName + "_hover") as Image;
+            btn.Values.ImageStates.ImagePressed = Properties.Resources.ResourceManager.GetObject(imgName + "_down") as Image;
         }
 
         /// <summary>
@@ -194,9 +193,9 @@ namespace MellaZa.Forms
             btnFinishAnswer.Size = new Size(67, 32);
             btnFinishAnswer.TabIndex = 0;
             btnFinishAnswer.TabStop = false;
-            btnFinishAnswer.Values.Image = UiResourceHelper.FormFnc17;
-            btnFinishAnswer.Values.ImageStates.ImageTracking = UiResourceHelper.FormFnc17Hover;
-            btnFinishAnswer.Values.ImageStates.ImagePressed = UiResourceHelper.FormFnc17Down;
+            btnFinishAnswer.Values.Image = Properties.Resources.ResourceManager.GetObject("FormFnc17") as Image;
+            btnFinishAnswer.Values.ImageStates.ImageTracking = Properties.Resources.ResourceManager.GetObject("FormFnc17Hover") as Image;
+            btnFinishAnswer.Values.ImageStates.ImagePressed = Properties.Resources.ResourceManager.GetObject("FormFnc17Down") as Image;
             // Disabled for single-choice and true/false questions even when shown in single-item
             // mode.
             btnFinishAnswer.Enabled = _subjectType != SubjectType.SingleSelect && _subjectType != SubjectType.TrueOrFalse;
@@ -259,7 +258,7 @@ namespace MellaZa.Forms
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                Logger.Error(ex.ToString());
             }
         }
 

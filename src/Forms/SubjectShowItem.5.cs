@@ -3,11 +3,11 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CL.Entity;
-using CL.BLLClient;
+using TALVITOR.Entity;
+using TALVITOR.BLLClient;
 using MellaZa.Forms;
 using MellaZa.Subject;
-using CL.Utility;
+using TALVITOR.Utility;
 using HtmlRenderer;
 namespace MellaZa.Forms
 {
@@ -41,7 +41,7 @@ namespace MellaZa.Forms
 				this._dalCourse.SingleCollect(this._subjectId);
 				this._dalCourse.SaveCollectState(this._subjectId);
 				this.CollectSubject = true;
-				Msg.Write("添加收藏成功", 1);
+				AppFun.ShowInformationMessage("添加收藏成功", 1);
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace MellaZa.Forms
 				this._dalCourse.DeleteCollect(this._subjectId);
 				this._dalCourse.DeleteCollectState(this._subjectId);
 				this.CollectSubject = false;
-				Msg.Write("取消收藏成功", 1);
+				AppFun.ShowInformationMessage("取消收藏成功", 1);
 			}
 		}
 
@@ -216,14 +216,14 @@ namespace MellaZa.Forms
 		private string BuildPStringOfHtml()
 		{
 			string[] array = new string[7];
-			array[0] = "<P class=" + Language.Translate(Define.GetClassTitleMark, string.Empty) + ">";
+			array[0] = "<P class=" + AppFun.GetLanguageText("GetClassTitleMark") + ">";
 			array[1] = ((this.ForeColor != Color.Black) ? string.Concat(new string[]
 			{
 				"<font color='",
 				ColorTranslator.ToHtml(this.ForeColor),
 				"'>"
 			}) : string.Empty);
-			array[2] = Define.GetSubjectTypeDisplayName(this._subjectType) + ".";
+			array[2] = AppFun.GetSubjectTypeName(this._subjectType) + ".";
 			array[3] = ((int)this.SubjectType).ToString();
 			array[4] = "</font></P>";
 			// Open-ended subjects leave out the answer text.
@@ -245,7 +245,7 @@ namespace MellaZa.Forms
 			}
 			sbhtml.Append(string.Concat(pstring, string.Empty));
 			sbhtml.Append(pstring);
-			sbhtml.Append("<P class=" + Language.Translate(Define.GetSubjectDescriptionTitleMark, string.Empty) + ">");
+			sbhtml.Append("<P class=" + AppFun.GetLanguageText("GetSubjectDescriptionTitleMark") + ">");
 			sbhtml.Append(this._description.Replace("</P>", string.Empty));
 			sbhtml.Append(string.Empty);
 		}

@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using ComponentFactory.Krypton.Toolkit;
-using MellaZa.Exam;
-using TALVITOR.Utility.Common;
+using TALVITOR.Utility;
 using HtmlRenderer;
 using Newtonsoft.Json.Linq;
-using TALVITOR.Utility.Extension;
 
 namespace MellaZa.Forms
 {
@@ -115,7 +113,7 @@ namespace MellaZa.Forms
                 // The buttons may be null before they are built or after removal, so each is
                 // checked before use; htmDescription is used directly and must already exist.
                 if(btnShowAnswer!=null)
-                    btnShowAnswer.Text = _showAnswer ? Languagelp.GetValue("SUBJECTSHOWITEM1") : Languagelp.GetValue("SUBJECTSHOWITEM2");
+                    btnShowAnswer.Text = _showAnswer ? AppFun.GetLanguageText("SUBJECTSHOWITEM1") : AppFun.GetLanguageText("SUBJECTSHOWITEM2");
                 // The explanation label follows the same flag as the button caption.
                 htmDescription.Visible = value;
 
@@ -171,7 +169,7 @@ namespace MellaZa.Forms
 
                 if (btnFinishAnswer != null)
                 {
-                    btnFinishAnswer.Text = _finish ? Languagelp.GetValue("SUBJECTSHOWITEM4") : Languagelp.GetValue("SUBJECTSHOWITEM3");
+                    btnFinishAnswer.Text = _finish ? AppFun.GetLanguageText("SUBJECTSHOWITEM4") : AppFun.GetLanguageText("SUBJECTSHOWITEM3");
                 }
 
                 // Before the answer controls are built only the buttons are updated.

@@ -37,7 +37,7 @@ namespace MellaZa.Forms
         }
         private void cmbPage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            KeyHelper.ValidateNumeric(sender, ref e, false, false);
+            AppFun.ValidateNumeric(sender, ref e, false, false);
         }
 
         public void ShowHadDoneLastSubject()
@@ -302,7 +302,7 @@ namespace MellaZa.Forms
                     drRow = tblResult.NewRow();
 
                     //标题
-                    sTypeName = (string)TALVITOR.Entity.TypeHelper.GetSubjectTypeFullNameBySubjectTypeId((SubjectType)i);
+                    sTypeName = (string)AppFun.GetSubjectTypeName((SubjectType)i);
                     drRow["title"] = sTypeName + "(总" + countByOneType.ToString() + "题)";
                     drRow["totalcount"] = count;
 

@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using TALVITOR.Entity;
 using TALVITOR.Utility;
-using MellaZa.Entity;
-using MellaZa.BLL;
-using MellaZa.DAL;
-using MellaZa.Model;
-using fenrabex;
 
 namespace MellaZa.Forms
 {
@@ -98,7 +93,7 @@ namespace MellaZa.Forms
             // Printing uses the list-mode page of questions.
             if (_isSingleModle)
             {
-                MessageBoxEx.Show("单题模式下不能打印，请切换到列表模式。", "提示");
+                AppFun.ShowInformationMessage("单题模式下不能打印，请切换到列表模式。", "提示");
                 return;
             }
             StringBuilder sbHtml = new StringBuilder();
@@ -120,7 +115,7 @@ namespace MellaZa.Forms
                 }
                 PrintSubject(subjectItem, sbHtml);
             }
-            string url = FileUtils.GetDataPath("print/print.html");
+            string url = FileHelper.GetFullFileName("print/print.html");
             // Encoding.Default writes in the system ANSI code page, so the page is read back with
             // that code page's characters.
             File.WriteAllText(url,sbHtml.ToString(), Encoding.Default);

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using CL.Entity;
-using CL.Utility;
-using CL.BLLClient;
-using CL.DBUtility;
-using CL.DAL;
+using TALVITOR.Entity;
+using TALVITOR.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.DBUtility;
+using TALVITOR.DAL;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace MellaZa.Forms

@@ -51,7 +51,7 @@ namespace MellaZa.Forms
             this.subjectList1.Redraw = false;
             this.subjectList1.SelectedItem = null;
             this.subjectList1.ShowAnswer = false;
-            this.subjectList1.ShowTime = CL.Entity.SubjectShowTime.OneByOne;
+            this.subjectList1.ShowTime = TALVITOR.Entity.SubjectShowTime.OneByOne;
             this.subjectList1.Size = new System.Drawing.Size(516, 452);
             this.subjectList1.TabIndex = 0;
             // 

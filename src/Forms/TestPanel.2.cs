@@ -86,7 +86,7 @@ namespace MellaZa.Forms
                 lblSubjectType.Location = new System.Drawing.Point(8, 8);
                 lblSubjectType.Name = "lblSubjectType" + sID.ToString();
                 lblSubjectType.Size = new System.Drawing.Size(72, 18);
-                lblSubjectType.StateCommon.ShortText.Color1 = TALVITOR.Utility.Common.CommonHelper.GetColor(63, 100, 127);
+                lblSubjectType.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(63, 100, 127);
                 lblSubjectType.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 lblSubjectType.Values.Text = dalHelper.GetSubjectTypeTitle(_courseid, sID);
 
@@ -98,8 +98,8 @@ namespace MellaZa.Forms
                 // Each strip sits just below whatever was placed before it. Its 33-pixel height is
                 // added right after.
                 panel.Location = new System.Drawing.Point(0, subjectCount);
-                panel.StateCommon.Color1 = TALVITOR.Utility.Common.CommonHelper.GetColor(237, 242, 246);
-                panel.StateCommon.Color2 = TALVITOR.Utility.Common.CommonHelper.GetColor(237, 242, 246);
+                panel.StateCommon.Color1 = System.Drawing.Color.FromArgb(237, 242, 246);
+                panel.StateCommon.Color2 = System.Drawing.Color.FromArgb(237, 242, 246);
                 panel.StateNormal.Draw = InheritBool.True;
                 this.panSubjectList.Controls.Add(panel);
                 panel.Controls.Add(lblSubjectType);
@@ -130,7 +130,7 @@ namespace MellaZa.Forms
                 grid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders;
                 DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
                 cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                cellStyle.ForeColor = TALVITOR.Utility.Common.CommonHelper.GetColor(64, 64, 64);
+                cellStyle.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
                 cellStyle.WrapMode = DataGridViewTriState.True;
                 grid.DefaultCellStyle = cellStyle;
                 grid.RowTemplate.Height = 27;

@@ -150,7 +150,7 @@ namespace MellaZa.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lnkCalc_LinkClicked(object sender, EventArgs e)
 		{
-			CommonHelper.StartForm("calc");
+			System.Diagnostics.Process.Start("calc.exe");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -269,7 +269,7 @@ namespace MellaZa.Forms
 				// a single chapter.
 				if ((tlChapter.SelectedNode == null))
 				{
-					if ((DialogBoxHelper.Show("您当前没有选择章节, 确定要重新答题吗?", "提示") == DialogResult.Yes))
+					if ((AppFun.ShowQuestionMessage("您当前没有选择章节, 确定要重新答题吗?", "提示") == DialogResult.Yes))
 					{
 						subjectShowPanel1.ReAnswer();
 						dalHelper.ClearTableHistoryResult(_courseid);
@@ -277,7 +277,7 @@ namespace MellaZa.Forms
 					}
 					return;
 				}
-				if ((DialogBoxHelper.Show((("确认要重做 【" + tlChapter.SelectedNode.Text) + "】 这个章节吗?"), "提示") != DialogResult.Yes))
+				if ((AppFun.ShowQuestionMessage((("确认要重做 【" + tlChapter.SelectedNode.Text) + "】 这个章节吗?"), "提示") != DialogResult.Yes))
 				{
 					return;
 				}
@@ -287,7 +287,7 @@ namespace MellaZa.Forms
 			}
 			catch (Exception exp)
 			{
-				DialogBoxHelper.Show(exp.Message, "提示");
+				AppFun.ShowInformationMessage(exp.Message, "提示");
 			}
 
 		}
@@ -404,7 +404,7 @@ namespace MellaZa.Forms
 				return;
 			}
 
-			if ((DialogBoxHelper.Show("确定要重新下载当前题库数据吗?", "提示") != DialogResult.Yes))
+			if ((AppFun.ShowQuestionMessage("确定要重新下载当前题库数据吗?", "提示") != DialogResult.Yes))
 			{
 				return;
 			}
@@ -418,7 +418,7 @@ namespace MellaZa.Forms
 			}
 			catch (Exception exp)
 			{
-				DialogBoxHelper.Show(exp.Message, "提示");
+				AppFun.ShowInformationMessage(exp.Message, "提示");
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace MellaZa.Forms
 			}
 			catch (Exception exp)
 			{
-				DialogBoxHelper.Show(exp.Message, "错误");
+				AppFun.ShowErrorMessage(exp.Message, "错误");
 			}
 		}
 

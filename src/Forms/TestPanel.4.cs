@@ -1,12 +1,9 @@
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
-using CL.BLLHelper;
-using CL.DAL.AccessHelper;
+using TALVITOR.BLLClient;
 using MellaZa.Common;
-using MellaZa.Default;
 using MellaZa.Paper;
 using MellaZa.Subject;
-using CL.Utility;
+using TALVITOR.Utility;
 using System;
 using System.Data;
 using System.Drawing;
@@ -82,7 +79,7 @@ namespace MellaZa.Forms
                 if (tn.Nodes.Count > 0)
                     return;
 
-                chapterId = cm.Basic.ConvertUtility.ToInt(tn.Tag);
+                chapterId = TypeConvert.ToInt(tn.Tag);
                 p = new frmCreateChapterPaper(_courseid, chapterId, (System.String)tn.Text);
                 // These dialogs may dispose of themselves in the constructor, for example when
                 // there is nothing to show, so showing a disposed form is skipped.
@@ -155,14 +152,14 @@ namespace MellaZa.Forms
         {
             if (!Program.IsOnline)
             {
-                Program.alert(Properties.Resources.alert_offlineModeUnSupportThisFunction, Properties.Resources.messageBoxTitle);
+                AppFun.ShowInformationMessage(Properties.Resources.alert_offlineModeUnSupportThisFunction, Properties.Resources.messageBoxTitle);
                 return;
             }
             // A district change starts a new subject download, so it is refused while another
             // download is running.
             if (((frmMain)Program.frmm).downloadingSubject)
             {
-                Program.alert(Properties.Resources.alert_offlineModeUnSupportThisFunction, Properties.Resources.messageBoxTitle);
+                AppFun.ShowInformationMessage(Properties.Resources.alert_offlineModeUnSupportThisFunction, Properties.Resources.messageBoxTitle);
                 return;
             }
 
@@ -185,7 +182,7 @@ namespace MellaZa.Forms
                     }
                     catch (Exception ex)
                     {
-                        Program.alert(ExceptionHelper.ConvertExceptionToString(ex), Properties.Resources.messageBoxTitle);
+                        AppFun.ShowInformationMessage(ex.ToString(), Properties.Resources.messageBoxTitle);
                     }
 
                 }
@@ -289,7 +286,7 @@ namespace MellaZa.Forms
             TreeNode ret = null;
             foreach (TreeNode tnn in tncc)
             {
-                if (tnn.Tag.ConvertInt() == chapterId)
+                if (TypeConvert.ToInt(tnn.Tag) == chapterId)
                     return tnn;
 
                 //3级分类
@@ -311,7 +308,7 @@ namespace MellaZa.Forms
                 // The selected chapter's Tag is read here, so the answer is stored under whatever
                 // chapter is selected now. With no node selected, the cast leaves a null and the
                 // catch below drops the save.
-                preTestChapterId = ((TreeNode)tlChapter.SelectedNode).Tag.ConvertInt();
+                preTestChapterId = TypeConvert.ToInt(((TreeNode)tlChapter.SelectedNode).Tag);
 
                 // The answer is written before the loading_count check, so answers are stored even
                 // while the progress refresh is held back.
@@ -415,7 +412,7 @@ namespace MellaZa.Forms
 
                 // The label's Tag holds the base resource name; a link with an empty Tag keeps its
                 // current image.
-                imageName = label.Tag.ConvertString();
+                imageName = TypeConvert.ToString(label.Tag);
                 if (imageName.Length <= 0)
                     return;
 
@@ -467,7 +464,7 @@ namespace MellaZa.Forms
             }
             catch (Exception ex)
             {
-                Program.alert(ExceptionHelper.ConvertExceptionToString(ex), Properties.Resources.messageBoxTitle);
+                AppFun.ShowInformationMessage(ex.ToString(), Properties.Resources.messageBoxTitle);
             }
         }
     }

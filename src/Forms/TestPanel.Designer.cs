@@ -5,10 +5,6 @@ using System.Collections.Generic;
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using HtmlRenderer.Entities;
-using MellaZa.Entity;
-using MellaZa.DbUtility;
-using TALVITOR.IBLL.Other;
-using TALVITOR.BLLClient.Other;
 using HtmlRenderer.Utils;
 
 #endregion

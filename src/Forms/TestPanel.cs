@@ -2,16 +2,12 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient.ServiceProxy;
 using System.Data;
-using CL.Entity;
-using CL.Entity.ViewModel;
-using CL.BLLClient.DownloadProvider;
-using CL.Utility;
+using TALVITOR.Entity;
+using TALVITOR.Utility;
 using Newtonsoft.Json;
-using CL.Entity.Common;
 
 namespace MellaZa.Forms
 {

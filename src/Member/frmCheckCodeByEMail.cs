@@ -47,7 +47,7 @@ namespace MellaZa.Member
                 oCheckCodeByEMailForm._checkCode = StringHelper.GetRandomCode(7, false);
 
                 string strMessage = "验证码：" + oCheckCodeByEMailForm._checkCode + "；此为《明题库》自动验证，请勿回复。";
-                var mailSender = new BLLClient.MailSender();
+                var mailSender = new TALVITOR.BLLClient.MailSender();
                 mailSender.SendEMail(eMail, "《明题库》自动验证", strMessage);
 
                 oCheckCodeByEMailForm.Show();

@@ -85,7 +85,7 @@ namespace MellaZa.Member
         {
             // An empty phone or e-mail is allowed. Only non-empty values must pass the format
             // check.
-            if (this.txtTelphone.Text.Trim().Length > 0 && !this.txtTelphone.Text.Trim().IsMobilePhone())
+            if (this.txtTelphone.Text.Trim().Length > 0 && !StringHelper.IsMobilePhone(this.txtTelphone.Text.Trim()))
             {
                 AppFun.ShowErrorMessage("联系电话格式无效!", "提示");
                 this.txtTelphone.Edit.Focus();
@@ -93,7 +93,7 @@ namespace MellaZa.Member
             }
 
             string email = this.txtEMail.Text.Trim();
-            if (email.Length > 0 && !email.IsEmail())
+            if (email.Length > 0 && !StringHelper.IsEmail(email))
             {
                 AppFun.ShowErrorMessage("邮箱格式无效!", "提示");
                 this.txtEMail.Edit.Focus();
@@ -213,7 +213,7 @@ namespace MellaZa.Member
             {
                 try
                 {
-                    if (!this.txtTelphone.Text.Trim().IsMobilePhone())
+                    if (!StringHelper.IsMobilePhone(this.txtTelphone.Text.Trim()))
                     {
                         AppFun.ShowErrorMessage("请输入有效的联系电话!", "提示");
                         // Cancelling keeps focus in the phone box until the number is valid or the

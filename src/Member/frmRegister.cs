@@ -900,13 +900,13 @@ namespace MellaZa.Member
         private PictureBox picResigst;
         private KryptonPanel panLogin;
         private PictureBox pictureBox1;
-        ExamClient.Forms.CLEdit txtLoginUserName;
-        ExamClient.Forms.CLEdit txtLoginPassword;
+        MellaZa.Forms.CLEdit txtLoginUserName;
+        MellaZa.Forms.CLEdit txtLoginPassword;
         MellaZa.Forms.CLEdit txtPassword;
-        ExamClient.Forms.CLEdit txtUser;
-        ExamClient.Forms.CLEdit txtEMail;
-        ExamClient.Forms.CLEdit txtTelphone;
-        ExamClient.Forms.CLEdit txtPassword1;
+        MellaZa.Forms.CLEdit txtUser;
+        MellaZa.Forms.CLEdit txtEMail;
+        MellaZa.Forms.CLEdit txtTelphone;
+        MellaZa.Forms.CLEdit txtPassword1;
         private KryptonButton btnCancel;
         private KryptonButton btnEnter;
         #endregion

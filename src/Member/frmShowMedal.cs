@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using MellaZa.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using CL.BLLClient;
+using TALVITOR.BLLClient;
 
 namespace MellaZa.Member
 {

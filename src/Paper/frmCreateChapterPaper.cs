@@ -111,19 +111,19 @@ namespace MellaZa.Paper
             }
             try
             {
-                AppFun.CreateWaitDialog(ResString.strBuildPaperHint);
+                AppFun.CreateWaitDialog(AppFun.GetLanguageText("strBuildPaperHint"));
                 CreatePaper();
                 // BuildNewPaper reports failure by returning 0. The dialog then stays open and
                 // DialogResult is not set.
                 if (_paperid == 0)
                 {
-                    AppFun.ShowErrorMessage(ResString.strBuildPaperTitle, ResString.strBuildPaperFail);
+                    AppFun.ShowErrorMessage(AppFun.GetLanguageText("strBuildPaperTitle"), AppFun.GetLanguageText("strBuildPaperFail"));
                     return;
                 }
             }
             catch
             {
-                AppFun.ShowErrorMessage(ResString.strBuildPaperTitle, ResString.strBuildPaperFail);
+                AppFun.ShowErrorMessage(AppFun.GetLanguageText("strBuildPaperTitle"), AppFun.GetLanguageText("strBuildPaperFail"));
                 return;
             }
             finally
@@ -141,7 +141,7 @@ namespace MellaZa.Paper
         /// </summary>
         private void txtScore_KeyPress(object sender, KeyPressEventArgs e)
         {
-            KeyHelper.ValidateNumeric(sender, ref e, false, false);
+            AppFun.ValidateNumeric(sender, ref e, false, false);
         }
 
         private void btnContinue_Click(object sender, EventArgs e)

@@ -52,11 +52,11 @@ namespace MellaZa.Paper
             // used, then 140 for the score or 150 for the time limit.
             if (relScore == 0)
             {
-                relScore = CusSettingHelper.GetSettingValue("当前作业卷参考满分").ToDecimal(140);
+                relScore = TypeConvert.ToDecimal(CusSettingHelper.GetSettingValue("当前作业卷参考满分"), 140);
             }
             if (relItemNum == 0)
             {
-                relItemNum = CusSettingHelper.GetSettingValue("当前作业卷考试时间限制").ToInt(150);
+                relItemNum = TypeConvert.ToInt(CusSettingHelper.GetSettingValue("当前作业卷考试时间限制"), 150);
             }
             txtScore.Text = relScore.ToString("F");
             txtTime.Text = relItemNum.ToString();
@@ -264,7 +264,7 @@ namespace MellaZa.Paper
                 }
                 sbChapterWhere.Append(" c.SubjectType IN (" + sbSubjectTypeWhere.ToString() + ")");
             }
-            int relScore = txtScore.Text.ToInt();
+            int relScore = TypeConvert.ToInt(txtScore.Text);
             // relScore goes in by ref, and whatever value the call leaves in it is the total saved
             // with the paper below.
             DataTable vDataTable = dalCourse.CalcSubjectCountForBeforeBuildPaper(_courseId, ref relScore, sbChapterWhere.ToString());
@@ -282,8 +282,8 @@ namespace MellaZa.Paper
             int[] subjectNumArray;
             foreach (DataRow itemSubjectType in vDataTable.Rows)
             {
-                int relSubjectType = itemSubjectType["SubjectType"].ToInt();
-                int relSubjectNum = itemSubjectType["itemNum"].ToInt();
+                int relSubjectType = TypeConvert.ToInt(itemSubjectType["SubjectType"]);
+                int relSubjectNum = TypeConvert.ToInt(itemSubjectType["itemNum"]);
                 DataRow[] vSubjects = vSubjectDt.Select("SubjectType=" + relSubjectType.ToString());
                 // Each row of vDataTable gives the number of questions and the per-question score
                 // for one subject type. A type that cannot supply its count stops the whole build.
@@ -312,7 +312,7 @@ namespace MellaZa.Paper
                 }
             }
             // A returned id of 0 is how the caller detects that no paper was built.
-            this._paperid = dalCourse.BuildNewPaper(_courseId, relScore, txtTime.Text.ToInt(), txtPaperName.Text, dtAllSubject);
+            this._paperid = dalCourse.BuildNewPaper(_courseId, relScore, TypeConvert.ToInt(txtTime.Text), txtPaperName.Text, dtAllSubject);
         }
 
         /// <summary>
@@ -362,12 +362,12 @@ namespace MellaZa.Paper
 
         private void btnEnter_Click(object sender, EventArgs e)
         {
-            if (txtScore.Text.ToInt() == 0)
+            if (TypeConvert.ToInt(txtScore.Text) == 0)
             {
                 txtScore.Focus();
                 AppFun.ShowErrorMessage("试卷总分不能为 0 ！", this.Text);
             }
-            else if (txtTime.Text.ToInt() == 0)
+            else if (TypeConvert.ToInt(txtTime.Text) == 0)
             {
                 txtTime.Focus();
                 AppFun.ShowErrorMessage("考试时间不能为 0 ！", this.Text);
@@ -542,7 +542,7 @@ namespace MellaZa.Paper
                     }
                     else
                     {
-                        dtChapter.Add(parentNode.Tag.ToInt());
+                        dtChapter.Add(TypeConvert.ToInt(parentNode.Tag));
                     }
                 }
             }
@@ -562,7 +562,7 @@ namespace MellaZa.Paper
                     }
                     else
                     {
-                        lstChapter.Add(subNode.Tag.ToInt());
+                        lstChapter.Add(TypeConvert.ToInt(subNode.Tag));
                     }
                 }
             }
@@ -574,7 +574,7 @@ namespace MellaZa.Paper
 
         private void txtScore_KeyPress(object sender, KeyPressEventArgs e)
         {
-            KeyHelper.ValidateNumeric(sender, ref e, false, false);
+            AppFun.ValidateNumeric(sender, ref e, false, false);
         }
 
         #endregion

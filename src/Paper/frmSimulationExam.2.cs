@@ -29,7 +29,7 @@ namespace MellaZa.Paper
             DataTable paperTable = dalHelper.GetPaperInfo(_paperId);//获取试卷信息
             if (paperTable.Rows.Count == 0)
             {
-                EasClientMessageBox.Show("未找到试卷信息，请联系考试管理员。", "提示");
+                AppFun.ShowInformationMessage("未找到试卷信息，请联系考试管理员。", "提示");
                 // The form closes and returns early when the paper is not found, so nothing below
                 // runs without a paper row.
                 this.Close();
@@ -87,7 +87,7 @@ namespace MellaZa.Paper
                 }
             }
             subjectShowPanel1.SetCurrentScore(0);
-            frmWaiting.ShowWaiting("正在加载试题，请稍候……");
+            AppFun.CreateWaitDialog("正在加载试题，请稍候……");
             try
             {
                 //加载试题
@@ -148,7 +148,7 @@ namespace MellaZa.Paper
             finally
             {
                 // The waiting dialog is closed even when loading the questions throws.
-                frmWaiting.CloseWaiting();
+                AppFun.StopWaitDialog();
             }
         }
 
@@ -241,7 +241,7 @@ namespace MellaZa.Paper
         /// <returns></returns>
         private string GetSubjectTypeName(SubjectType subjectType)
         {
-            return subjectType.ToTypeString();
+            return AppFun.GetSubjectTypeName(subjectType);
         }
 
         /// <summary>

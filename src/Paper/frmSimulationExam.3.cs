@@ -207,7 +207,7 @@ namespace MellaZa.Paper {
 			catch { }
 		}
 		private void lnkCalc_LinkClicked(object sender, EventArgs e) {
-			CalcHelper.CalcFunc();
+			System.Diagnostics.Process.Start("calc.exe");
 		}
 		private void btnFilterSubject_Click(object sender, EventArgs e) {
 			List<SubjectType> subjectTypeList = subjectShowPanel1.SubjectTypeList;

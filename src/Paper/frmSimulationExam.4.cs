@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 
 
-using CL.Utility;
-using CL.BLLClient;
+using TALVITOR.Utility;
+using TALVITOR.BLLClient;
 using MellaZa;
 using MellaZa.Forms;
 using MellaZa.Paper;
@@ -47,7 +47,7 @@ namespace MellaZa.Paper
             catch (Exception ex)
             {
                 // Load failures are logged and the window still opens, possibly with no paper.
-                ExceptionUtil.ExceptionLogger(ex.Message, "加载异常");
+                Logger.Error(ex.Message, "加载异常");
             }
         }
 

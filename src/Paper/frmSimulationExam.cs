@@ -3,7 +3,6 @@ namespace MellaZa.Paper
     #region Using Directives
     using TALVITOR.BLLClient;
     using MellaZa.Forms;
-    using MellaZa.Utility;
     using ComponentFactory.Krypton.Toolkit;
     using System;
     using System.Collections.Generic;

@@ -378,7 +378,7 @@ namespace MellaZa.Subject
             {
                 // The total number of data files is sent before any is imported, so the per-file
                 // progress below can be shown against it.
-                bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.UpdateTotal, filelst.Count));
+                bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.UpdateTotal, filelst.Count));
             }
             // The import of every data file is bracketed by StartDownloadSubjectFull and
             // EndDownloadSubjectFull for this course.
@@ -398,7 +398,7 @@ namespace MellaZa.Subject
                 }
                 if (bw != null)
                 {
-                    bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.File, 1));//更新当前文件下载数
+                    bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.File, 1));//更新当前文件下载数
                 }
             }
             dal.EndDownloadSubjectFull(_courseId);
@@ -413,7 +413,7 @@ namespace MellaZa.Subject
             }
             if (bw != null)
             {
-                bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Unzip, 0));
+                bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Unzip, 0));
             }
         }
         /// <summary>
@@ -529,13 +529,13 @@ namespace MellaZa.Subject
             {
                 if (bw != null)
                 {
-                    bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Unzip, 0));
+                    bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Unzip, 0));
                 }
                 return;
             }
             if (bw != null)
             {
-                bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Total, (int)_fileSize));
+                bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Total, (int)_fileSize));
             }
             // The file is split into byte ranges, one per thread, and the last range takes the
             // remainder. For a size of 10 and 3 threads the block is 3 and the remainder 1, giving
@@ -600,7 +600,7 @@ namespace MellaZa.Subject
                     {
                         // Progress is reported per chunk with that chunk's byte count, so
                         // listeners must add the counts up to get the total.
-                        bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Pross, n));
+                        bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Pross, n));
                     }
                     lock (locker)
                     {
@@ -667,7 +667,7 @@ namespace MellaZa.Subject
             {
                 if (bw != null)
                 {
-                    bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Error, 0));
+                    bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Error, 0));
 
                 }
                 AppFun.WriteErrorLogToFile("文件合并发生错误！" + ex.Message);
@@ -681,7 +681,7 @@ namespace MellaZa.Subject
             // and fails into its own error branch.
             if (bw != null)
             {
-                bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Complete, 0));
+                bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Complete, 0));
             }
             //合并后解压
             try
@@ -692,7 +692,7 @@ namespace MellaZa.Subject
             {
                 if (bw != null)
                 {
-                    bw(this, new DownloaderMessageEventArgs((short)DownloadStatus.Error, 0));
+                    bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Error, 0));
 
                 }
                 AppFun.WriteErrorLogToFile("解压文件发生错误！" + ex.Message);

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CL.BLLClient;
-using CL.Utility;
+using TALVITOR.BLLClient;
+using TALVITOR.Utility;
 
 namespace MellaZa.Subject
 {

@@ -51,7 +51,7 @@ namespace MellaZa.Subject
         {
             try
             {
-                CL.BLLClient.CusSettingHelper cs = new CL.BLLClient.CusSettingHelper();
+                TALVITOR.BLLClient.CusSettingHelper cs = new TALVITOR.BLLClient.CusSettingHelper();
                 int movenextsubjecttype = 0;
                 if (imovenextsubjecttype0.Checked)
                     movenextsubjecttype = 0;

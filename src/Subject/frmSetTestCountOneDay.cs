@@ -30,13 +30,13 @@ namespace MellaZa.Subject
 
         private void btnEnter_Click(object sender, EventArgs e)
         {
-            BLLClient.CusSettingHelper h = null;
+            TALVITOR.BLLClient.CusSettingHelper h = null;
 
             // Saves only when the text differs from the string form of txtDays.Tag, so an
             // unchanged value writes nothing and leaves DialogResult as it was.
             if (TALVITOR.Utility.TypeConvert.ToString(this.txtDays.Tag) != this.txtDays.Text)
             {
-                h = new BLLClient.CusSettingHelper();
+                h = new TALVITOR.BLLClient.CusSettingHelper();
                 // The key is per course, so two courses never share a count; the text goes through
                 // ToInt before being stored.
                 h.SetValue("TestCountOneDay_" + _courseId.ToString(), TALVITOR.Utility.TypeConvert.ToInt(this.txtDays.Text).ToString());

@@ -126,7 +126,7 @@ namespace MellaZa.Subject
                 lblEbbinghausTip0.Text = "第" + currEbbinghausIndex + "回";//第3回
 
                 //艾宾浩斯提示条内容
-                var strEbbinghausIndex = Utility.TypeConvert.ToString((sender as Control).Tag);//2,13   第二位为累计值
+                var strEbbinghausIndex = TALVITOR.Utility.TypeConvert.ToString((sender as Control).Tag);//2,13   第二位为累计值
 
                 //节点记录的次数
                 int lastEbbinghausIndex = 0;
@@ -140,13 +140,13 @@ namespace MellaZa.Subject
                     // count and the second is the running total.
                     string[] arrInfo = strEbbinghausIndex.Split(',');//3,13
 
-                    lastEbbinghausIndex = Utility.TypeConvert.ToInt(arrInfo[0]);
+                    lastEbbinghausIndex = TALVITOR.Utility.TypeConvert.ToInt(arrInfo[0]);
 
-                    currEbbinghausCount = Utility.TypeConvert.ToInt(arrInfo[1]);
+                    currEbbinghausCount = TALVITOR.Utility.TypeConvert.ToInt(arrInfo[1]);
                 }
                 else
                 {
-                    lastEbbinghausIndex = Utility.TypeConvert.ToInt(strEbbinghausIndex);
+                    lastEbbinghausIndex = TALVITOR.Utility.TypeConvert.ToInt(strEbbinghausIndex);
                 }
 
                 // A count of 0 is shown as not studied, in red.

@@ -2,7 +2,7 @@ namespace MellaZa.Subject
 {
     using MellaZa.Forms;
     using MellaZa.Properties;
-    using PrisaTo;
+    using TALVITOR.BLLClient;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

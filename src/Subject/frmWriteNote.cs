@@ -10,7 +10,7 @@ namespace MellaZa.Subject
 {
     public class frmWriteNote : MellaZa.Forms.BaseDialogForm
     {
-        TALVITOR.BLLClient.CourseHelper dalCourse = new BLLClient.CourseHelper();
+        TALVITOR.BLLClient.CourseHelper dalCourse = new TALVITOR.BLLClient.CourseHelper();
         /// <summary>
         /// This stays empty until a save succeeds.
         /// </summary>
@@ -104,7 +104,7 @@ namespace MellaZa.Subject
             {
                 int pageCount = 0;
                 DataTable dt ;
-                TALVITOR.BLLClient.UserNoteRHelper bll = new BLLClient.UserNoteRHelper();
+                TALVITOR.BLLClient.UserNoteRHelper bll = new TALVITOR.BLLClient.UserNoteRHelper();
                 // Shared notes come five per page, and pages start at 1.
                 dt = bll.SearchUserNote(_subjectid, Program.MachineId, 5, pageIndex, out pageCount);
 

@@ -16,7 +16,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonTextBox()
         {
             StateCommon = new PaletteInputControlTripleRedirect(ApplyLook);
-            BorderStyle = BorderStyle.FixedSingle;
+            ApplyLook();
         }
 
         public PaletteInputControlTripleRedirect StateCommon { get; }
@@ -74,7 +74,11 @@ namespace ComponentFactory.Krypton.Toolkit
             PaletteDataGridViewTripleRedirect cell = StateCommon.DataCell, column = StateCommon.HeaderColumn, row = StateCommon.HeaderRow;
             PaletteDataGridViewTripleStates normal = StateNormal.DataCell, selected = StateSelected.DataCell;
 
-            _look.Put("BackgroundColor", Look.Opaque(StateCommon.Background.Color1), v => { if (!v.IsEmpty) BackgroundColor = v; });
+            // The grid cannot be transparent: a transparent background takes the parent's colour.
+            Color background = StateCommon.Background.Color1;
+            if (!background.IsEmpty && background.A < 255) background = Parent != null && Parent.BackColor.A == 255 ? Parent.BackColor : SystemColors.Window;
+            if (background.IsEmpty && StateCommon.BackStyle == PaletteBackStyle.GridBackgroundList) background = SystemColors.Window;
+            _look.Put("BackgroundColor", background, v => { if (!v.IsEmpty) BackgroundColor = v; });
             _look.Put("GridColor", Look.Opaque(Look.Color(normal.Border.Color1, cell.Border.Color1)), v => { if (!v.IsEmpty) GridColor = v; });
 
             DataGridViewCellStyle style = DefaultCellStyle;
@@ -94,6 +98,12 @@ namespace ComponentFactory.Krypton.Toolkit
             _look.Put("HeadPadding", Look.Pad(column.Content.Padding), v => { if (v.Left >= 0) head.Padding = v; });
             _look.Put("HeadAlign", Align(column.Content), v => { if (v != 0) head.Alignment = v; });
             _look.Put("RowHeadBack", Look.Opaque(row.Back.Color1), v => { RowHeadersDefaultCellStyle.BackColor = v; if (!v.IsEmpty) EnableHeadersVisualStyles = false; });
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            ApplyLook();
         }
 
         private static DataGridViewContentAlignment Align(PaletteDataGridViewContentCommon content)

@@ -78,6 +78,7 @@ namespace TALVITOR.BLLClient
         /// </summary>
         public DataTable GetStudentBuyCourse2(int parentClassId, int subClassId)
         {
+            SelectedSubClassId = subClassId;
             if (subClassId > 0)
             {
                 return _connection.ExecuteDataTable(CourseListColumns + " where SubClassID=@SubClassID order by SortNo, CourseId",
@@ -90,6 +91,11 @@ namespace TALVITOR.BLLClient
             }
             return _connection.ExecuteDataTable(CourseListColumns + " order by SortNo, CourseId");
         }
+
+        /// <summary>
+        /// 最近一次读取课程列表时的子类（GetStudentBuyCourse2），0 表示没有选子类
+        /// </summary>
+        public int SelectedSubClassId { get; private set; }
 
         /// <summary>
         /// 重新读取分类下的课程（同 GetStudentBuyCourse2）
@@ -139,6 +145,33 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
+        /// 课程代码（字体设置等的键前缀）
+        /// </summary>
+        public string GetCourseCode(int courseId)
+        {
+            return TypeConvert.ToString(_connection.ExecuteScalar("select CourseCode from Course where CourseId=@CourseId",
+                _connection.CreateParameter("@CourseId", courseId)));
+        }
+
+        /// <summary>
+        /// 课程的全局编号（注册课程时用）
+        /// </summary>
+        public string GetCourseGUID(int courseId)
+        {
+            return TypeConvert.ToString(_connection.ExecuteScalar("select CourseGUID from Course where CourseId=@CourseId",
+                _connection.CreateParameter("@CourseId", courseId)));
+        }
+
+        /// <summary>
+        /// 是否试卷类课程（个人中心按地区列出试卷）
+        /// </summary>
+        public bool IsPaperCourse(int courseId)
+        {
+            return TypeConvert.ToBool(_connection.ExecuteScalar("select IsPaper from Course where CourseId=@CourseId",
+                _connection.CreateParameter("@CourseId", courseId)));
+        }
+
+        /// <summary>
         /// 课程类别，14 为电子教材
         /// </summary>
         public int GetBookTypeId(int courseId)
@@ -164,6 +197,22 @@ namespace TALVITOR.BLLClient
                 }
                 lstSubjectType[typeId] = TypeConvert.ToString(dr["TypeName"]);
             }
+        }
+
+        /// <summary>
+        /// 题型在课程中的标题（TypeTitle，没有时为 TypeName）；课程没有设置时取 CourseId 为 0 的设置
+        /// </summary>
+        public string GetSubjectTypeTitle(int courseId, int subjectTypeId)
+        {
+            DataTable dt = _connection.ExecuteDataTable("select TypeName, TypeTitle from CourseSubjectType where SubjectTypeId=@SubjectTypeId and CourseId in (@CourseId, 0) order by CourseId desc",
+                _connection.CreateParameter("@SubjectTypeId", subjectTypeId),
+                _connection.CreateParameter("@CourseId", courseId));
+            if (dt.Rows.Count == 0)
+            {
+                return string.Empty;
+            }
+            string title = TypeConvert.ToString(dt.Rows[0]["TypeTitle"]);
+            return title.Length > 0 ? title : TypeConvert.ToString(dt.Rows[0]["TypeName"]);
         }
 
         /// <summary>

@@ -32,5 +32,13 @@ namespace TALVITOR.Utility
                 writer.Write(content);
             }
         }
+
+        /// <summary>
+        /// 读文本文件的全部内容
+        /// </summary>
+        public static string ReadStringFromFile(string fileName, Encoding encoding)
+        {
+            return File.ReadAllText(fileName, encoding);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace TALVITOR.Utility
 {
@@ -80,6 +81,65 @@ namespace TALVITOR.Utility
                 return number;
             }
             return defaultValue;
+        }
+
+        public static long ToLng(object value)
+        {
+            if (IsNull(value))
+            {
+                return 0;
+            }
+            decimal number;
+            if (decimal.TryParse(value.ToString().Trim(), out number))
+            {
+                return (long)number;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 日期时间按 yyyy-MM-dd HH:mm:ss 显示；不是日期的文本原样返回
+        /// </summary>
+        public static string ToDateTimeString(object value)
+        {
+            if (IsNull(value))
+            {
+                return string.Empty;
+            }
+            if (value is DateTime)
+            {
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
+            DateTime date;
+            if (DateTime.TryParse(value.ToString(), out date))
+            {
+                return date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
+            return value.ToString();
+        }
+
+        public enum DatePartEnum
+        {
+            Minute
+        }
+
+        /// <summary>
+        /// 两个时间的差（endDate - startDate），按 part 计的整数部分；有一个不是时间时为 0
+        /// </summary>
+        public static int DateDiff(DatePartEnum part, string startDate, string endDate)
+        {
+            DateTime start, end;
+            if (!DateTime.TryParse(startDate, out start) || !DateTime.TryParse(endDate, out end))
+            {
+                return 0;
+            }
+            TimeSpan span = end - start;
+            switch (part)
+            {
+                case DatePartEnum.Minute:
+                    return (int)span.TotalMinutes;
+            }
+            return 0;
         }
 
         /// <summary>
