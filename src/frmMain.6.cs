@@ -64,7 +64,7 @@ namespace MellaZa
 
                             DBCommandItemCollection citems = new DBCommandItemCollection(); //更新语句
                             dalupdatesubject.DownloadCourseSubject(dr, ref citems, true); //下载完整的试题
-                            dalupdatesubject.DBExecCommand(citems);
+                            dalupdatesubject.ExecuteDBCommandItems(citems);
                             // The row is saved to the local database in one SQLite transaction
                             // before the row is marked as done.
                             citems.ExecuteSQLiteTrans(); //保存到数据库

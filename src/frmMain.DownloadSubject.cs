@@ -34,7 +34,7 @@ namespace MellaZa
 
                 #region 判断是 课程专区 下载还是区域下载
                 string downArea = string.Empty;
-                if (IsCourseArea(dalupdate, courseId))
+                if (dalupdate.CheckHadDistrictInCourse(courseId))
                 {
                     downArea = CusSettingHelper.GetSettingValue("DownArea");
                     // An empty setting, or one that contains ",-1,", holds no usable district, so

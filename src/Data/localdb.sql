@@ -521,3 +521,16 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         '错', 2, '资产内部一增一减的业务不影响等式两边的总额。', 1, 1, 4, 'S3010');
 
 COMMIT;
+
+-- Remote-server helpers: message and banner intervals (MessageHelper), the course package file server
+-- (ServiceBuilder.GetWebURL) and the mail server (MailSender); all point at this machine (stubs/server/start.sh).
+INSERT INTO Setting (SettingKey, SettingValue, ValueType) VALUES
+    ('MessageCheckInterval', '30', 'int'),
+    ('PhotoADShowInter', '10', 'int'),
+    ('CourseFileUrl', 'http://127.0.0.1:8765/', 'string'),
+    ('MailSmtpHost', '127.0.0.1', 'string'),
+    ('MailSmtpPort', '2525', 'int'),
+    ('MailFrom', 'noreply@localhost', 'string');
+
+-- Error reports go to the server with the answers and notes (ClientDataExchange.UploadMyData).
+ALTER TABLE SubjectErrorReport ADD COLUMN Uploaded BIT NOT NULL DEFAULT 0;

@@ -1,17 +1,17 @@
 -- Stand-in for the client's remote SQL Server database: its schema, in MariaDB's dialect.
 -- The client reaches it through MySqlConnector (DBProviderEnum.SqlClient) in the database named "MsSql"
 -- (the name frmMain.InitDownloadHost and ServerParaHelper give DBManager.GetDBConnStr).
--- Column names follow what the remote helpers in src/Lib/TALVITOR/BLLClient read and write; the master
--- course tables have the same columns as the client's local tables (src/Data/localdb.sql) plus ChangeDate.
--- start.sh loads this script, then seed.sql.
+-- Column names follow what the remote helpers in src/Lib/TALVITOR/BLLClient read and write. The master copies
+-- of the course content (CourseClass, CourseSubjectType, Course, Chapter, CourseOutline, Subject, Message,
+-- Banner) are not here: mirror.py makes them from the client's local schema and seed (src/Data/localdb.sql).
+-- start.sh loads this script, then mirror.py's output, then seed.sql.
 
 SET NAMES utf8mb4;
 SET FOREIGN_KEY_CHECKS = 0;
 
 DROP TABLE IF EXISTS Customer, SerialCode, LoginLog, ClientInfo, SysPara, OperationLog, BaseItemVersion,
-    CourseClass, CourseSubjectType, Course, Message, Banner, Chapter, CourseOutline, Subject, CoursePackage,
-    UserSubjectHistory, UserSubjectState, UserPaperHistory, UserPaperSubject, UserNote, SubjectErrorReport,
-    SimulationLog;
+    CoursePackage, UserSubjectHistory, UserSubjectState, UserPaperHistory, UserPaperSubject, UserNote,
+    SubjectErrorReport, SimulationLog;
 
 -- ---------------------------------------------------------------- members and licences
 
@@ -69,150 +69,15 @@ CREATE TABLE OperationLog (
 );
 
 -- ---------------------------------------------------------------- base items (copied whole into the local tables)
+-- BaseCourse: CourseClass + CourseSubjectType; Banner: Banner + Message; Course: Course (tables from mirror.py).
 
 CREATE TABLE BaseItemVersion (
     VerId    INT PRIMARY KEY,
-    ItemType VARCHAR(50) NOT NULL,   -- BaseCourse: CourseClass + CourseSubjectType; Banner: Banner + Message; Course: Course
+    ItemType VARCHAR(50) NOT NULL,
     CurVer   VARCHAR(50)             -- compared as text with the local version; NULL = not offered
 );
 
-CREATE TABLE CourseClass (
-    ClassID       INT PRIMARY KEY,
-    ParentClassID INT NOT NULL DEFAULT 0,
-    ClassName     VARCHAR(100),
-    ClassMiniPic  MEDIUMBLOB,
-    SortNo        INT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE CourseSubjectType (
-    CourseId      INT,
-    SubjectTypeId INT,
-    TypeName      VARCHAR(50),
-    TypeTitle     VARCHAR(100),
-    DefaultScore  DECIMAL(10,2) NOT NULL DEFAULT 1,
-    PRIMARY KEY (CourseId, SubjectTypeId)
-);
-
-CREATE TABLE Course (
-    CourseId          INT PRIMARY KEY,
-    ClassID           INT,
-    SubClassID        INT,
-    CourseName        VARCHAR(200),
-    CourseCode        VARCHAR(50),
-    CourseGUID        VARCHAR(50),
-    SerialCode        VARCHAR(64) NOT NULL DEFAULT '',   -- '' = free course, no registration
-    BookTypeId        INT NOT NULL DEFAULT 0,             -- 14 = book
-    CourseImage       MEDIUMBLOB,
-    RetailPrice       INT NOT NULL DEFAULT 0,
-    FactPrice         INT NOT NULL DEFAULT 0,
-    BuyCount          INT NOT NULL DEFAULT 0,
-    AllowTest         TINYINT(1) NOT NULL DEFAULT 1,
-    IsPaper           TINYINT(1) NOT NULL DEFAULT 0,
-    HasDistrict       TINYINT(1) NOT NULL DEFAULT 0,      -- 1: content per district, downloaded as a package
-    IsSelfSubject     TINYINT(1) NOT NULL DEFAULT 0,
-    SortNo            INT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE Message (
-    MessageID      INT PRIMARY KEY,
-    CourseId       INT NOT NULL DEFAULT 0,   -- 0: every course
-    MessageSubject VARCHAR(200),
-    Content        TEXT,
-    SysDate        DATETIME
-);
-
-CREATE TABLE Banner (
-    BannerId  INT PRIMARY KEY,
-    ImageData MEDIUMBLOB,
-    ADLink    VARCHAR(500) NOT NULL DEFAULT '',
-    PhotoFile MEDIUMBLOB
-);
-
--- ---------------------------------------------------------------- master course content (downloaded per course by change date)
-
-CREATE TABLE Chapter (
-    ChapterId    INT PRIMARY KEY,
-    CourseId     INT NOT NULL,
-    ParentId     INT NOT NULL DEFAULT 0,
-    ChapterCode  VARCHAR(50),
-    ChapterName  VARCHAR(200),
-    SortNo       INT NOT NULL DEFAULT 0,
-    ChapterType  INT NOT NULL DEFAULT 0,
-    District     VARCHAR(100) NOT NULL DEFAULT '',
-    DistrictCode VARCHAR(50) NOT NULL DEFAULT '',   -- '' = every district
-    AllowTest    TINYINT(1) NOT NULL DEFAULT 1,
-    ExamMinutes  INT NOT NULL DEFAULT 0,
-    PaperId      INT NOT NULL DEFAULT 0,
-    CanSelect    TINYINT(1) NOT NULL DEFAULT 1,
-    IsKongJi     TINYINT(1) NOT NULL DEFAULT 0,
-    CourseWareId INT NOT NULL DEFAULT 0,
-    LevelNum     INT NOT NULL DEFAULT 1,
-    ChangeDate   DATETIME NOT NULL DEFAULT '2024-03-01 00:00:00',
-    KEY IX_Chapter_Course (CourseId, ChangeDate)
-);
-
-CREATE TABLE CourseOutline (
-    CourseOutlineId INT PRIMARY KEY,
-    CourseId        INT NOT NULL,
-    OutlineCode     VARCHAR(50),
-    OutlineTitle    VARCHAR(200),
-    DistrictName    VARCHAR(100) NOT NULL DEFAULT '',
-    DistrictID      VARCHAR(50) NOT NULL DEFAULT '',   -- '' = every district
-    IsPublic        TINYINT(1) NOT NULL DEFAULT 1,
-    ItemID          INT NOT NULL DEFAULT 2,
-    ItemUrl         TEXT,
-    ItemLong        MEDIUMTEXT,
-    ChangeDate      DATETIME NOT NULL DEFAULT '2024-03-01 00:00:00',
-    KEY IX_CourseOutline_Course (CourseId, ChangeDate)
-);
-
-CREATE TABLE Subject (
-    SubjectId           INT PRIMARY KEY,
-    CourseId            INT NOT NULL,
-    ChapterId           INT,
-    ChapterCaption      VARCHAR(200),
-    SubjectTypeId       INT,
-    TypeTitle           VARCHAR(100),
-    Title               TEXT,
-    Question            TEXT,
-    Answer              TEXT,
-    AnswerCount         INT NOT NULL DEFAULT 0,
-    Analysis            TEXT,
-    Score               DECIMAL(10,2) NOT NULL DEFAULT 0,
-    State               INT NOT NULL DEFAULT 7,
-    Kind                INT NOT NULL DEFAULT 0,
-    CaseId              INT NOT NULL DEFAULT 0,
-    AsType              INT NOT NULL DEFAULT 0,
-    Rds                 INT NOT NULL DEFAULT 0,
-    ItemType            INT,
-    District            VARCHAR(100) NOT NULL DEFAULT '',
-    AreaId              INT NOT NULL DEFAULT 0,           -- 0 = every district
-    IsFree              TINYINT(1) NOT NULL DEFAULT 1,
-    SortNo              INT NOT NULL DEFAULT 0,
-    SubjectCode         VARCHAR(50),
-    KindCode            VARCHAR(50),
-    DifficultyLevel     INT NOT NULL DEFAULT 0,
-    XingheId            INT NOT NULL DEFAULT 0,
-    SubjectErrorTopicID INT NOT NULL DEFAULT 0,
-    ErrorTopicId        INT NOT NULL DEFAULT 0,
-    KindOrder           INT NOT NULL DEFAULT 0,
-    ClassCode           VARCHAR(50),
-    F3                  VARCHAR(200),
-    UsedCount           INT NOT NULL DEFAULT 0,
-    RightCount          INT NOT NULL DEFAULT 0,
-    ErrorCount          INT NOT NULL DEFAULT 0,
-    ContrastDanger      INT NOT NULL DEFAULT 0,
-    TitleIndex          INT NOT NULL DEFAULT 0,
-    TitleCount          INT NOT NULL DEFAULT 0,
-    ExamTime            INT NOT NULL DEFAULT 0,
-    D1 TEXT, D2 TEXT, D3 TEXT, D4 TEXT, D5 TEXT, D6 TEXT, D7 TEXT, D8 TEXT,
-    D9 TEXT, D10 TEXT, D11 TEXT, D12 TEXT, D13 TEXT, D14 TEXT, D15 TEXT, D16 TEXT,
-    DetailComment       TEXT,
-    ChangeDate          DATETIME NOT NULL DEFAULT '2024-03-01 00:00:00',
-    KEY IX_Subject_Course (CourseId, ChangeDate)
-);
-
--- Course packages (zip files on the file server, see start.sh) for district courses.
+-- Course packages (<FileName>.zip on the file server, stubs/server/files) for courses offered per district.
 CREATE TABLE CoursePackage (
     CourseId   INT,
     CourseType INT,

@@ -4,8 +4,10 @@
 #     password as the local settings hold them (src/Data/localdb.sql: ServerDBHost/Port/User/Password, HostList);
 #   - a plain HTTP file server for course packages (stubs/server/files, setting CourseFileUrl);
 #   - a mail stand-in that stores the e-mails MailSender sends (setting MailSmtpHost/MailSmtpPort).
-# Idempotent: what already answers is left running; the schema and seed are loaded when the database has
-# no tables yet. "start.sh --reset" loads them again (the server's data goes back to the seed).
+# The database is loaded from schema.sql, the master course content that mirror.py makes from the client's
+# local seed (src/Data/localdb.sql), and seed.sql.
+# Idempotent: what already answers is left running; the database is loaded when it has no tables yet.
+# "start.sh --reset" loads it again (the server's data goes back to the seed, e.g. after localdb.sql changed).
 # Run as root. stop.sh stops what this script started.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -55,6 +57,7 @@ SQL
 tables=$(sql -N -e "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema='$db_name'")
 if [ "$reset" = 1 ] || [ "$tables" = 0 ]; then
   sql --default-character-set=utf8mb4 "$db_name" <"$here/schema.sql"
+  python3 "$here/mirror.py" "$here/../../src/Data/localdb.sql" | sql --default-character-set=utf8mb4 "$db_name"
   sql --default-character-set=utf8mb4 "$db_name" <"$here/seed.sql"
 fi
 

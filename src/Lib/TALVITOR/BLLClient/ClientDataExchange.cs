@@ -18,27 +18,24 @@ namespace TALVITOR.BLLClient
         #region 表结构
 
         /// <summary>
-        /// 基础数据类别所含的一个表：主键、其余列；KeepLocalRows 为真时表中还有本机的状态，整表更新时只删除服务器上已没有的行
+        /// 基础数据类别所含的一个表：主键、只属于本机的列（不从服务器复制）；KeepLocalRows 为真时整表更新只删除服务器上已没有的行，
+        /// 其余行保留本机的列
         /// </summary>
         private class BaseItemTable
         {
-            public BaseItemTable(string name, string[] keys, string[] columns, bool keepLocalRows)
+            public BaseItemTable(string name, string[] keys, string[] localOnlyColumns, bool keepLocalRows)
             {
                 Name = name;
                 Keys = keys;
-                Columns = columns;
+                LocalOnlyColumns = localOnlyColumns;
                 KeepLocalRows = keepLocalRows;
             }
 
             public string Name { get; private set; }
             public string[] Keys { get; private set; }
-            public string[] Columns { get; private set; }
+            public string[] LocalOnlyColumns { get; private set; }
             public bool KeepLocalRows { get; private set; }
         }
-
-        private static readonly string[] ChapterColumns = { "ChapterId", "CourseId", "ParentId", "ChapterCode", "ChapterName", "SortNo", "ChapterType", "District", "DistrictCode", "AllowTest", "ExamMinutes", "PaperId", "CanSelect", "IsKongJi", "CourseWareId", "LevelNum", "ChangeDate" };
-
-        private static readonly string[] OutlineColumns = { "CourseOutlineId", "CourseId", "OutlineCode", "OutlineTitle", "DistrictName", "DistrictID", "IsPublic", "ItemID", "ItemUrl", "ItemLong" };
 
         /// <summary>
         /// 试题的关键信息（先下载）
@@ -64,19 +61,19 @@ namespace TALVITOR.BLLClient
                 case "BaseCourse":
                     return new[]
                     {
-                        new BaseItemTable("CourseClass", new[] { "ClassID" }, new[] { "ParentClassID", "ClassName", "ClassMiniPic", "SortNo" }, false),
-                        new BaseItemTable("CourseSubjectType", new[] { "CourseId", "SubjectTypeId" }, new[] { "TypeName", "TypeTitle", "DefaultScore" }, false)
+                        new BaseItemTable("CourseClass", new[] { "ClassID" }, new string[0], false),
+                        new BaseItemTable("CourseSubjectType", new[] { "CourseId", "SubjectTypeId" }, new string[0], false)
                     };
                 case "Banner":
                     return new[]
                     {
-                        new BaseItemTable("Banner", new[] { "BannerId" }, new[] { "ImageData", "ADLink", "PhotoFile" }, false),
-                        new BaseItemTable("Message", new[] { "MessageID" }, new[] { "CourseId", "MessageSubject", "Content", "SysDate" }, false)
+                        new BaseItemTable("Banner", new[] { "BannerId" }, new[] { "IsRead" }, false),
+                        new BaseItemTable("Message", new[] { "MessageID" }, new string[0], false)
                     };
                 case "Course":
                     return new[]
                     {
-                        new BaseItemTable("Course", new[] { "CourseId" }, new[] { "ClassID", "SubClassID", "CourseName", "CourseCode", "CourseGUID", "SerialCode", "BookTypeId", "CourseImage", "RetailPrice", "FactPrice", "BuyCount", "AllowTest", "IsPaper", "HasDistrict", "IsSelfSubject", "SortNo" }, true)
+                        new BaseItemTable("Course", new[] { "CourseId" }, new[] { "IsMine", "IsMyPractice", "NeedCorrect", "ChapterChangeDate", "OutlineChangeDate", "SubjectChangeDate" }, true)
                     };
                 default:
                     return new BaseItemTable[0];
@@ -88,6 +85,7 @@ namespace TALVITOR.BLLClient
         private readonly SQLDBManager _local;
         private readonly SQLDBManager _remote;
         private readonly string _machineId;
+        private readonly Dictionary<string, string[]> _localColumns = new Dictionary<string, string[]>();
 
         /// <summary>
         /// dbType 是调用方所在的数据库类别（SqlServer 或 Access）；交换总在本地数据库与服务器之间进行
@@ -230,6 +228,18 @@ namespace TALVITOR.BLLClient
 
         #region 本地命令
 
+        // The columns of a local table.
+        private string[] LocalColumns(string table)
+        {
+            string[] columns;
+            if (!_localColumns.TryGetValue(table, out columns))
+            {
+                columns = _local.ExecuteDataTable("select * from " + table + " where 1=0").Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                _localColumns[table] = columns;
+            }
+            return columns;
+        }
+
         // The values of the listed columns that the row has.
         private static Dictionary<string, object> RowValues(DataRow row, IEnumerable<string> columns)
         {
@@ -330,7 +340,7 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 从服务器下载一类基础数据（BaseCourse：课程分类与题型；Banner：图片广告与系统消息；Course：课程）存入本地，
+        /// 从服务器下载一类基础数据（BaseCourse：课程分类与题型；Banner：图片广告与系统消息；Course：课程；两边都有的列，本机的学习状态列除外）存入本地，
         /// 并把本地版本记为 serverVer。canDelTableContent 为真时先删除本地原有内容（课程只删除服务器上已没有的，保留其余课程的学习状态）。
         /// 全部在一个本地事务中完成。
         /// </summary>
@@ -339,7 +349,9 @@ namespace TALVITOR.BLLClient
             DBCommandItemCollection list = new DBCommandItemCollection();
             foreach (BaseItemTable table in GetBaseItemTables(itemType))
             {
-                string[] columns = table.Keys.Concat(table.Columns).ToArray();
+                // The columns both tables have, less the ones that belong to this machine.
+                DataColumnCollection serverColumns = _remote.ExecuteDataTable("select * from " + table.Name + " where 1=0").Columns;
+                string[] columns = LocalColumns(table.Name).Where(c => serverColumns.Contains(c) && !table.LocalOnlyColumns.Contains(c)).ToArray();
                 DataTable dt = _remote.ExecuteDataTable("select " + string.Join(", ", columns) + " from " + table.Name);
                 if (canDelTableContent)
                 {
@@ -472,7 +484,7 @@ namespace TALVITOR.BLLClient
         /// </summary>
         public DataTable LoadCourseSubjectIdNeedDownload(int courseId, int courseType, bool rebuild, string district, out string predictDate)
         {
-            return LoadChangedItems("Subject", "SubjectId, " + string.Join(", ", SubjectKeyColumns) + ", 0 as FullInfoFLAG", "AreaId", 0, courseId, "SubjectChangeDate", district, rebuild, "SubjectId", out predictDate);
+            return LoadChangedItems("Subject", "ID as SubjectId, " + string.Join(", ", SubjectKeyColumns) + ", 0 as FullInfoFLAG", "AreaId", 0, courseId, "SubjectChangeDate", district, rebuild, "ID", out predictDate);
         }
 
         // Deletes the course's local rows that are not in the list of ids from the server.
@@ -509,7 +521,7 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 把章节行（课程数据包或服务器的完整行）存入本地的命令加入 list；ChapterId 不大于 0 的行跳过
+        /// 把章节行（课程数据包或服务器的完整行，取本地 Chapter 表也有的列）存入本地的命令加入 list；ChapterId 不大于 0 的行跳过
         /// </summary>
         public void DownloadCourseChapter(DataTable dt, ref DBCommandItemCollection list)
         {
@@ -517,7 +529,7 @@ namespace TALVITOR.BLLClient
             {
                 if (TypeConvert.ToInt(row["ChapterId"]) > 0)
                 {
-                    AddSaveRow(list, "Chapter", new[] { "ChapterId" }, RowValues(row, ChapterColumns));
+                    AddSaveRow(list, "Chapter", new[] { "ChapterId" }, RowValues(row, LocalColumns("Chapter")));
                 }
             }
         }
@@ -527,13 +539,13 @@ namespace TALVITOR.BLLClient
         /// </summary>
         public void DownloadCourseChapter(int chapterId, ref DBCommandItemCollection list)
         {
-            DataTable dt = _remote.ExecuteDataTable("select " + string.Join(", ", ChapterColumns) + " from Chapter where ChapterId=@ChapterId",
+            DataTable dt = _remote.ExecuteDataTable("select * from Chapter where ChapterId=@ChapterId",
                 _remote.CreateParameter("@ChapterId", chapterId));
             DownloadCourseChapter(dt, ref list);
         }
 
         /// <summary>
-        /// 把考点行存入本地的命令加入 list；CourseOutlineId 不大于 0 的行跳过
+        /// 把考点行（取本地 CourseOutline 表也有的列）存入本地的命令加入 list；CourseOutlineId 不大于 0 的行跳过
         /// </summary>
         public void DownloadCourseOutline(DataTable dt, ref DBCommandItemCollection list)
         {
@@ -541,7 +553,7 @@ namespace TALVITOR.BLLClient
             {
                 if (TypeConvert.ToInt(row["CourseOutlineId"]) > 0)
                 {
-                    AddSaveRow(list, "CourseOutline", new[] { "CourseOutlineId" }, RowValues(row, OutlineColumns));
+                    AddSaveRow(list, "CourseOutline", new[] { "CourseOutlineId" }, RowValues(row, LocalColumns("CourseOutline")));
                 }
             }
         }
@@ -551,7 +563,7 @@ namespace TALVITOR.BLLClient
         /// </summary>
         public void DownloadCourseOutline(int outlineId, ref DBCommandItemCollection list)
         {
-            DataTable dt = _remote.ExecuteDataTable("select " + string.Join(", ", OutlineColumns) + " from CourseOutline where CourseOutlineId=@CourseOutlineId",
+            DataTable dt = _remote.ExecuteDataTable("select * from CourseOutline where CourseOutlineId=@CourseOutlineId",
                 _remote.CreateParameter("@CourseOutlineId", outlineId));
             DownloadCourseOutline(dt, ref list);
         }
@@ -576,7 +588,7 @@ namespace TALVITOR.BLLClient
             values["ID"] = row["SubjectId"];
             if (downloadDetail)
             {
-                DataTable detail = _remote.ExecuteDataTable("select " + string.Join(", ", SubjectDetailColumns) + " from Subject where SubjectId=@SubjectId",
+                DataTable detail = _remote.ExecuteDataTable("select " + string.Join(", ", SubjectDetailColumns) + " from Subject where ID=@SubjectId",
                     _remote.CreateParameter("@SubjectId", row["SubjectId"]));
                 if (detail.Rows.Count > 0)
                 {
@@ -724,8 +736,8 @@ namespace TALVITOR.BLLClient
             }
             List<DbParameter> parameters = new List<DbParameter>();
             parameters.Add(_remote.CreateParameter("@CourseId", courseId));
-            string inList = InList("SubjectId", "Id", subjectIds.Cast<object>().ToList(), _remote, parameters);
-            return _remote.ExecuteDataTable("select SubjectId, " + string.Join(", ", SubjectInfoColumns) + " from Subject where CourseId=@CourseId and " + inList, parameters.ToArray());
+            string inList = InList("ID", "Id", subjectIds.Cast<object>().ToList(), _remote, parameters);
+            return _remote.ExecuteDataTable("select ID as SubjectId, " + string.Join(", ", SubjectInfoColumns) + " from Subject where CourseId=@CourseId and " + inList, parameters.ToArray());
         }
 
         /// <summary>

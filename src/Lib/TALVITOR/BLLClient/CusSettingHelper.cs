@@ -26,6 +26,15 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
+        /// 通用设置项
+        /// </summary>
+        public enum SettingItem
+        {
+            /// <summary>课程类型</summary>
+            CourseType
+        }
+
+        /// <summary>
         /// 试题内容是否按 HTML 显示
         /// </summary>
         public static bool ShowSubjectUseHtml { get; set; }
@@ -61,6 +70,14 @@ namespace TALVITOR.BLLClient
                 default:
                     return value;
             }
+        }
+
+        /// <summary>
+        /// 读取设置的文本，没有该设置时为空串
+        /// </summary>
+        public string GetSetting(string key)
+        {
+            return TypeConvert.ToString(GetValue(key));
         }
 
         /// <summary>

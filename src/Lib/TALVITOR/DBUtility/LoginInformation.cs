@@ -19,5 +19,13 @@ namespace TALVITOR.DBUtility
         /// 显示名称
         /// </summary>
         public static string LoginUserShowName { get; set; }
+
+        /// <summary>
+        /// 会员相关提示框的标题
+        /// </summary>
+        public static string TipCaption
+        {
+            get { return "提示"; }
+        }
     }
 }
