@@ -333,6 +333,8 @@ INSERT INTO Setting (SettingKey, SettingValue, ValueType) VALUES
     ('当前作业卷参考满分', '140', 'string'),
     ('当前作业卷考试时间限制', '150', 'string'),
     ('TestCountOneDay_1', '20', 'int'),
+    -- CourseHelper.CheckDBState: the local database holds no DB_PUBLIC store, so its public chapter data needs no repair
+    ('DBPublicOBJ.DB_PUBLIC_CHAPTER', '1', 'bool'),
     -- remote database: parameter group and encryption (0 = stored in plain text), default connection
     ('RemoteGroup', '', 'string'),
     ('RemoteEncryptSettings', '0', 'int'),

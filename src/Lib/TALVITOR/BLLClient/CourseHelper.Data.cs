@@ -74,6 +74,14 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
+        /// 数据库中某一对象（stateObject）的某部分数据（stock）是否已处于检查过的正常状态（设置 对象.部分 为真），为真时无需修复
+        /// </summary>
+        public bool CheckDBState(string stateObject, string stock)
+        {
+            return TypeConvert.ToBool(new CusSettingHelper(_connection).GetValue(stateObject + "." + stock));
+        }
+
+        /// <summary>
         /// 执行调用者给出的 SQL 命令
         /// </summary>
         public void ExecQuery(string sql)
@@ -102,11 +110,11 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 数据库当前时间；asSqlValue 为 true 时给出 SQL 字面量，否则给出文本
+        /// 当前时间（本地数据库在本机，按保存时间的精度）；asSqlValue 为 true 时给出 SQL 字面量，否则给出文本
         /// </summary>
         public string GetServerTime(bool asSqlValue)
         {
-            string now = _connection.ServerTime.ToString(DateTimeFormat);
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff");
             return asSqlValue ? ToSqlValue(now) : now;
         }
 

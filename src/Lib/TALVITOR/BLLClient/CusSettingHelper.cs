@@ -162,5 +162,16 @@ namespace TALVITOR.BLLClient
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
         }
+
+        /// <summary>
+        /// 保存用户选定的数据库主机（HostList 中 host、port 相同的一行，GetHost 读回）；host 为空时不选定主机，
+        /// 由 frmMain.InitDownloadHost 在主机列表中按连接速度选择
+        /// </summary>
+        public void SetHost(string host, int port)
+        {
+            _connection.ExecuteNonQuery("update HostList set IsSelected=case when host=@host and port=@port then 1 else 0 end",
+                _connection.CreateParameter("@host", host),
+                _connection.CreateParameter("@port", port));
+        }
     }
 }

@@ -177,5 +177,24 @@ namespace TALVITOR.BLLClient
         }
 
         #endregion
+
+        /// <summary>
+        /// 用该邮箱注册的会员编号，没有时为 0
+        /// </summary>
+        public int GetCustomerIdByEMail(string email)
+        {
+            return TypeConvert.ToInt(_remote.ExecuteScalar("select CustomerId from Customer where EMail=@EMail order by CustomerId limit 1",
+                _remote.CreateParameter("@EMail", email)));
+        }
+
+        /// <summary>
+        /// 当前登录会员一次模拟考试（SimulationLog.ResultRemark 为 simulationCode）的各题结果：CreateTime、content、Score、FullMark、Pingyu
+        /// </summary>
+        public DataTable GetSimulationLog(string simulationCode)
+        {
+            return _remote.ExecuteDataTable("select CreateTime, content, Score, FullMark, Pingyu from SimulationLog where CustomerId=@CustomerId and ResultRemark=@ResultRemark order by CreateTime, Id",
+                _remote.CreateParameter("@CustomerId", LoginInformation.LoginUserId),
+                _remote.CreateParameter("@ResultRemark", simulationCode));
+        }
     }
 }

@@ -43,5 +43,41 @@ namespace TALVITOR.BLLClient
         {
             return string.Empty;
         }
+
+        /// <summary>
+        /// 向服务器（远程数据库 SerialCode 表）核对用户输入的课程注册码。注册码须是服务器为该课程发放的、未在其他计算机上注册、
+        /// 未过期的码；通过时把它登记到本机（配置文件中的机器码）和当前会员，返回它的使用类别（大于 0）。
+        /// 不通过时返回 0（没有这个注册码，或它不是该课程的）、-1（已在其他计算机上注册）或 -2（已过期）
+        /// </summary>
+        public int CheckSerialCode(int courseId, string serialCode)
+        {
+            string machineId = CusSettingHelper.GetMacFromConfigFile();
+            using (SQLDBManager remote = ServerParaHelper.CreateRemoteDBManager())
+            {
+                DataTable dt = remote.ExecuteDataTable("select MachineId, ObtainType, case when ExpireDate is not null and ExpireDate<=Now() then 1 else 0 end as Expired from SerialCode where SerialCode=@SerialCode and CourseId=@CourseId",
+                    remote.CreateParameter("@SerialCode", serialCode),
+                    remote.CreateParameter("@CourseId", courseId));
+                if (dt.Rows.Count == 0)
+                {
+                    return 0;
+                }
+                DataRow dr = dt.Rows[0];
+                string registeredMachineId = TypeConvert.ToString(dr["MachineId"]);
+                if (registeredMachineId.Length > 0 && registeredMachineId != machineId)
+                {
+                    return -1;
+                }
+                if (TypeConvert.ToInt(dr["Expired"]) == 1)
+                {
+                    return -2;
+                }
+                remote.ExecuteNonQuery("update SerialCode set MachineId=@MachineId, CustomerId=@CustomerId, RegTime=Now() where SerialCode=@SerialCode",
+                    remote.CreateParameter("@MachineId", machineId),
+                    remote.CreateParameter("@CustomerId", LoginInformation.LoginUserId),
+                    remote.CreateParameter("@SerialCode", serialCode));
+                int type = TypeConvert.ToInt(dr["ObtainType"]);
+                return type > 0 ? type : 1;
+            }
+        }
     }
 }
