@@ -30,7 +30,7 @@ namespace MellaZa
         /// <summary>
         /// 本机机号
         /// </summary>
-        public static Object MachineId = string.Empty;
+        public static string MachineId = string.Empty;
 
         /// <summary>
         /// 当前考点的科目类型
@@ -52,6 +52,22 @@ namespace MellaZa
         /// 多选题猜对扣分分值
         /// </summary>
         public static decimal MultiGuessDeductPoints = 0.5m;
+
+        /// <summary>
+        /// 程序版本（显示在对话框标题中）
+        /// </summary>
+        public static string AppVersion = Application.ProductVersion;
+
+        /// <summary>
+        /// 在主窗体的状态栏显示一段文字（主窗体还没有建立时不显示）
+        /// </summary>
+        public static void SetStatusText(string text)
+        {
+            if (frmm != null)
+            {
+                ((frmMain)frmm).SetSystemMessage(text);
+            }
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]

@@ -23,6 +23,11 @@ namespace MellaZa
         private KryptonLabel lblClose;
         private KryptonLabel lblHomePage;
 
+        public frmAbout()
+        {
+            InitializeComponent();
+        }
+
         [SuppressMessage("Microsoft.Security", "CA2122:DoNotIndirectlyExposeMethodsWithLinkDemands")]
         protected override void OnPaintBackground(PaintEventArgs pea)
         {
@@ -171,7 +176,7 @@ namespace MellaZa
                 // Any failure while reading the setting or opening the page is swallowed, so
                 // clicking the label can never raise an error from this dialog.
                 CusSettingHelper c = new CusSettingHelper();
-                string aboutUs = c.GetValue("AboutUs");
+                string aboutUs = c.GetSetting("AboutUs");
                 // An empty or missing AboutUs setting does nothing.
                 if (!string.IsNullOrEmpty(aboutUs) && aboutUs.Length > 0)
                 {

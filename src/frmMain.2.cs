@@ -108,9 +108,7 @@ namespace MellaZa
             {
                 DataTable dataTab = _courseHelper.GetstudentInfo();
 
-                // Assumes GetstudentInfo returns at least one row; an empty table throws here.
-                this.buyCoursePanel.CourseRecord = dataTab.Rows[0];
-                buyCoursePanel.UpdateContorl();
+                this.buyCoursePanel.LoadCourseList(_courseHelper.GetStudentBuyCourse2(0, 0), true);
                 buyCoursePanel.Visible = true;
                 panSearchTools.Visible = true;
                 panSubClassBig.Visible = true;

@@ -44,7 +44,7 @@ namespace MellaZa
                 // The button Tag holds the sub-category id used to filter the bought courses.
                 _curSubClsssId = CLConvert.ToInt(ckb.Tag);
                 DataTable dt = (DataTable)_courseHelper.GetStudentBuyCourse2(_curParentClassId, _curSubClsssId);
-                buyCoursePanel.ShowData(dt, false);
+                buyCoursePanel.LoadCourseList(dt, false);
             }
             catch
             {
@@ -119,8 +119,8 @@ namespace MellaZa
             ckButton.OverrideFocus.Back.Color1 = backColor;
             ckButton.OverrideFocus.Back.Color2 = hiLightForeColor;
 
-            // The height fills the part of panHome below the logo.
-            ckButton.Size = new Size(buttonWidth, panHome.Height - picLogo.Height);
+            // The height fills the band from the logo height down to the top of panHome.
+            ckButton.Size = new Size(buttonWidth, panHome.Top - picLogo.Height);
 
             ckButton.StateCheckedNormal.Back.Color1 = backColor;
             ckButton.StateCheckedNormal.Back.Color2 = hiLightForeColor;
@@ -273,10 +273,10 @@ namespace MellaZa
                 {
                     return;
                 }
-                // Every title button is named "btns" plus its index in BuildTitleButton, so "btns"
-                // + index parses back to the index. For example, "btns7" gives 7. The Substring
-                // start must match the length of that prefix.
-                int tag = int.Parse(ck.Name.Substring(8));
+                // Every title button is named "btns" plus its index in BuildTitleButton, so the
+                // text after the 4-character prefix parses back to the index. For example, "btns7"
+                // gives 7.
+                int tag = int.Parse(ck.Name.Substring(4));
                 //首页 与 视频列表 刷新数据。
                 if (tag == 0 || tag == 8)
                 {

@@ -45,11 +45,11 @@ namespace MellaZa
             {
                 picAD.Visible = true;
             }
-            // The nav buttons pan0 to pan9 are looked up by name, and any that are missing are
+            // The title buttons btns0 to btns9 are looked up by name, and any that are missing are
             // skipped. On the home page all of them are hidden.
             for (int num = 0; num <= 9; num++)
             {
-                Control control = (Control)this.Controls["pan" + num.ToString()];
+                Control control = (Control)this.Controls["btns" + num.ToString()];
                 if (control != null)
                 {
                     control.Visible = false;
@@ -94,9 +94,11 @@ namespace MellaZa
                 picLogoRight.Visible = true;
             }
             picLogo.Visible = false;
+            // The medal icon belongs to the course page; ShowHomePage hides it again.
+            picMedal.Visible = true;
             for (int num = 0; num <= 9; num++)
             {
-                Control control = this.Controls["pan" + num.ToString()] as Control;
+                Control control = this.Controls["btns" + num.ToString()] as Control;
                 if (control == null)
                 {
                     continue;
@@ -167,6 +169,8 @@ namespace MellaZa
                             this.panMyCenter = new MyCenterPanel();
                             this.panExam.Controls.Add(this.panMyCenter);
                             this.panMyCenter.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                            // The practice panel is the one embedded in the personal centre.
+                            this.panTest = this.panMyCenter.TestPanel;
                         }
                         control = this.panMyCenter;
                         // The panel is fully reloaded only when the course id or type has changed
@@ -174,11 +178,11 @@ namespace MellaZa
                         // the loaded course while updating its figures.
                         if (this.panMyCenter.CourseId != this._curCourseId || this.panMyCenter.CourseType != this._curCourseType)
                         {
-                            this.panMyCenter.ShowData(this._curCourseId, _curCourseType);
+                            this.panMyCenter.LoadChapter(this._curCourseId, _curCourseType);
                         }
                         else
                         {
-                            this.panMyCenter.RefreshData();
+                            this.panMyCenter.LoadMyProcessOfChapter();
                         }
                         break;
                     }
@@ -192,7 +196,7 @@ namespace MellaZa
                             this.panSimulationList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panSimulationList;
-                        this.panSimulationList.SetData(this._curCourseId, _curCourseType);
+                        this.panSimulationList.LoadChapter(this._curCourseId, _curCourseType);
                         break;
                     }
 
@@ -205,7 +209,7 @@ namespace MellaZa
                             this.panOutline.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panOutline;
-                        this.panOutline.ShowCourse(this._curCourseId, this._curCourseType);
+                        this.panOutline.LoadOutlineList(this._curCourseId, this._curCourseType);
                         break;
                     }
 
@@ -218,7 +222,7 @@ namespace MellaZa
                             this.panWrongList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panWrongList;
-                        this.panWrongList.ShowData(this._curCourseId, _curCourseType);
+                        this.panWrongList.RefreshData(this._curCourseId, _curCourseType);
                         break;
                     }
 
@@ -237,7 +241,7 @@ namespace MellaZa
                             this.panCollectList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panCollectList;
-                        this.panCollectList.ShowData(this._curCourseId, _curCourseType);
+                        this.panCollectList.RefreshData(this._curCourseId, _curCourseType);
                         break;
                     }
 
@@ -250,7 +254,7 @@ namespace MellaZa
                             this.panQuickView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panQuickView;
-                        this.panQuickView.ShowData(this._curCourseId, _curCourseType);
+                        this.panQuickView.LoadChapter(this._curCourseId, _curCourseType);
                         break;
                     }
 
@@ -263,7 +267,7 @@ namespace MellaZa
                             this.panExchange.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         }
                         control = this.panExchange;
-                        this.panExchange.DoContorl(this._curCourseId, _curCourseType);
+                        this.panExchange.LoadPanel(this._curCourseId, _curCourseType);
                         break;
                     }
 

@@ -189,6 +189,7 @@ namespace MellaZa
                         {
                             Program.MachineId = AppFun.GetMacAddress();
                         }
+                        DownloadSimulationExamResult();
                     }
                 }
 
@@ -381,7 +382,7 @@ namespace MellaZa
             try
             {
                 var dtCourses = _courseHelper.GetCourseListByItemTypeParentClassSubClassUserFlag(_curParentClassId, _curSubClsssId);
-                buyCoursePanel.LoadVideos(dtCourses, false);
+                buyCoursePanel.LoadCourseList(dtCourses, false);
             }
             catch
             {
@@ -400,31 +401,31 @@ namespace MellaZa
                 // refreshed.
                 if (panMyCenter != null)
                 {
-                    panMyCenter.RefreshDateStatistics(_curCourseId, _curCourseType);
+                    panMyCenter.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panTest != null)
                 {
-                    panTest.ReloadCourse(_curCourseId, _curCourseType, true);
+                    panTest.LoadChapter(_curCourseId, _curCourseType, true);
                 }
                 if (panSimulationList != null)
                 {
-                    panSimulationList.ReloadCourse(_curCourseId, _curCourseType);
+                    panSimulationList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panWrongList != null)
                 {
-                    panWrongList.ReloadCourse(_curCourseId, _curCourseType);
+                    panWrongList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panCollectList != null)
                 {
-                    panCollectList.ReloadCourse(_curCourseId, _curCourseType);
+                    panCollectList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panRemember != null)
                 {
-                    panRemember.ReloadCourse(_curCourseId, _curCourseType);
+                    panRemember.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panOutline != null)
                 {
-                    panOutline.LoadOutline(_curCourseId, _curCourseType);
+                    panOutline.LoadOutlineList(_curCourseId, _curCourseType);
                 }
             }
             catch(Exception)

@@ -72,13 +72,11 @@ namespace MellaZa
                             // The detail comment column is cleared once the full data is stored.
                             dr[TALVITOR.DBUtility.DTColumns.TSubjectDetailComment] = string.Empty;
 
-                            // The done flag and the count label are set through Invoke on the UI
-                            // thread. Invoke blocks, so the next row starts only after the UI
-                            // update has run.
+                            // The done flag is set through Invoke on the UI thread. Invoke blocks,
+                            // so the next row starts only after the UI update has run.
                             this.Invoke(new EventHandler(delegate
                             {
                                 dr["FullInfoFLAG"] = 1; //下载完成
-                                panTest.lblSubjectDisplayCount.Text = string.Format("{0}/{1}", panTest.SelectedSubjectIndex + 1, panTest.gridSubjectList.Rows.Count); //更新试卷数量及当前右方显示的试题序号
                             }));
                         }
                     }
@@ -140,7 +138,7 @@ namespace MellaZa
         [MethodImpl(MethodImplOptions.NoInlining)]//编译器将不会必内联该方法
         private void ReloasSubject(object sender, SubjectReloadEvents e)
         {
-            panTest.ReloadSubject(e.SubjectId);
+            panTest.ReloadSuject(e.SubjectId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]//编译器将不会必内联该方法
@@ -287,9 +285,9 @@ namespace MellaZa
                 {
                     CusSettingHelper aggHelper = new CusSettingHelper();
                     BuildMenuItem(0, MenuItem_Caption_CheckVersion, "SoftHistory", MellaZa.Properties.Resources.software32);
-                    if (aggHelper.GetCustomSettingValue("ShowOperationMenu_Account").Length > 0)
+                    if (aggHelper.GetSetting("ShowOperationMenu_Account").Length > 0)
                     {
-                        BuildMenuItem(0, MenuItem_Caption_MyAccount, aggHelper.GetCustomSettingValue("ShowOperationMenu_Account"), MellaZa.Properties.Resources.MyAccount32);
+                        BuildMenuItem(0, MenuItem_Caption_MyAccount, aggHelper.GetSetting("ShowOperationMenu_Account"), MellaZa.Properties.Resources.MyAccount32);
                     }
                     if (lnkHomePage.Text.Length  > 0)
                     {
@@ -298,9 +296,10 @@ namespace MellaZa
                     // The Tag is always MenuItem_Caption_Login, whatever the caption shows.
                     // Clicking it therefore reaches DoMember for both login and logout.
                     this.m_Member = BuildMenuItem(0, strMemberCaption, MenuItem_Caption_Login, MellaZa.Properties.Resources.Member32);
-                    if (aggHelper.GetCustomSettingValue("ShowOperationMenu_Account").Length > 0)
+                    BuildMenuItem(0, MenuItem_Caption_About, MenuItem_Caption_About, null);
+                    if (aggHelper.GetSetting("ShowOperationMenu_Account").Length > 0)
                     {
-                        BuildMenuItem(0, MenuItem_Caption_Exit, aggHelper.GetCustomSettingValue("ShowOperationMenu_Account"), MellaZa.Properties.Resources.Exit);
+                        BuildMenuItem(0, MenuItem_Caption_Exit, aggHelper.GetSetting("ShowOperationMenu_Account"), MellaZa.Properties.Resources.Exit);
                     }
                 }
                 this.cm.Show(this, this.PointToClient(showLocation));
@@ -475,19 +474,19 @@ namespace MellaZa
                         {
                             if (panTest != null && panTest.Visible)
                             {
-                                panTest.ReloadCommendSubjectFull(_curCourseId, _curCourseType, true);
+                                panTest.RepairErrorSubjectListInThread(this, EventArgs.Empty);
                             }
                             if (panRemember != null && panRemember.Visible)
                             {
-                                panRemember.ReloadCommendSubjectFull(_curCourseId, _curCourseType);
+                                panRemember.LoadChapter(_curCourseId, _curCourseType);
                             }
                             if (panWrongList != null && panWrongList.Visible)
                             {
-                                panWrongList.ReloadCommendSubjectFull(_curCourseId, _curCourseType);
+                                panWrongList.LoadChapter(_curCourseId, _curCourseType);
                             }
                             if (panCollectList != null && panCollectList.Visible)
                             {
-                                panCollectList.ReloadCommendSubjectFull(_curCourseId, _curCourseType);
+                                panCollectList.LoadChapter(_curCourseId, _curCourseType);
                             }
                         }
                     }

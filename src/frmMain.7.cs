@@ -169,12 +169,12 @@ namespace MellaZa
                                 if (this.picAD.Height == 0)
                                 {
                                     CusSettingHelper cHelper = new CusSettingHelper();
-                                    int left = TypeConvert.ToInt(cHelper.ReadSetting("PicADLocationX"),247);
-                                    int top = TypeConvert.ToInt(cHelper.ReadSetting("PicADLocationY"),8);
-                                    int width = TypeConvert.ToInt(cHelper.ReadSetting("PicADWidth"),396);
-                                    int height = TypeConvert.ToInt(cHelper.ReadSetting("PicADHeight"),71);
+                                    int left = TypeConvert.ToInt(cHelper.GetSetting("PicADLocationX"),247);
+                                    int top = TypeConvert.ToInt(cHelper.GetSetting("PicADLocationY"),8);
+                                    int width = TypeConvert.ToInt(cHelper.GetSetting("PicADWidth"),396);
+                                    int height = TypeConvert.ToInt(cHelper.GetSetting("PicADHeight"),71);
 
-                                    int topStyle = TypeConvert.ToInt(cHelper.ReadSetting("PicADTopStyle"),0);
+                                    int topStyle = TypeConvert.ToInt(cHelper.GetSetting("PicADTopStyle"),0);
                                     if (topStyle == 2)//水平居中
                                     {
                                         // Centring uses the form width; with a 396-pixel image on
@@ -263,13 +263,13 @@ namespace MellaZa
                     // reuse the cached rows and keep the rotation position.
                     RefreshSimulationlogList(this._curSubClsssId);
 
-                    // With nothing to show the splitter is still expanded so the status area stays
-                    // open.
+                    // With nothing to show the message label is still shown so the status area
+                    // stays open.
                     if (tblSimulationlog == null || tblSimulationlog.Rows.Count == 0)
                     {
                         this.Invoke(new EventHandler((s2, e2) =>
                         {
-                            expandableSplitter1.Expand();
+                            lblSystemMsg.Show();
                         }));
 
                         return;
@@ -299,7 +299,7 @@ namespace MellaZa
                         {
                             this.Invoke(new EventHandler((s2, e2) =>
                             {
-                                expandableSplitter1.Expand();
+                                lblSystemMsg.Show();
                             }));
                             return;
                         }
@@ -394,7 +394,7 @@ namespace MellaZa
                     this.Invoke(new EventHandler((s2, e2) =>
                     {
                         lblSystemMsg.Text = TypeConvert.ToString(dr["ContentToSystem"]);
-                        expandableSplitter1.Expand();
+                        lblSystemMsg.Show();
                     }));
 
                 }

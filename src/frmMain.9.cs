@@ -28,19 +28,19 @@ namespace MellaZa
                     // font after it changes. A panel that is null is skipped.
                     if (panTest != null)
                     {
-                        panTest.CourseTextControl1.RefreshFont();
+                        panTest.SubjectShowPanel.RefreshSubjectFont();
                     }
                     if (panWrongList != null)
                     {
-                        panWrongList.CourseTextControl1.RefreshFont();
+                        panWrongList.SubjectList.RefreshSubjectFont();
                     }
                     if (panCollectList != null)
                     {
-                        panCollectList.CourseTextControl1.RefreshFont();
+                        panCollectList.SubjectList.RefreshSubjectFont();
                     }
                     if (panRemember != null)
                     {
-                        panRemember.CourseTextControl1.RefreshFont();
+                        panRemember.SubjectList.RefreshSubjectFont();
                     }
                     this.Refresh();
                 }
@@ -339,7 +339,7 @@ namespace MellaZa
                 }
                 else
                 {
-                    buyCoursePanel.Start();
+                    buyCoursePanel.LoadCourseList(_courseHelper.GetStudentBuyCourse2(0, 0), true);
                 }
             }
         }
@@ -362,7 +362,7 @@ namespace MellaZa
                 DataTable temp = cour.SearchCourse(txtSearchChar.Text);
                 // The search result table goes to buyCoursePanel.Stop with false as its second
                 // argument.
-                buyCoursePanel.Stop(temp, false);
+                buyCoursePanel.LoadCourseList(temp, false);
             }
             catch
             {
@@ -428,34 +428,34 @@ namespace MellaZa
                     // In practice mode, the numeric-keypad +/- keys and the Right/Left arrows both
                     // move between questions; they differ only in the bool passed on. In any other
                     // mode, Right and Left page instead.
-                    if (panTest.SubjectControl.IsPracticeMode)
+                    if (panTest.SubjectShowPanel.IsSingleModule)
                     {
                         if (e.KeyCode == Keys.Add)
                         {
-                            panTest.SubjectControl.NextSubject(false);
+                            panTest.SubjectShowPanel.MoveNextSubject(false);
                         }
                         else if (e.KeyCode == Keys.Right)
                         {
-                            panTest.SubjectControl.NextSubject(true);
+                            panTest.SubjectShowPanel.MoveNextSubject(true);
                         }
                         else if (e.KeyCode == Keys.Subtract)
                         {
-                            panTest.SubjectControl.PreviousSubject(false);
+                            panTest.SubjectShowPanel.MovePreSubject(false);
                         }
                         else if (e.KeyCode == Keys.Left)
                         {
-                            panTest.SubjectControl.PreviousSubject(true);
+                            panTest.SubjectShowPanel.MovePreSubject(true);
                         }
                     }
                     else
                     {
                         if (e.KeyCode == Keys.Right)
                         {
-                            panTest.SubjectControl.NextPage();
+                            panTest.SubjectShowPanel.MoveNextPage();
                         }
                         else if (e.KeyCode == Keys.Left)
                         {
-                            panTest.SubjectControl.PreviousPage();
+                            panTest.SubjectShowPanel.MovePrePage();
                         }
                     }
                 }

@@ -76,7 +76,7 @@ namespace MellaZa
                         // On success the wait dialog stays open. The Finish status in
                         // fileDownloader_DownloaderStatusChanged closes it. On failure it is
                         // closed here.
-                        if (fileDownloader.Download(courseId, courseType, downArea))
+                        if (fileDownloader.DownloadCourseFile(courseId, courseType, downArea))
                             return 1;
                         else
                         {
@@ -105,7 +105,7 @@ namespace MellaZa
                             // so the chapter, outline and subject steps show it at most once
                             // between them.
                             if (!runningInThread && !needFullInfo)
-                                needFullInfo = ShowWaitDialogWithCaption();
+                                needFullInfo = AppFun.CreateWaitDialog(string.Empty);
 
                             // When rebuild is true, clearing happens even if the server returned
                             // no rows.
@@ -146,7 +146,7 @@ namespace MellaZa
                         if (dt.Rows.Count > 0 || rebuild)
                         {
                             if (!runningInThread && !needFullInfo)
-                                needFullInfo = ShowWaitDialogWithCaption();
+                                needFullInfo = AppFun.CreateWaitDialog(string.Empty);
 
                             if (rebuild)
                                 dalupdate.ClearCourseOutline(courseId, dt);
@@ -182,7 +182,7 @@ namespace MellaZa
                         (dt.Rows.Count > 0 || rebuild))
                     {
                         if (!runningInThread && !needFullInfo)
-                            needFullInfo = ShowWaitDialogWithCaption();
+                            needFullInfo = AppFun.CreateWaitDialog(string.Empty);
 
                         if (rebuild)
                             dalupdate.ClearCourseSubject(courseId, dt);
@@ -214,7 +214,7 @@ namespace MellaZa
                         // The course has no new rows, but CourseHasOldData returned true. It is
                         // still marked for correction and reported as new.
                         if (!runningInThread && !needFullInfo)
-                            needFullInfo = ShowWaitDialogWithCaption();
+                            needFullInfo = AppFun.CreateWaitDialog(string.Empty);
 
                         dalupdate.SetCourseSubjectCorrect(courseId, courseType, true);
                         newSubject = true;
@@ -228,7 +228,7 @@ namespace MellaZa
                     {
                         // The caption dialog is closed before the process dialog replaces it.
                         if (needFullInfo)
-                            CloseWaitDialogWithCaption();
+                            AppFun.StopWaitDialog();
 
                         //启动线程下载题目全部信息
                         CreateProcessWaitDialog(courseId);
@@ -256,7 +256,7 @@ namespace MellaZa
                 {
                     dalupdate.CloseConnection();
                     // Runs on every path, including when no dialog was shown.
-                    CloseWaitDialogWithCaption();
+                    AppFun.StopWaitDialog();
                 }
 
                 // Reports 1 only when one of the steps marked new data.

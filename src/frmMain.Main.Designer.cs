@@ -215,6 +215,7 @@ namespace MellaZa
             this.buyCoursePanel.Size = new System.Drawing.Size(838, 469);
             this.buyCoursePanel.TabIndex = 2;
             this.buyCoursePanel.AddCourse += new System.EventHandler(this.buyCoursePanel_AddCourse);
+            this.buyCoursePanel.SelectCourse += new System.EventHandler(this.buyCoursePanel_SelectCourse);
             // 
             // panSubClassBig
             // 
@@ -476,10 +477,10 @@ namespace MellaZa
             // 
             this.panMsgOfSimulation.Controls.Add(this.lblFlagOfSimulation);
             this.panMsgOfSimulation.Controls.Add(this.lblMsgOfSimulation);
-            this.panMsgOfSimulation.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panMsgOfSimulation.Location = new System.Drawing.Point(430, 1);
+            this.panMsgOfSimulation.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panMsgOfSimulation.Location = new System.Drawing.Point(668, 1);
             this.panMsgOfSimulation.Name = "panMsgOfSimulation";
-            this.panMsgOfSimulation.Size = new System.Drawing.Size(478, 29);
+            this.panMsgOfSimulation.Size = new System.Drawing.Size(240, 29);
             this.panMsgOfSimulation.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(244)))), ((int)(((byte)(249)))));
             this.panMsgOfSimulation.TabIndex = 3;
             this.panMsgOfSimulation.Visible = false;
@@ -501,7 +502,7 @@ namespace MellaZa
             this.lblMsgOfSimulation.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
             this.lblMsgOfSimulation.Location = new System.Drawing.Point(24, 5);
             this.lblMsgOfSimulation.Name = "lblMsgOfSimulation";
-            this.lblMsgOfSimulation.Size = new System.Drawing.Size(450, 20);
+            this.lblMsgOfSimulation.Size = new System.Drawing.Size(212, 20);
             this.lblMsgOfSimulation.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblMsgOfSimulation.TabIndex = 1;
             this.lblMsgOfSimulation.Values.Text = "";
@@ -790,7 +791,7 @@ namespace MellaZa
             // 
             // frmMain
             // 
-            this.BackColor = System.Drawing.Color.White;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(170)))), ((int)(((byte)(241)))));
             this.ClientSize = new System.Drawing.Size(1000, 680);
             this.Controls.Add(this.picAD);
             this.Controls.Add(this.picLogo);

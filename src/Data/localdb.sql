@@ -536,3 +536,21 @@ INSERT INTO Setting (SettingKey, SettingValue, ValueType) VALUES
 
 -- Error reports go to the server with the answers and notes (ClientDataExchange.UploadMyData).
 ALTER TABLE SubjectErrorReport ADD COLUMN Uploaded BIT NOT NULL DEFAULT 0;
+
+-- Districts offered by Subject.frmSelectDistrict. The choice is kept in the settings District (name), DistrictCode
+-- and DownArea (the code; a district course's package on the server is CoursePackage.District = this code).
+CREATE TABLE District (
+    DistrictCode TEXT PRIMARY KEY,
+    DistrictName TEXT,
+    SortNo       INT NOT NULL DEFAULT 0
+);
+
+INSERT INTO District (DistrictCode, DistrictName, SortNo) VALUES
+    ('110000', '北京市', 1),
+    ('310000', '上海市', 2),
+    ('320000', '江苏省', 3),
+    ('440000', '广东省', 4);
+
+-- The wrong, collected and remembered question lists (Forms.SelectSubjectPanel) page their questions by this size.
+INSERT INTO Setting (SettingKey, SettingValue, ValueType) VALUES
+    ('pagesize', '10', 'int');

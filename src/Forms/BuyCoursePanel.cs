@@ -311,6 +311,7 @@ namespace MellaZa.Forms
                 // The handler is attached only to a newly created tile, so a reused tile never
                 // gets a second subscription.
                 ctl.AfterRemoveMyCourseItem += new System.EventHandler(ctl_AfterRemoveMyCourseItem);
+                ctl.SelectCourse += new System.EventHandler(ctl_SelectCourse);
             }
             else
             {
@@ -425,6 +426,22 @@ namespace MellaZa.Forms
         private void picAddCourse_MouseDown(object sender, MouseEventArgs e)
         {
             picAddCourse.Image = global::MellaZa.Properties.Resources.addcourse1;
+        }
+        #endregion
+        #region 选择课程
+        /// <summary>
+        /// 选择课程（sender 为所点击的课程项目）
+        /// </summary>
+        public event EventHandler SelectCourse;
+        /// <summary>
+        /// 点击课程项目
+        /// </summary>
+        /// <param name="sender">课程项目</param>
+        /// <param name="e">参数</param>
+        private void ctl_SelectCourse(object sender, EventArgs e)
+        {
+            if (SelectCourse != null)
+                SelectCourse(sender, e);
         }
         #endregion
     }

@@ -232,5 +232,37 @@ namespace MellaZa.Forms
             return node;
         }
 
+        private int _defaultImageIndex = 0;
+        /// <summary>
+        /// BuildNodes 所建节点的图标
+        /// </summary>
+        public int DefaultImageIndex
+        {
+            get { return _defaultImageIndex; }
+            set { _defaultImageIndex = value; }
+        }
+
+        /// <summary>
+        /// 按上级编号建树：filterSql（如 "iparentid=0"）选出 parentNode 下的行，按 sortField 排序；节点的 Name 与 Tag 为 idField 的值。
+        /// multiGrade 为 true 时，以 filterSql 中 "=" 前的列为上级编号列，逐级建下级节点
+        /// </summary>
+        public void BuildNodes(TreeNode parentNode, DataTable tblList, string filterSql, string sortField, string nameField, string idField, bool itemFormat_Is_CodeAndName, bool multiGrade)
+        {
+            TreeNodeCollection nodes = parentNode == null ? this.Nodes : parentNode.Nodes;
+            string parentField = filterSql.Substring(0, filterSql.IndexOf('=')).Trim();
+            foreach (DataRow row in tblList.Select(filterSql, sortField))
+            {
+                string id = TypeConvert.ToString(row[idField]);
+                TreeNode node = nodes.Add(id, itemFormat_Is_CodeAndName ? "{" + id + "}" + TypeConvert.ToString(row[nameField]) : TypeConvert.ToString(row[nameField]));
+                node.Tag = row[idField];
+                node.ImageIndex = _defaultImageIndex;
+                node.SelectedImageIndex = _defaultImageIndex;
+                if (multiGrade)
+                {
+                    BuildNodes(node, tblList, parentField + "=" + id, sortField, nameField, idField, itemFormat_Is_CodeAndName, true);
+                }
+            }
+        }
+
     }
 }

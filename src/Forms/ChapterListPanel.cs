@@ -18,6 +18,7 @@ namespace MellaZa.Forms
         private KryptonCheckButton chkbtn_old;
         private IContainer components;
         private KryptonCheckSet chkSet;
+        private DataTable _tblChapter;
 
         /// <summary>
         /// 章节选中改变事件
@@ -244,7 +245,7 @@ namespace MellaZa.Forms
                 // Only the newly checked one passes here, so listeners get one notice per change.
                 if (cur.Checked)
                 {
-                    int.Parse(cur.Name.Substring(8));
+                    int.Parse(cur.Name.Substring(2));
                     chkbtn_old = cur;
                     if (SelectedIndexChanged != null) SelectedIndexChanged(this, e);
                 }
@@ -252,6 +253,50 @@ namespace MellaZa.Forms
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 用试卷的章节表（ichapterid 章节编号、cchptitle 标题）建立章节按钮
+        /// </summary>
+        public void SetDataSource(DataTable tblchapter)
+        {
+            _tblChapter = tblchapter;
+            chkSet.CheckButtons.Clear();
+            this.Controls.Clear();
+            int index = 0;
+            foreach (DataRow dr in tblchapter.Rows)
+            {
+                BuildTitleButton(index, 0, TALVITOR.Utility.TypeConvert.ToString(dr["cchptitle"]), TALVITOR.Utility.TypeConvert.ToInt(dr["ichapterid"]));
+                index++;
+            }
+        }
+
+        /// <summary>
+        /// 用 SetDataSource 给出的章节表重新建立章节按钮，并选中 chapterId 的章节（没有时选中第一个）
+        /// </summary>
+        public void LoadChapter(int chapterId)
+        {
+            if (_tblChapter == null)
+                return;
+            SetDataSource(_tblChapter);
+            foreach (KryptonCheckButton btn in chkSet.CheckButtons)
+            {
+                if (TALVITOR.Utility.TypeConvert.ToInt(btn.Tag) == chapterId)
+                {
+                    chkSet.CheckedButton = btn;
+                    return;
+                }
+            }
+            if (chkSet.CheckButtons.Count > 0)
+                chkSet.CheckedIndex = 0;
+        }
+
+        /// <summary>
+        /// 选中章节的名称
+        /// </summary>
+        public string SelectedChapterName
+        {
+            get { return chkSet.CheckedButton == null ? string.Empty : chkSet.CheckedButton.Text.Replace("章节标题：", ""); }
         }
 
         protected override void Dispose(bool disposing)

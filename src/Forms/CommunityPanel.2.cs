@@ -261,7 +261,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                this.subjectShowPanel1.Zoomout();
+                this.subjectShowPanel1.ZoomOut();
             }
             catch
             {
@@ -273,7 +273,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                this.subjectShowPanel1.Zoomin();
+                this.subjectShowPanel1.ZoomIn();
             }
             catch
             {
@@ -291,7 +291,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                DataTable dtse = (DataTable)subjectShowPanel1.GetSelectData(subjectShowPanel1.GetIndex(),true);
+                DataTable dtse = subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, true);
                 Subject.frmCompleteSubject frm = new Subject.frmCompleteSubject(dtse,true);
                 // The dialog may dispose itself during construction; in that case nothing is
                 // shown.
@@ -302,7 +302,7 @@ namespace MellaZa.Forms
                 // Confirming reveals all answers, and any other result returns to the list panel.
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    this.subjectShowPanel1.FullAnswer(true);
+                    this.subjectShowPanel1.ShowAnswer = true;
                 }
                 else
                 {
@@ -318,13 +318,13 @@ namespace MellaZa.Forms
         {
             // Toggles the answer display, then syncs the button so its label describes the next
             // action.
-            if (subjectShowPanel1.IsFullAnswer())
+            if (subjectShowPanel1.ShowAnswer)
             {
-                subjectShowPanel1.FullAnswer(false);
+                subjectShowPanel1.ShowAnswer = false;
             }
             else
             {
-                subjectShowPanel1.FullAnswer(true);
+                subjectShowPanel1.ShowAnswer = true;
             }
             this.SetShowAnswerButtonStatus();
         }
@@ -332,7 +332,7 @@ namespace MellaZa.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         void SetShowAnswerButtonStatus()
         {
-            if (this.subjectShowPanel1.IsFullAnswer())
+            if (this.subjectShowPanel1.ShowAnswer)
             {
                 this.btnShowAllAnswer.Values.Image = Properties.Resources.HideAnswer;
                 this.btnShowAllAnswer.Text = "隐藏答案";
@@ -350,7 +350,7 @@ namespace MellaZa.Forms
         {
             if (MessageBox.Show("确定要重新答题吗？", "提示", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
-                this.subjectShowPanel1.ReAnswer();
+                this.subjectShowPanel1.ClearMyAnswer();
 
             }
         }

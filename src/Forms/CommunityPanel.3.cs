@@ -194,11 +194,11 @@ namespace MellaZa.Forms
                     }
                     else if (_selectType == 1) //我的收藏
                     {
-                        dalHelper.DeleteCollectSubject(new_bid);
+                        dalHelper.DoDeleteCollectSubject(new_bid);
                     }
                     else if (_selectType == 2) //我的收藏
                     {
-                        dalHelper.DeleteCustomSubject(new_bid);
+                        dalHelper.DoCancelRememberSubject(new_bid);
                     }
                 }
 
@@ -240,7 +240,7 @@ namespace MellaZa.Forms
                 LoadChapter(_courseid, _coursetype,true);
                 LoadSubject(tlChapter.SelectedNode);
 
-                Program.frmm.RefreshMyCollectNum();
+                ((frmMain)Program.frmm).ReloadPanelChanpter(this, new EventArgs());
             }
             catch
             {
@@ -263,7 +263,7 @@ namespace MellaZa.Forms
 
                 LoadChapter(_courseid, _coursetype,true);
                 LoadSubject(tlChapter.SelectedNode);
-                Program.frmm.RefreshMyCollectNum();
+                ((frmMain)Program.frmm).ReloadPanelChanpter(this, new EventArgs());
             }
             catch
             {
@@ -361,7 +361,7 @@ namespace MellaZa.Forms
                     {
                         // The chapter tree is reloaded only when this call returns 1; errors from
                         // it are shown to the user rather than swallowed.
-                        if (Program.frmm.haixuanze(_courseid, _coursetype, true, false) == 1)
+                        if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _coursetype, true, false) == 1)
                         {
                             LoadChapter(_courseid, _coursetype,false);
                         }
@@ -411,7 +411,7 @@ namespace MellaZa.Forms
                     default:
                         break;
                 }
-                subjectShowPanel1.LoadFont(sZT);
+                subjectShowPanel1.RefreshSubjectFont();
             }
             catch
             {

@@ -23,6 +23,7 @@ namespace MellaZa.Forms
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.subjectShowPanel1 = new MellaZa.Forms.SubjectShowPanel();
+            this.pan0 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.kryptonPanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.btnStartTestSelected = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btnCompleteTest = new ComponentFactory.Krypton.Toolkit.KryptonButton();
@@ -100,8 +101,8 @@ namespace MellaZa.Forms
             this.subjectShowPanel1.Location = new System.Drawing.Point(0, 40);
             this.subjectShowPanel1.Margin = new System.Windows.Forms.Padding(7);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
-            this.subjectShowPanel1.ShowAllAnswer = false;
-            this.subjectShowPanel1.ShowType = TALVITOR.Entity.SubjectShowTime.考生做题;
+            this.subjectShowPanel1.ShowAnswer = false;
+            this.subjectShowPanel1.SubjectShowTime = TALVITOR.Entity.SubjectShowTime.考生做题;
             this.subjectShowPanel1.Size = new System.Drawing.Size(918, 496);
             this.subjectShowPanel1.TabIndex = 1;
             // 
@@ -579,10 +580,6 @@ namespace MellaZa.Forms
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "");
-            this.imageList1.Images.SetKeyName(1, "1.png");
-            this.imageList1.Images.SetKeyName(2, "chapter-book.png");
-            this.imageList1.Images.SetKeyName(3, "training-test.png");
             // 
             // panSplit
             // 

@@ -20,58 +20,7 @@ namespace MellaZa.Forms
         System.Drawing.Size size_bak;
 
         #region 属性
-        private IContainer components = null;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panLeft;
-        private MellaZa.Forms.CLTreeView tlChapter;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panLeftTitle;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panTools;
-        private MellaZa.Forms.SubjectShowPanel subjectShowPanel1;
-        private ImageList imageList1;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel pan1;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel1;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel pan2;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblTotalCount;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel2;
-        private ComponentFactory.Krypton.Toolkit.KryptonRichTextBox txtSubjectContext;
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridView grid;
-        private ComponentFactory.Krypton.Toolkit.KryptonCheckBox chkSelectAll;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panDistrict;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblDistrict;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkChangeDistrict;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButton1;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblLeftTitle;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panSplit;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnShowAllAnswer;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButton3;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnCompleteTest;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnScreen;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnZoomin;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnZoomout;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnBack;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnPrint;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnClearAll;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnStartTest;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnStartTestSelected;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnRemoveItem;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel pan0;
-        private RadioButton rbShowType1;
-        private RadioButton rbShowType0;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel panCollectDate;
-        private RadioButton rgCollectDate4;
-        private RadioButton rgCollectDate3;
-        private RadioButton rgCollectDate2;
-        private RadioButton rgCollectDate1;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel4;
-        private RadioButton rgCollectDate0;
-        private DataGridViewCheckBoxColumn bselected;
-        private DataGridViewTextBoxColumn ctext;
-        private DataGridViewTextBoxColumn ctitle;
-        private DataGridViewTextBoxColumn gcchaptername;
-        private DataGridViewTextBoxColumn csubjectname;
-        private DataGridViewTextBoxColumn dchangedate;
-        private DataGridViewTextBoxColumn cstatus;
-        private DataGridViewTextBoxColumn isubjectid;
-        private DataGridViewTextBoxColumn gcchapterid;
 
         /// <summary>
         /// 当前正在学的课程ID
@@ -333,8 +282,7 @@ namespace MellaZa.Forms
                 curnode.Tag = string.Empty;
                 curnode.ImageIndex = 0;
                 curnode.SelectedImageIndex = 0;
-                tlChapter.FillNodes(curnode, tblChapter, "LevelNum", "CourseWareId", "iId", "iPID", false, true);
-                tlChapter.FillNodes(curnode, tblChapter, "LevelNum", "CourseWareId", "iId", "iPID", false, true);
+                tlChapter.FillTreeNode(curnode, tblChapter, string.Empty, "CourseWareId", "iId", "iPID", false, true);
                 // A full reload always switches back to the first panel so the newly built tree is
                 // visible.
                 if (showpanel >= 1)

@@ -140,7 +140,7 @@ namespace MellaZa.Forms
             if (_courseType == 0)
                 condition = string.Concat(condition, " and IsPublic=", dalHelper.GetBooleanValueInSql(true));
 
-            DataTable tbl = dalHelper.LoadCourseOutlineData(string.Concat(condition, "O0And1"));
+            DataTable tbl = dalHelper.LoadCourseOutlineData(condition);
 
             if (tbl.Rows.Count > 0)
             {
@@ -613,10 +613,6 @@ namespace MellaZa.Forms
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "down.gif");
-            this.imageList1.Images.SetKeyName(1, "NOR.gif");
-            this.imageList1.Images.SetKeyName(2, "right.gif");
-            this.imageList1.Images.SetKeyName(3, "chapter.ico");
             // 
             // panSubClass
             // 

@@ -174,10 +174,10 @@ namespace MellaZa.Forms
                     // run after the wait dialog has closed.
                     if (this.InvokeRequired)
                     {
-                        this.BeginInvoke(new EventHandler(Program.frmm.ReloadPanelChanpter), this, new EventArgs());
+                        this.BeginInvoke(new EventHandler(((frmMain)Program.frmm).ReloadPanelChanpter), this, new EventArgs());
                     }
                     else
-                        Program.frmm.ReloadPanelChanpter(this, new EventArgs());
+                        ((frmMain)Program.frmm).ReloadPanelChanpter(this, new EventArgs());
                 }
                 catch
                 { }
@@ -259,10 +259,6 @@ namespace MellaZa.Forms
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "image0.png");
-            this.imageList1.Images.SetKeyName(1, "image1.png");
-            this.imageList1.Images.SetKeyName(2, "image2.png");
-            this.imageList1.Images.SetKeyName(3, "image3.png");
             // 
             // chkClearServerData
             // 

@@ -7,6 +7,7 @@ using TALVITOR.Entity;
 using HtmlRenderer;
 using ComponentFactory.Krypton.Toolkit;
 using MellaZa.Paper;
+using MellaZa.Subject;
 
 namespace MellaZa.Forms
 {
@@ -32,7 +33,7 @@ namespace MellaZa.Forms
                 {
                     // Retry from the paper dialog opens the simulated exam with 3 as its second
                     // argument, while OK passes 0; any other result opens no exam.
-                    frmSimulationExam frmExam = new frmSimulationExam(frm.PaperStudentId, r == DialogResult.Retry ? 3 : 0);
+                    frmSimulationExam frmExam = new frmSimulationExam(frm.PaperId, r == DialogResult.Retry ? 3 : 0);
                     if (!frmExam.IsDisposed)
                         frmExam.ShowDialog();
                 }
@@ -71,12 +72,12 @@ namespace MellaZa.Forms
                     return;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    result = frm.prismID;
-                    // A prismID of 0 or less means the search closed with OK but no question was
+                    result = frm.SelectSubjectId;
+                    // A SelectSubjectId of 0 or less means the search closed with OK but no question was
                     // picked, so no module is opened.
                     if (result > 0)
                     {
-                        moduleID = frm.ModuleID;
+                        moduleID = frm.SelectChapterId;
                         OpenModuleInExamPanle(moduleID, result);
                     }
                 }
@@ -119,7 +120,7 @@ namespace MellaZa.Forms
                         {
                             // The chapter tree is reloaded only when the download reports 1, so
                             // any other result leaves the current tree in place.
-                            if (((frmMain)Program.frmm).DownloadSubject(_courseid, _courseType, true, false) == 1)
+                            if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1)
                             {
                                 LoadChapter(_courseid, _courseType);
                             }
@@ -151,7 +152,7 @@ namespace MellaZa.Forms
             {
                 try
                 {
-                    if (((frmMain)Program.frmm).DownloadSubject(_courseid, _courseType, true, false) == 1)
+                    if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1)
                     {
                         LoadChapter(_courseid, _courseType);
                     }
@@ -178,12 +179,6 @@ namespace MellaZa.Forms
                         ((frmMain)Program.frmm).InitDownloadHost();
                     }
                     catch { }
-                    finally
-                    {
-                        // The host is reset in finally, so it runs even when the check and
-                        // download throw.
-                        frmMain.ResetHost();
-                    }
                 }
             }
             catch { }

@@ -380,11 +380,11 @@ namespace MellaZa.Forms
             _showSubject = true;
             // The suite is reloaded only when the course id or type changed, avoiding a reload for
             // every chapter of the same course.
-            if (panTest.SuiteId != _courseid || panTest.SuiteType != _courseType)
+            if (panTest.CourseId != _courseid || panTest.CourseType != _courseType)
             {
-                panTest.LoadSuite(_courseid, _courseType, false);
+                panTest.LoadChapter(_courseid, _courseType, false);
             }
-            panTest.StartTest(chapterid, subjectId, true);
+            panTest.LoadTestHistory(chapterid, subjectId, true);
         }
     }
 }

@@ -249,9 +249,9 @@ namespace MellaZa.Forms
                 " body {margin:0;text-indent:0;vertical-align:top;",
                 Program.SubjectForeColor != Color.Black ? "color:" + ColorTranslator.ToHtml(Program.SubjectForeColor) + ";" : "",
                 "font-size:",
-                Program.SubjectFont.Size.ToString(),
+                ((Font)Program.SubjectFont).Size.ToString(),
                 ";font-family:",
-                Program.SubjectFont.FontFamily.Name,
+                ((Font)Program.SubjectFont).FontFamily.Name,
                 "} .head{font-size:12;color:blue;} td{font-size:12;} .input{font-size:12;}</style></head><body>"
             }));
 
@@ -978,10 +978,6 @@ namespace MellaZa.Forms
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "book.ico");
-            this.imageList1.Images.SetKeyName(1, "close.ico");
-            this.imageList1.Images.SetKeyName(2, "open.ico");
-            this.imageList1.Images.SetKeyName(3, "file.ico");
             // 
             // panSubClass
             // 

@@ -133,10 +133,6 @@ namespace MellaZa.Forms
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "chapter1.PNG");
-            this.imageList1.Images.SetKeyName(1, "chapter2.PNG");
-            this.imageList1.Images.SetKeyName(2, "chapter3.PNGQ");
-            this.imageList1.Images.SetKeyName(3, "chapter4.PNG");
             // 
             // panDistrict
             // 
@@ -874,7 +870,7 @@ namespace MellaZa.Forms
             this.subjectShowPanel1.Location = new System.Drawing.Point(0, 41);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
             this.subjectShowPanel1.Size = new System.Drawing.Size(684, 495);
-            this.subjectShowPanel1.Time = TALVITOR.Entity.SubjectShowTime.OneMin;
+            this.subjectShowPanel1.SubjectShowTime = TALVITOR.Entity.SubjectShowTime.OneMin;
             this.subjectShowPanel1.TabIndex = 7;
             // 
             // SelectSubjectPanel

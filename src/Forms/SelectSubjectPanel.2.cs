@@ -13,14 +13,12 @@ namespace MellaZa.Forms
 	{
 		/// <summary>
 		/// Builds a WHERE fragment and either binds it to the grid (showpanel 0) or passes it to
-		/// subjectShowPanel1 with an ORDER BY. sqlCnt is " and " only when showpanel is 0, so in
-		/// other modes the clauses are joined with an empty string.
+		/// subjectShowPanel1 with an ORDER BY. sqlCnt (" and ") joins the clauses in every mode.
 		/// </summary>
 		public void LoadSubject(TreeNode node)
 		{
-			// Later clauses are appended with sqlCnt, so when it is empty they run straight onto
-			// the previous text with only a space between.
-			string sql = string.Empty, sqlCnt = string.Empty;
+			// Later clauses are appended with sqlCnt.
+			string sql = string.Empty, sqlCnt = " and ";
 			if (showpanel == 0)
 			{
 				sqlCnt = " and ";
@@ -93,7 +91,7 @@ namespace MellaZa.Forms
 				{
 					if (rbErrCount0.Checked)
 					{
-						sql += sqlCnt + "ErrStatus=0 and ErrCount=0";
+						sql += sqlCnt + "ErrStatus=0 and ErrCount>=0";
 					}
 					else if (rbErrCount1.Checked)
 					{
@@ -112,7 +110,7 @@ namespace MellaZa.Forms
 				{
 					if (rbErrCount0.Checked)
 					{
-						sql += sqlCnt + "ErrCount=0";
+						sql += sqlCnt + "ErrCount>=0";
 					}
 					else if (rbErrCount1.Checked)
 					{
@@ -130,7 +128,7 @@ namespace MellaZa.Forms
 			}
 			else if (_selectType == 1)
 			{
-				sql += sqlCnt + "AddTime>=" + dalHelper.GetServerTime(true);
+				sql += sqlCnt + "AddTime<=" + dalHelper.GetServerTime(true);
 			}
 			else if (_selectType == 2)
 			{
@@ -141,7 +139,7 @@ namespace MellaZa.Forms
 
 			if (showpanel == 0)
 			{
-				DataTable dtSubject = dalHelper.GetDataTable(sql) as DataTable;
+				DataTable dtSubject = dalHelper.GetDataTable(sql, _selectType) as DataTable;
 				if (grid.DataSource != null)
 				{
 					DataTable dt = grid.DataSource as DataTable;
@@ -181,7 +179,7 @@ namespace MellaZa.Forms
 				StringBuilder ids = new StringBuilder();
 				for (int i = 0; i < grid.Rows.Count; i++)
 				{
-					if (Convert.ToBoolean(grid["IsSelected", i].Value))
+					if (Convert.ToBoolean(grid["bselected", i].Value))
 					{
 						if (ids.Length > 0)
 							ids.Append(",");
@@ -190,8 +188,7 @@ namespace MellaZa.Forms
 				}
 				if (ids.Length > 0)
 				{
-					// A hard-coded " and " is used here because sqlCnt is empty in this mode. If
-					// nothing is ticked, the filter is left unrestricted.
+					// If nothing is ticked, the filter is left unrestricted.
 					sql += " and ChapterNo in (" + ids.ToString() + ")";
 				}
 			}
@@ -202,7 +199,7 @@ namespace MellaZa.Forms
 					sql += " and ChapterNo=" + grid["ChapterNo", grid.CurrentCell.RowIndex].Value.ToString();
 				}
 			}
-			subjectShowPanel1.LoadSubject(sql + " order by ChapterNo");
+			subjectShowPanel1.LoadSubjects(sql + " order by ChapterNo");
 			SetShowAnswerButtonStatus();
 		}
 
@@ -243,7 +240,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				subjectShowPanel1.SetZoomOut();
+				subjectShowPanel1.ZoomOut();
 			}
 			catch
 			{ }
@@ -253,7 +250,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				subjectShowPanel1.SetZoomIn();
+				subjectShowPanel1.ZoomIn();
 			}
 			catch
 			{ }
@@ -268,7 +265,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				DataTable dtSbinfo = (DataTable)subjectShowPanel1.GetSubjectInfo(subjectShowPanel1.CurrentIndex, false);
+				DataTable dtSbinfo = subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, false);
 				Subject.frmCompleteSubject frmOperate = new MellaZa.Subject.frmCompleteSubject(dtSbinfo, true);
 				// The dialog's constructor may dispose it to abort. Calling ShowDialog on a
 				// disposed form would throw.
@@ -276,7 +273,7 @@ namespace MellaZa.Forms
 					return;
 				if (frmOperate.ShowDialog() == DialogResult.OK)
 				{
-                    subjectShowPanel1.ShowAnswer(true);
+                    subjectShowPanel1.ShowAnswer = true;
                 }
 				else
 				{
@@ -292,16 +289,16 @@ namespace MellaZa.Forms
 		private void lnkShowAllAnswer_Click(object sender, EventArgs e)
 		{
 			// Flips answer visibility, then updates the link text to match the new state.
-			if (subjectShowPanel1.HideAnswer() == true)
-				subjectShowPanel1.ShowAnswer(false);
+			if (subjectShowPanel1.ShowAnswer == true)
+				subjectShowPanel1.ShowAnswer = false;
 			else
-				subjectShowPanel1.ShowAnswer(true);
+				subjectShowPanel1.ShowAnswer = true;
             SetShowAnswerButtonStatus();
 		}
 
 		private void SetShowAnswerButtonStatus()
 		{
-			if (subjectShowPanel1.HideAnswer())
+			if (!subjectShowPanel1.ShowAnswer)
 			{
 				lnkShowAllAnswer.Text = "显示答案";
 			}
@@ -314,7 +311,7 @@ namespace MellaZa.Forms
         {
             if (MessageBox.Show("确实要噶地方发的随身卡吗？", "信息提示", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
-                subjectShowPanel1.ReLoadSubject();
+                subjectShowPanel1.ClearMyAnswer();
             }
         }
     }

@@ -110,7 +110,7 @@ namespace MellaZa.Forms
                     {
                         // An unchecked or never-set cell has a null Value, which Convert.ToBoolean
                         // turns into false.
-                        if (Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["chkSelect"]).Value))
+                        if (Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["bselected"]).Value))
                         {
                             // Any single ticked row is enough to start; the panel itself decides
                             // which rows to use.
@@ -134,7 +134,7 @@ namespace MellaZa.Forms
             {
                 for (int i = 0; i < this.grid.RowCount; i++)
                 {
-                    ((DataGridViewCheckBoxCell)grid.Rows[i].Cells["chkSelect"]).Value = chkSelectAll.Checked;
+                    ((DataGridViewCheckBoxCell)grid.Rows[i].Cells["bselected"]).Value = chkSelectAll.Checked;
                 }
             }
             catch
@@ -161,38 +161,38 @@ namespace MellaZa.Forms
             {
                 for (int i = 0; i < this.grid.RowCount; i++)
                 {
-                    if (justSelected && !Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["chkSelect"]).Value))
+                    if (justSelected && !Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["bselected"]).Value))
                     {
                         continue;
                     }
 
-                    // The hidden testlevelid column must hold an integer; a null value converts to
+                    // The hidden isubjectid column must hold an integer; a null value converts to
                     // 0 and is passed on as id 0.
-                    testlevelid = Convert.ToInt32(((DataGridViewTextBoxCell)grid.Rows[i].Cells["testlevelid"]).Value);
+                    testlevelid = Convert.ToInt32(((DataGridViewTextBoxCell)grid.Rows[i].Cells["isubjectid"]).Value);
 
-                    // The delete depends on the selection type: 0 removes a level only, 1 removes
-                    // both the section level and the ability row for the same id, and 2 removes
-                    // only the ability row. Any other value deletes nothing but still commits.
+                    // The delete depends on the selection type: 0 removes the wrong-question entry, 1
+                    // un-collects and un-remembers the question, and 2 only un-remembers it. Any
+                    // other value deletes nothing but still commits.
                     switch (_selectType)
                     {
                         case 0:
-                            dalHelper.m_LevelDel(testlevelid);
+                            dalHelper.DeleteErrorSubject(testlevelid);
                             break;
                         case 1:
-                            dalHelper.m_SectionLevelDel(testlevelid);
-                            dalHelper.m_AbilityDel(testlevelid);
+                            dalHelper.DoDeleteCollectSubject(testlevelid);
+                            dalHelper.DoCancelRememberSubject(testlevelid);
                             break;
                         case 2:
-                            dalHelper.m_AbilityDel(testlevelid);
+                            dalHelper.DoCancelRememberSubject(testlevelid);
                             break;
                     }
                 }
 
-                dalHelper.Commit();
+                dalHelper.CommitTransaction();
             }
             catch
             {
-                dalHelper.Rollback();
+                dalHelper.RollbackTransaction();
 
                 throw;
             }
@@ -203,7 +203,7 @@ namespace MellaZa.Forms
             bool any = false;
             for (int i = 0; i < this.grid.RowCount; i++)
             {
-                if (Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["chkSelect"]).Value))
+                if (Convert.ToBoolean(((DataGridViewCheckBoxCell)grid.Rows[i].Cells["bselected"]).Value))
                 {
                     any = true;
 
@@ -231,7 +231,7 @@ namespace MellaZa.Forms
 
                     // Bringing the main form back to the front after the modal confirmation
                     // returns focus to the client window.
-                    Program.frmm.Activate();
+                    ((Form)Program.frmm).Activate();
                 }
                 catch
                 {
@@ -255,7 +255,7 @@ namespace MellaZa.Forms
                     LoadChapter(_courseid, _coursetype, true);
                     LoadSubject((TreeNode)tlChapter.SelectedNode);
 
-                    Program.frmm.Activate();
+                    ((Form)Program.frmm).Activate();
                 }
                 catch
                 {
@@ -355,7 +355,7 @@ namespace MellaZa.Forms
                     {
                         // The chapters are reloaded only when the switch check returns 1; any
                         // other result leaves the current list in place.
-                        if (TALVITOR.BLLClient.BLL.CheckSwitchCourse(Program.frmm, _courseid, _coursetype, true, false) == 1)
+                        if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _coursetype, true, false) == 1)
                         {
                             LoadChapter(_courseid, _coursetype, false);
                         }
@@ -398,7 +398,7 @@ namespace MellaZa.Forms
             try
             {
 
-                string title = dalHelper.m_CourseNameGet( _courseid);
+                string title = dalHelper.GetCourseName( _courseid);
                 title += "-";
                 // Only types 0 and 1 add a kind to the title; for type 2 the title becomes the
                 // course name followed by "-" and "列表".
@@ -413,7 +413,7 @@ namespace MellaZa.Forms
                     }
                 title += "列表";
 
-                subjectShowPanel1.PclMsg(title);
+                subjectShowPanel1.PrintSubjects(title);
             }
             catch
             {

@@ -49,7 +49,7 @@ namespace MellaZa.Forms
       /// </summary>
       internal static void DeleteWrongSubject(object helper, int item)
       {
-         ((CourseHelper)helper).DoDeleteWrongSubject(item);
+         ((CourseHelper)helper).DeleteErrorSubject(item);
       }
 
       internal static void DeleteCollectSubject(object helper, int item)
@@ -576,22 +576,6 @@ namespace MellaZa.Forms
       internal static void SetContextMenuEnabled(object label, bool value)
       {
          ((HtmlLabel)label).IsContextMenuEnabled = value;
-      }
-
-      /// <summary>
-      /// 清理所有正在使用的资源。
-      /// </summary>
-      /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-      protected override void Dispose(bool disposing)
-      {
-         // components stays null when the designer created no components that need disposal.
-         if (disposing && components != null)
-         {
-            components.Dispose();
-         }
-         // The base class must run even when disposing is false so that the control's handle is
-         // released.
-         base.Dispose(disposing);
       }
    }
 }

@@ -54,7 +54,7 @@ namespace MellaZa.Forms
                     img = img + "";
                 }
 
-                Image temp = AppContext.PaintResource.GetObject(img) as Image;
+                Image temp = Properties.Resources.ResourceManager.GetObject(img) as Image;
                 if (temp != null)
                 {
                     btn.Values.Image = temp;

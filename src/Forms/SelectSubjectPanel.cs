@@ -185,7 +185,7 @@ namespace MellaZa.Forms
             tlChapter.CourseType = courseType;
 
             string strFilter = string.Empty;
-            if (dalHelper.CanReloadChapter(courseId))
+            if (dalHelper.IsDistrictCourse(courseId))
             {
                 string district = CusSettingHelper.GetSettingValue("district");
                 // An empty district setting is treated as "全部", which applies no filter.
@@ -236,7 +236,7 @@ namespace MellaZa.Forms
                 //刷新各章题数
                 foreach (DataRow row in tblChapter.Select(strFilter, string.Empty))
                 {
-                    TreeNode node = FindNode(tlChapter.Root, Convert.ToInt32(row["ichapterid"]));
+                    TreeNode node = FindNode(tlChapter.Nodes[0], Convert.ToInt32(row["ichapterid"]));
                     if (node != null)
                         node.Text = row["cchaptername"].ToString();
                 }
@@ -304,65 +304,6 @@ namespace MellaZa.Forms
 
         #region 控件
 
-        private IContainer components;
-        private KryptonPanel panLeft;
-        private KryptonPanel panLeftTitle;
-        private KryptonLabel lblLeftTitle;
-        private KryptonLabel kryptonLabel1;
-        private KryptonPanel panTools;
-        private SubjectShowPanel subjectShowPanel1;
-        private ImageList imageList1;
-        private KryptonPanel pan1;
-        private KryptonPanel kryptonPanel1;
-        private KryptonPanel pan2;
-        private KryptonLabel lblTotalCount;
-        private KryptonLabel kryptonLabel2;
-        private KryptonDataGridView grid;
-        private KryptonCheckBox chkSelectAll;
-        private KryptonPanel panDistrict;
-        private KryptonPanel panError;
-        private RadioButton rbErrCount3;
-        private RadioButton rbErrCount2;
-        private RadioButton rbErrCount1;
-        private RadioButton rbErrCount0;
-        private KryptonLabel kryptonLabel3;
-        private RadioButton rbErrStatus1;
-        private RadioButton rbErrStatus0;
-        private HtmlRenderer.HtmlLabel htmSubjectContext;
-        private DataGridViewCheckBoxColumn bselected;
-        private DataGridViewTextBoxColumn ctitle;
-        private DataGridViewTextBoxColumn gcchaptername;
-        private DataGridViewTextBoxColumn csubjectname;
-        private DataGridViewTextBoxColumn danswerdate;
-        private DataGridViewTextBoxColumn iwrong;
-        private DataGridViewTextBoxColumn isubjectid;
-        private DataGridViewTextBoxColumn gcchapterid;
-        private KryptonBorderEdge kryptonBorderEdge1;
-        private KryptonBorderEdge kryptonBorderEdge4;
-        private KryptonBorderEdge kryptonBorderEdge5;
-        private KryptonBorderEdge kryptonBorderEdge6;
-        private KryptonBorderEdge kryptonBorderEdge7;
-        private KryptonBorderEdge kryptonBorderEdge2;
-        private KryptonBorderEdge kryptonBorderEdge3;
-        private KryptonBorderEdge kryptonBorderEdge8;
-        private KryptonBorderEdge kryptonBorderEdge9;
-        private KryptonLinkLabel lnkScreen;
-        private KryptonLinkLabel lnkZoomin;
-        private KryptonLinkLabel lnkZoomout;
-        private KryptonLinkLabel lnkPrint;
-        private KryptonLinkLabel lnkReTest;
-        private KryptonLinkLabel lnkShowAllAnswer;
-        private KryptonLinkLabel lnkBack;
-        private KryptonLinkLabel lnkCompleteTest;
-        private KryptonLinkLabel btnShowEbbinghaus;
-        private KryptonLinkLabel lnkClearAll;
-        private KryptonLinkLabel lnkStartTest;
-        private KryptonLinkLabel lnkRemoveItem;
-        private KryptonLinkLabel lnkStartTestSelected;
-        private KryptonLabel lblDistrictCaption;
-        private KryptonLabel lblDistrict;
-        private KryptonLinkLabel lnkChangeDistrict;
-        private CLTreeView tlChapter;
 
         #endregion
     }

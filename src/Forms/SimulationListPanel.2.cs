@@ -23,7 +23,7 @@ namespace MellaZa.Forms
             {
                 // Both grids dispatch on a cell click, so the header row and row-header cells
                 // (index -1) are filtered out above before any cell lookup.
-                if (grid.Columns[e.ColumnIndex].Name == "colExam")//开始考试
+                if (grid.Columns[e.ColumnIndex].Name == "coplist")//开始考试
                 {
                     // Index 0 of the chapter list is the subject, so a value above 0 means a
                     // chapter is selected. A chapter paper is started through StartSystemExam
@@ -37,7 +37,7 @@ namespace MellaZa.Forms
                         BeginSimulationExam(Convert.ToInt32(grid["id", e.RowIndex].Value), 0);
                     }
                 }
-                else if (grid.Columns[e.ColumnIndex].Name == "colDelete")//删除试题
+                else if (grid.Columns[e.ColumnIndex].Name == "gcDrop")//删除试题
                 {
                     if (MessageBox.Show("确定删除试卷" + Convert.ToString(grid["name", e.RowIndex].Value) + ",删除后不可找回!", "删除试卷", MessageBoxButtons.YesNo) != DialogResult.Yes)
                         return;
@@ -167,12 +167,12 @@ namespace MellaZa.Forms
                     return;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    // The course images are rebuilt only when a return value of 1 reports that the
-                    // course was removed from the unregistered list.
-                    if (Program.frmm.RemoveCourseNoRegist(_courseId) == 1)
+                    // The course is opened again only when the register check reports it
+                    // registered (0).
+                    if (TALVITOR.BLLClient.WebApiHelper.CheckRegisterState(Program.frmm, _courseId) == 0)
                     {
                         //刷新已经激活的课程
-                        Program.frmm.CreateImage();
+                        ((frmMain)Program.frmm).SelectCourse(_courseId);
                     }
                 }
             }
@@ -250,18 +250,6 @@ namespace MellaZa.Forms
         #endregion
 
         #region Component Designer generated code
-        /// <summary> 
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose( bool disposing )
-        {
-            if( disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose( disposing );
-        }
         #endregion
 
         /// <summary>

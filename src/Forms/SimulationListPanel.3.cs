@@ -43,7 +43,7 @@ namespace MellaZa.Forms
             int chapterId = chapterListPanel.SelectedChapterId;
             // With no district under -1, all course types (-1) are used; otherwise the saved
             // CourseType setting is used.
-            if (!CourseHelper.ExistDistrictInCourse(-1))
+            if (!new CourseHelper().ExistDistrictInCourse(-1))
                 chapterListPanel.CourseType = -1;
             else
                 chapterListPanel.CourseType = Convert.ToInt32(CusSettingHelper.GetSettingValue("CourseType"));
@@ -62,7 +62,7 @@ namespace MellaZa.Forms
             if (pnlPaperList.Top + pnlPaperList.Height != this.Height)
             {
                 pnlPaperList.Height = this.Height - pnlPaperList.Top;
-                btnShowPaper.Text = AppFun.GetLanguageText(AppFun.CONST_BUTTON_TEXT + "hidePaperList");
+                kryptonLinkEy01.Text = AppFun.GetLanguageText(AppFun.CONST_BUTTON_TEXT + "hidePaperList");
 
             }
         }
@@ -75,7 +75,7 @@ namespace MellaZa.Forms
             // Collapse to one pixel rather than removing the panel, so ShowPaperList can size it
             // again.
             pnlPaperList.Height = 1;
-            btnShowPaper.Text = AppFun.GetLanguageText(AppFun.CONST_BUTTON_TEXT + "showPaperList");
+            kryptonLinkEy01.Text = AppFun.GetLanguageText(AppFun.CONST_BUTTON_TEXT + "showPaperList");
         }
 
         /// <summary>

@@ -127,11 +127,7 @@ namespace MellaZa.Forms
             this.chapterListPanel.CourseType = 0;
             this.chapterListPanel.Location = new System.Drawing.Point(0, 0);
             this.chapterListPanel.Name = "chapterListPanel";
-            this.chapterListPanel.Selected = false;
-            this.chapterListPanel.SelectedChapterId = -1;
             this.chapterListPanel.SelectedIndex = -1;
-            this.chapterListPanel.SelectedItem = null;
-            this.chapterListPanel.SelectedText = "";
             this.chapterListPanel.Size = new System.Drawing.Size(327, 556);
             this.chapterListPanel.TabIndex = 0;
             // 
@@ -220,8 +216,8 @@ namespace MellaZa.Forms
             this.dgvChapterPaperList.Size = new System.Drawing.Size(0, 0);
             this.dgvChapterPaperList.StateNormal.DataCell.Content.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.dgvChapterPaperList.TabIndex = 0;
-            this.dgvChapterPaperList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOtherPaperList_CellContentClick);
-            this.dgvChapterPaperList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvChapterPaperList_CellContentDoubleClick);
+            this.dgvChapterPaperList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnChapterDoPaper_Click);
+            this.dgvChapterPaperList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnChapterDoPaperBrowse_Click);
             // 
             // colDoChapterPaper
             // 
@@ -310,8 +306,8 @@ namespace MellaZa.Forms
             this.dgvPaperList.Size = new System.Drawing.Size(0, 0);
             this.dgvPaperList.StateNormal.DataCell.Content.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.dgvPaperList.TabIndex = 0;
-            this.dgvPaperList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPaperList_CellContentClick);
-            this.dgvPaperList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPaperList_CellContentDoubleClick);
+            this.dgvPaperList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnDoPaperSimulation_Click);
+            this.dgvPaperList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnBrowsePaperSimulation_Click);
             // 
             // colDoPaper
             // 

@@ -31,8 +31,7 @@ namespace MellaZa.Forms
 
         int _courseType = -1;
 
-        private System.ComponentModel.IContainer components;
-        private KryptonPanel panLeft;
+        private KryptonPanel panLeft { get { return kryptonPanel18; } }
         private KryptonPanel panLeftTitle;
         private KryptonLabel lblLeftTitle;
         private KryptonLabel kryptonLabel1;
@@ -42,7 +41,6 @@ namespace MellaZa.Forms
         private KryptonCheckSet kryptonCheckSet1;
         private KryptonDataGridView grid;
         private KryptonCheckButton chkUndo;
-        private KryptonPanel kryptonPanel2;
         private System.Windows.Forms.PictureBox picDirectForCreate;
         private System.Windows.Forms.DataGridViewTextBoxColumn cpapername;
         private System.Windows.Forms.DataGridViewTextBoxColumn itotalscore;
@@ -72,14 +70,17 @@ namespace MellaZa.Forms
         private KryptonLabel lblDistrictCaption;
         private KryptonLabel lblDistrict;
         private KryptonLinkLabel lnkChangeDistrict;
-        private ChapterListPanel tlChapterList;
+        private ChapterListPanel tlChapterList { get { return chapterListPanel; } }
 
         /// <summary>
         /// 初始化模拟考试主面板
         /// </summary>
         public SimulationListPanel()
         {
+            this.SuspendLayout();
             InitializeComponent();
+            InitializeListComponent();
+            this.ResumeLayout(false);
         }
 
         /// <summary>
@@ -154,9 +155,9 @@ namespace MellaZa.Forms
             this.tblChapter.Rows.InsertAt(one, 0);
 
             this.tlChapterList.SetDataSource(this.tblChapter);
-            if (this.tlChapterList.ChapterCount > 0)
+            if (this.tlChapterList.Count > 0)
             {
-                this.tlChapterList.SelectNode(0);
+                this.tlChapterList.SelectedIndex = 0;
             }
             LoadPaperListNoExam();
         }
@@ -169,7 +170,7 @@ namespace MellaZa.Forms
             DataTable table = null;
             int chapterId;
 
-            chapterId = this.tlChapterList.ChapterId;
+            chapterId = this.tlChapterList.SelectedChapterId;
             // Chapter id -1 is the "all" row: it lists the learner's own papers, with score,
             // operation and delete columns; an empty list hides the grid.
             if (chapterId == -1)
@@ -203,7 +204,7 @@ namespace MellaZa.Forms
             DataTable table = null;
             int chapterId;
 
-            chapterId = this.tlChapterList.ChapterId;
+            chapterId = this.tlChapterList.SelectedChapterId;
             if (chapterId == -1)
             {
                 table = dalHelper.getCoursePaper(_courseId, true); //获取用户自定义以完成试卷
@@ -249,7 +250,7 @@ namespace MellaZa.Forms
         private void StartSystemExam()
         {
             // The "all" row (-1) and non-positive ids have no chapter paper to start.
-            if (this.tlChapterList.ChapterId <= 0)
+            if (this.tlChapterList.SelectedChapterId <= 0)
                 return;
 
             try

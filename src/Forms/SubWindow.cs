@@ -77,10 +77,9 @@ namespace MellaZa.Forms
             // 0x000F is WM_PAINT; other messages pass through untouched.
             if (m.Msg == 0x000F)
             {
-                // A window DC covers the whole window, non-client area included, with its origin
-                // at the window's top-left corner.
-                utilHWND = GetWindowDC(m.HWnd);
-                Graphics graphics = (Graphics)Graphics.FromHdc(utilHWND);
+                // Drawn on the window itself (the Windows-only window DC isn't there under Mono),
+                // with its origin at the window's top-left corner.
+                Graphics graphics = Graphics.FromHwnd(m.HWnd);
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
@@ -89,7 +88,7 @@ namespace MellaZa.Forms
                 // top-left corner.
                 graphics.DrawString(this.text, this.font, new SolidBrush(this.foreColor), new Rectangle(0, 0, this.control.Width, this.control.Height), format);
 
-                ReleaseDC(m.HWnd, utilHWND);
+                graphics.Dispose();
             }
         }
         public SubWindow()

@@ -21,6 +21,7 @@ namespace MellaZa.Forms
         private bool _showanswer;
         private bool _redraw = true;
         private bool isfirstShow;//无参数时是否第一次显示
+        private bool _isSingleModle;
         public bool Redraw
         {
             set
@@ -167,6 +168,91 @@ namespace MellaZa.Forms
             }
             _redraw = true;
         }
+        /// <summary>
+        /// 开始重建列表：暂停布局并清除所有子项目（控件留作复用），直到 EndUpdate
+        /// </summary>
+        public void BeginUpdate()
+        {
+            this.SuspendLayout();
+            Clear(false);
+        }
+
+        /// <summary>
+        /// 子项目添加完毕：计算各项的高度（排列在 EndUpdate 时进行）
+        /// </summary>
+        public void FillSubjectList()
+        {
+            foreach (SubjectShowItem item in alList)
+            {
+                item.CalcDefaultHeight();
+            }
+        }
+
+        /// <summary>
+        /// 结束重建列表：恢复布局并排列各项。重建时列表是隐藏的，RedrawItemList 遇到隐藏的项目就停止，
+        /// 所以在列表重新显示之后排列
+        /// </summary>
+        public void EndUpdate()
+        {
+            this.ResumeLayout();
+            RedrawItemList(false);
+        }
+
+        /// <summary>
+        /// 是否有试题项目可显示；设为 false 时清除所有子项目
+        /// </summary>
+        [Browsable(false)]
+        public bool ShowCollection
+        {
+            get { return alList.Count > 0; }
+            set
+            {
+                if (!value)
+                    Clear(false);
+            }
+        }
+
+        /// <summary>
+        /// 单题模式：各试题项目按单题方式显示（选项可以直接单击作答）
+        /// </summary>
+        [Browsable(false)]
+        public bool IsSingleModle
+        {
+            get { return _isSingleModle; }
+            set
+            {
+                _isSingleModle = value;
+                foreach (SubjectShowItem item in alList)
+                {
+                    if ((int)item.SubjectType == -1) continue;
+                    item.ShowSingleMode = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 设为当前试题：滚动到该项目并标为选中，其他项目取消选中
+        /// </summary>
+        public void SetCurrentItem(SubjectShowItem currentItem)
+        {
+            foreach (SubjectShowItem item in alList)
+            {
+                item.Selected = item == currentItem;
+            }
+            this.ScrollControlIntoView(currentItem);
+        }
+
+        /// <summary>
+        /// 所有项目取消选中
+        /// </summary>
+        public void ClearSelection()
+        {
+            foreach (SubjectShowItem item in alList)
+            {
+                item.Selected = false;
+            }
+        }
+
         public void ClearNeedClearItems()
         {
             foreach (Control c in this.Controls)
@@ -266,7 +352,7 @@ namespace MellaZa.Forms
             newItem.Name = "subject" + index.ToString();
             newItem.ForeColor = Program.SubjectForeColor;
             newItem.SubjectBackColor = Program.SubjectBackColor;
-            newItem.Font = Program.SubjectFont;
+            newItem.Font = (Font)Program.SubjectFont;
             newItem.TabIndex = 0;
             this.LoadSubjectInfo(newItem, subjectId);
             newItem.ShowSingleMode = isSingleMode;
@@ -335,7 +421,7 @@ namespace MellaZa.Forms
             {
                 item.ForeColor = Program.SubjectForeColor;
                 item.SubjectBackColor = Program.SubjectBackColor;
-                item.Font = Program.SubjectFont;
+                item.Font = (Font)Program.SubjectFont;
                 item.LayoutSubjectToForm(false);
             }
             this.RedrawItemList(true);

@@ -266,6 +266,38 @@ namespace MellaZa.Forms
                 }
             }
         }
+        private bool _selected;
+        /// <summary>
+        /// 是否为当前（选中的）试题
+        /// </summary>
+        [Browsable(false)]
+        public bool Selected
+        {
+            get
+            {
+                return _selected;
+            }
+            set
+            {
+                _selected = value;
+            }
+        }
+        private bool _userSelectedAnswerIsCorrect;
+        /// <summary>
+        /// 用户的答案是否正确（清除答案时复位）
+        /// </summary>
+        [Browsable(false)]
+        public bool UserSelectedAnswerIsCorrect
+        {
+            get
+            {
+                return _userSelectedAnswerIsCorrect;
+            }
+            set
+            {
+                _userSelectedAnswerIsCorrect = value;
+            }
+        }
         /// <summary>
         /// String fields start empty rather than null because MyAnswer and BuildAnswer read
         /// _myanswer.Length without a null check.
@@ -360,9 +392,10 @@ namespace MellaZa.Forms
                     }
                     break;
                 case SubjectType.TrueOrFalse:
-                    // The false mark gets index 0 and the true mark index 1.
-                    BuildCheckButton("Ⅹ", 0);
-                    BuildCheckButton("√", 1);
+                    // "正确" gets index 0 and "错误" index 1; UpdateMyAnswer stores them as "对"/"错"
+                    // and ApplyMyAnswer checks index 0 for "对".
+                    BuildCheckButton("正确", 0);
+                    BuildCheckButton("错误", 1);
                     break;
                 case SubjectType.FillBlank:
                 case SubjectType.Essay:

@@ -66,8 +66,8 @@ namespace MellaZa.Forms
                 {
                     PlaySound("标准提示音");
                     UpdateMyAnswer();
-                    if (null != aq)
-                        aq(this, new EventArgs());
+                    if (null != AnswerChange)
+                        AnswerChange(this, new EventArgs());
                     // In list view every change finishes the question. In single-item view only
                     // single choice and judge questions finish on the first click, since a
                     // multiple choice may still take more letters.
@@ -97,8 +97,8 @@ namespace MellaZa.Forms
         private void txt_TextChanged(object sender, EventArgs e)
         {
             UpdateMyAnswer();
-            if (null != aq)
-                aq(this, new EventArgs());
+            if (null != AnswerChange)
+                AnswerChange(this, new EventArgs());
         }
         #endregion
 

@@ -112,8 +112,7 @@ namespace MellaZa.Forms
                     {
                         btnRedo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                     }
-                    // This caption has no case in btnFun_Click, so clicking this button runs no
-                    // action.
+                    // btnFun_Click sends this caption to DoRedoAnswer.
                     btnRedo.Text = "取消记录";
                     btnRedo.Click += new EventHandler(btnFun_Click);
                 }
@@ -219,6 +218,13 @@ namespace MellaZa.Forms
                 // resulting exception is caught and logged below.
                 KryptonButton btn = sender as KryptonButton;
                 string btnText = btn.Text;
+                // The show-answer and finish buttons also get captions from language ids (the
+                // ShowAnswer and Finish setters), so for them the case follows the state that
+                // their captions are set from.
+                if (btn == btnShowAnswer)
+                    btnText = _showAnswer ? "隐藏解释" : "显示解释";
+                else if (btn == btnFinishAnswer)
+                    btnText = _finish ? "重新做题" : "完成解答";
                 // Dispatch is by the button's current caption, so every caption assigned above or
                 // in the handlers must match a case label exactly; renaming a caption without
                 // updating its case makes the click do nothing.
@@ -239,6 +245,7 @@ namespace MellaZa.Forms
                     case "我的笔记":
                         DoWriteLog(0);
                         break;
+                    case "收藏":
                     case "收藏题目":
                         DoCollectSubject();
                         break;
@@ -248,6 +255,8 @@ namespace MellaZa.Forms
                     case "出错纠正":
                         DoErrorRecovery();
                         break;
+                    case "重新做题":
+                    case "取消记录":
                     case "完成填空":
                         DoRedoAnswer();
                         break;
@@ -271,9 +280,9 @@ namespace MellaZa.Forms
             btnShowAnswer.Text = "隐藏解释";
             // While _loading the state and caption are updated, but listeners are not raised and
             // the height is not recalculated.
-            if (!_loading && au != null)
+            if (!_loading && AnswerShown != null)
             {
-                au(this, new EventArgs());
+                AnswerShown(this, new EventArgs());
             }
             //
             if (!_loading)
@@ -318,7 +327,7 @@ namespace MellaZa.Forms
             {
                 _dalCourse = new CourseHelper();
             }
-            _dalCourse.AddSubjectRememberList(_subjectId);
+            _dalCourse.DoRememberSubject(_subjectId);
             // The flag is set only after the remember list call returns, so a failing call leaves
             // it unchanged and skips the statistics entry.
             RememberSubject = true;
@@ -338,12 +347,12 @@ namespace MellaZa.Forms
             {
                 _dalCourse = new CourseHelper();
             }
-            _dalCourse.RemoveSubjectRememberList(_subjectId);
+            _dalCourse.DoCancelRememberSubject(_subjectId);
             RememberSubject = false;
             //
-            if (at != null)
+            if (AfterCancelRememberSubject != null)
             {
-                at(this, new EventArgs());
+                AfterCancelRememberSubject(this, new EventArgs());
             }
             StatisticsHelper.AddOperation("取消记录", 1);
         }

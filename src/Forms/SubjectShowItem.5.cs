@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.Entity;
 using TALVITOR.BLLClient;
 using MellaZa.Forms;
@@ -23,7 +24,7 @@ namespace MellaZa.Forms
 			frmWriteNote frmWriteNote = new frmWriteNote(this._subjectId, type);
 			if (!frmWriteNote.IsDisposed && frmWriteNote.ShowDialog() == DialogResult.OK)
 			{
-				this._mynote = frmWriteNote.Mynote;
+				this._mynote = frmWriteNote.MyNoteText;
 				this.RefreshControls();
 			}
 		}
@@ -36,10 +37,9 @@ namespace MellaZa.Forms
 				{
 					this._dalCourse = new CourseHelper();
 				}
-				// The collect call and the saved collect state are both updated before the flag
+				// The collect call stores the collect state (Subject.IsCollect) before the flag
 				// changes, so the flag follows the stored state.
-				this._dalCourse.SingleCollect(this._subjectId);
-				this._dalCourse.SaveCollectState(this._subjectId);
+				this._dalCourse.DoCollectSubject(this._subjectId);
 				this.CollectSubject = true;
 				AppFun.ShowInformationMessage("添加收藏成功", 1);
 			}
@@ -53,8 +53,7 @@ namespace MellaZa.Forms
 				{
 					this._dalCourse = new CourseHelper();
 				}
-				this._dalCourse.DeleteCollect(this._subjectId);
-				this._dalCourse.DeleteCollectState(this._subjectId);
+				this._dalCourse.DoDeleteCollectSubject(this._subjectId);
 				this.CollectSubject = false;
 				AppFun.ShowInformationMessage("取消收藏成功", 1);
 			}
@@ -91,11 +90,11 @@ namespace MellaZa.Forms
 			{
 				this.DoShowAnswer();
 			}
-			if (this.ar != null)
+			if (this.AnswerFinish != null)
 			{
 				// Subscribers are notified even when neither the button path nor the single-item
 				// path ran.
-				this.ar(this, new EventArgs());
+				this.AnswerFinish(this, new EventArgs());
 			}
 		}
 
@@ -118,9 +117,9 @@ namespace MellaZa.Forms
 			{
 				this.btnFinishAnswer.Text = "完成答题";
 			}
-			if (this.ar != null)
+			if (this.AnswerFinish != null)
 			{
-				this.ar(this, new EventArgs());
+				this.AnswerFinish(this, new EventArgs());
 			}
 		}
 
@@ -211,6 +210,87 @@ namespace MellaZa.Forms
 				// A single-item view always forces a full relayout instead of the height check.
 				this.CalcDefaultHeight(!this._showSingleItem);
 			}
+		}
+
+		/// <summary>
+		/// 按题目内容刷新显示：题干（序号、标题、选项、我的笔记）与答案解析的 HTML，功能区中答题控件与
+		/// 功能按钮的位置，以及功能区的高度（CalcDefaultHeight 按它排列）
+		/// </summary>
+		private void RefreshControls()
+		{
+			// Title rows (type -1) show only their caption; CalcDefaultHeight leaves out the function
+			// panel and the description for them.
+			if (this._subjectType == SubjectType.None)
+			{
+				this.htmSubjectTitle.Text = "<b>" + this._title + "</b>";
+				this.htmDescription.Text = string.Empty;
+				this.panFun.Visible = false;
+				return;
+			}
+			StringBuilder sbTitle = new StringBuilder();
+			sbTitle.Append("<b>" + this._index.ToString() + ".</b>" + this._title);
+			if (this._question.Length > 0)
+			{
+				sbTitle.Append("<br/>" + this._question);
+			}
+			// The note link opens the note dialog (htmSubjectTitle_LinkClicked, my:wlog).
+			if (this._mynote.Length > 0)
+			{
+				sbTitle.Append("<br/><a href='my:wlog'>我的笔记</a>：" + this._mynote);
+			}
+			this.htmSubjectTitle.Text = sbTitle.ToString();
+			StringBuilder sbDescription = new StringBuilder();
+			sbDescription.Append("答案：" + this._answer);
+			if (this._description.Length > 0)
+			{
+				sbDescription.Append("<br/>解析：" + this._description);
+			}
+			this.htmDescription.Text = sbDescription.ToString();
+
+			// ShowTime builds the function buttons only when the show time changes, and a new item
+			// starts with the practice show time, so they are built here once type and show time
+			// are known. Buttons already built are kept.
+			this.BuildFunctionButton();
+			this.panFun.Width = this.Width - 2;
+
+			// The answer controls, then the finish button, go in one row after the caption.
+			int x = this.lblAnswerCaption.Right + 4;
+			int bottom = this.lblAnswerCaption.Bottom;
+			System.Collections.Generic.List<Control> answerRow = new System.Collections.Generic.List<Control>();
+			if (this.lstAnswer != null)
+			{
+				answerRow.AddRange(this.lstAnswer);
+			}
+			if (this.btnFinishAnswer != null && this.panFun.Controls.Contains(this.btnFinishAnswer))
+			{
+				answerRow.Add(this.btnFinishAnswer);
+			}
+			foreach (Control control in answerRow)
+			{
+				if (control is KryptonTextBox && (control as KryptonTextBox).Multiline)
+				{
+					control.Height = 63;
+				}
+				control.Location = new Point(x, 4);
+				x += control.Width + 4;
+				bottom = Math.Max(bottom, control.Bottom);
+			}
+
+			// The function buttons go in a row under it, from the right edge leftward.
+			int y = bottom + 4;
+			int right = this.panFun.Width - 4;
+			foreach (KryptonButton btn in new KryptonButton[] { this.btnErrorRecovery, this.btnCollect, this.btnWriteLog, this.btnShowAnswer, this.btnRedo })
+			{
+				if (btn == null || !this.panFun.Controls.Contains(btn))
+				{
+					continue;
+				}
+				right -= btn.Width;
+				btn.Location = new Point(right, y);
+				right -= 4;
+				bottom = Math.Max(bottom, btn.Bottom);
+			}
+			this.funPanelHeight = bottom + 6;
 		}
 
 		private string BuildPStringOfHtml()

@@ -195,12 +195,11 @@ namespace MellaZa.Forms
                 }
                 else if (_subjectType == SubjectType.Radio || _subjectType == SubjectType.Composite)
                 {
-                    // For Radio and Composite subjects, clearing Finish checks and enables every
-                    // option; the cast assumes every control in lstAnswer is a KryptonCheckButton
-                    // for these types, otherwise it yields null and the assignment throws.
+                    // For Radio and Composite subjects, clearing Finish unchecks and enables every
+                    // option (a composite answer is a text box, which is only enabled).
                     foreach (var item in lstAnswer)
                     {
-                        (item as KryptonCheckButton).Checked = true;
+                        if (item is KryptonCheckButton) (item as KryptonCheckButton).Checked = false;
                         item.Enabled = true;
                     }
                 }

@@ -40,7 +40,7 @@ namespace MellaZa.Forms
                 }
 
                 subjectList.ShowCollection = dvList.Count > 0;
-                subjectList.SubjectShowTime = _showtime;
+                subjectList.ShowTime = _showtime;
                 subjectList.ShowAnswer = _showAnswer;
                 // With an empty view the method returns here. The finally block still makes the
                 // list visible again.
@@ -56,9 +56,9 @@ namespace MellaZa.Forms
 
                     for (int i = startindex; i <= endindex; i++)
                     {
-                        var shi = this.subjectList.AddSubject(
+                        var shi = this.subjectList.AddSubjectItem(
                             Convert.ToInt32(dvList[i]["ID"]),
-                            i, dvList[i]["attach_para"].ToString(), this._isSingleModle);
+                            i, dvList[i]["myanswer"].ToString(), this._isSingleModle);
                         shi.AnswerChange += new System.EventHandler(this.subject_AnswerChange);
                         shi.AnswerFinish += new EventHandler(this.subject_AnswerFinish);
                         if (_showtime == SubjectShowTime.随时显示)
@@ -97,7 +97,7 @@ namespace MellaZa.Forms
                 this.subjectList.EndUpdate();
             }
             // Applied after EndUpdate so the list is in single-click jump mode once it is visible.
-            if (SingleModle)
+            if (_isSingleModle)
                 this.subjectList.IsSingleModle = true; //把选项调整到适合单击直接跳转的状态
         }
 
@@ -170,14 +170,14 @@ namespace MellaZa.Forms
                     && item.SubjectType != SubjectType.单选题 && item.SubjectType != SubjectType.判断题)
                     return;
 
-                DataRow row = this.tblList.Rows.Find(item.SubjectID);
+                DataRow row = this.tblList.Rows.Find(item.SubjectId);
 
                 if (row == null) return;
 
                 row.BeginEdit();
                 // The answer is written to the row before grading, so CheckAnswerIsCorrect sees
                 // the new value.
-                row["attach_para"] = item.UserAnswer;
+                row["myanswer"] = item.MyAnswer;
                 if (_showtime == SubjectShowTime.随时显示)
                 {
                     //重新计算题目答案是否正确
@@ -187,13 +187,13 @@ namespace MellaZa.Forms
                     if (this._isSingleModle)
                         row["book_main"] = flag;
 
-                    this.dalHelper.UpdateExaminationRecord(item.SubjectID, item.UserAnswer, flag);
+                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, flag);
                 }
                 row.EndEdit();
 
                 // Outside listeners are notified only after the row edit has been committed.
-                if (aw != null)
-                    aw(item, e);
+                if (AnswerChange != null)
+                    AnswerChange(item, e);
             }
             catch (Exception ex)
             {
@@ -210,34 +210,34 @@ namespace MellaZa.Forms
 
                 if (this.subjectList == null) return;
 
-                DataRow row = this.tblList.Rows.Find(item.SubjectID);
+                DataRow row = this.tblList.Rows.Find(item.SubjectId);
 
                 if (row == null) return;
 
                 row.BeginEdit();
-                row["attach_para"] = item.UserAnswer;
+                row["myanswer"] = item.MyAnswer;
                 bool flag = false;
                 if (_showtime == SubjectShowTime.随时显示)
                 {
                     //重新计算题目答案是否正确
                     flag = this.CheckAnswerIsCorrect(row);
                     row["book_main"] = flag;
-                    this.dalHelper.UpdateExaminationRecord(item.SubjectID, item.UserAnswer, flag);
+                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, flag);
                     // An empty answer updates the record but is neither cleared nor added to the
                     // mistakes list.
-                    if (item.UserAnswer.Length > 0)
+                    if (item.MyAnswer.Length > 0)
                     {
                         if (flag)
-                            this.dalHelper.UpdSubjectSingleExamination(item.SubjectID, false);
+                            this.dalHelper.UpdateWrongFlag(item.SubjectId, false);
                         else
-                            this.dalHelper.AddErrorSubject(item.SubjectID);
+                            this.dalHelper.AddErrorSubject(item.SubjectId);
                     }
                 }
                 row.EndEdit();
 
                 // Auto-advance happens only in single mode and only when an answer was given.
                 if (!this._isSingleModle) return;
-                if (item.UserAnswer.Length <= 0) return;
+                if (item.MyAnswer.Length <= 0) return;
                 // MoveNextSubjectType 0 advances only on a correct answer and 1 always advances.
                 // Outside 随时显示, flag stays false, so mode 0 never advances.
                 if ((Program.MoveNextSubjectType == 0 && flag) || Program.MoveNextSubjectType == 1)
@@ -264,12 +264,12 @@ namespace MellaZa.Forms
                     return;
                 }
 
-                if (item.UserAnswer.Length == 0)
+                if (item.MyAnswer.Length == 0)
                 {
                     return;
                 }
 
-                DataRow row = this.tblList.Rows.Find(item.SubjectID);
+                DataRow row = this.tblList.Rows.Find(item.SubjectId);
             }
             catch (Exception ex)
             {

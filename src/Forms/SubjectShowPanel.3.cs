@@ -28,9 +28,9 @@ namespace MellaZa.Forms
             }
             foreach (SubjectShowItem item in subjectList.Items)
             {
-                // Items tagged -1 are not questions and keep their state.
-                if ((int)item.Tag == -1) continue;
-                item.myanswer = String.Empty;
+                // Items of type -1 are not questions and keep their state.
+                if ((int)item.SubjectType == -1) continue;
+                item.MyAnswer = String.Empty;
                 item.UserSelectedAnswerIsCorrect = false;
                 item.Selected = false;
             }
@@ -117,9 +117,9 @@ namespace MellaZa.Forms
                     i = 0;
                     while (i < subjectList.Items.Count)
                     {
-                        // Items tagged -1 are not questions. They are skipped, so the in-page
+                        // Items of type -1 are not questions. They are skipped, so the in-page
                         // position counts only question items.
-                        if ((int)subjectList.Items[i].Tag != -1)
+                        if ((int)subjectList.Items[i].SubjectType != -1)
                         {
                             _indexInPage++;
                             if (_indexInPage == subjectIndex)
@@ -281,7 +281,7 @@ namespace MellaZa.Forms
             {
                 // The wrong-flag updates are grouped, so they are committed together after every
                 // type is processed or rolled back if any step throws.
-                dalHelper.BeginPointChanged();
+                dalHelper.BeginTransaction();
             }
             try
             {
@@ -326,7 +326,7 @@ namespace MellaZa.Forms
                             {
                                 if (updateWrongFlagForDB)
                                 {
-                                    dalHelper.CreateWrongbookByUserId(Convert.ToInt32(subject["subjectid"]));
+                                    dalHelper.AddErrorSubject(Convert.ToInt32(subject["subjectid"]));
                                 }
                                 wrongCount += 1;
                             }
@@ -342,14 +342,14 @@ namespace MellaZa.Forms
                 }
                 if (updateWrongFlagForDB)
                 {
-                    dalHelper.CommitPointChanged();
+                    dalHelper.CommitTransaction();
                 }
             }
             catch
             {
                 if (updateWrongFlagForDB)
                 {
-                    dalHelper.RollbackPointChanged();
+                    dalHelper.RollbackTransaction();
                 }
                 // The exception is rethrown after the rollback, so callers still see the failure
                 // and EndLoadData is skipped.

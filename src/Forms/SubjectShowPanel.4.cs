@@ -12,14 +12,14 @@ namespace MellaZa.Forms
     {
         public SubjectShowItem GetCurSubjectInPanelView()
         {
-            for (int i = 0; i < subjectList.Count - 1; i++)
+            for (int i = 0; i < subjectList.Items.Count - 1; i++)
             {
-                if ((subjectList[i] as SubjectShowItem).IsNew())
+                if ((subjectList.Items[i] as SubjectShowItem).Selected)
                 {
-                    return (subjectList[i] as SubjectShowItem);
+                    return (subjectList.Items[i] as SubjectShowItem);
                 }
             }
-            // Null means no item reported IsNew.
+            // Null means no item is selected.
             return null;
         }
 
@@ -103,7 +103,7 @@ namespace MellaZa.Forms
             }
             // Separators go between items only, so n items produce n-1 line breaks.
             bool isFirst = true;
-            foreach (SubjectShowItem subjectItem in subjectList)
+            foreach (SubjectShowItem subjectItem in subjectList.Items)
             {
                 if (isFirst)
                 {
@@ -113,9 +113,10 @@ namespace MellaZa.Forms
                 {
                     sbHtml.Append("<br/>");
                 }
-                PrintSubject(subjectItem, sbHtml);
+                subjectItem.RenderSubjectToPrintHTML(sbHtml);
             }
             string url = FileHelper.GetFullFileName("print/print.html");
+            Directory.CreateDirectory(Path.GetDirectoryName(url));
             // Encoding.Default writes in the system ANSI code page, so the page is read back with
             // that code page's characters.
             File.WriteAllText(url,sbHtml.ToString(), Encoding.Default);
@@ -134,11 +135,15 @@ namespace MellaZa.Forms
             while (wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
+                // Gives up after about ten seconds.
+                System.Threading.Thread.Sleep(10);
+                balong++;
                 if(balong > 1000)
                 {
                     break;
                 }
             }
+            wb.ShowPrintDialog();
             // Blanking the browser first lets the file be deleted while it may still be loaded.
             wb.LoadHtml(string.Empty);
             if (File.Exists(url))

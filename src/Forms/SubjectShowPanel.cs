@@ -43,6 +43,9 @@ namespace MellaZa.Forms
         private int _pageIndex = 0;
         private int _pageCount = 0;
         private int _curSubjectIndex;
+        private int _examId;
+        private bool _isRemindSaveLog = true;
+        private int _currentScore;          // 当前得分（做卷时）
         #endregion
         public event EventHandler AfterCancelRememberSubject;
         public event EventHandler AnswerChange;
@@ -81,9 +84,8 @@ namespace MellaZa.Forms
             set
             {
                 _showAnswer = value;
-                // The list is switched to checkable mode whenever answers are shown, and back when
-                // they are hidden.
-                subjectList.CheckableModel = value;
+                // The list shows or hides the answers of all its questions with it.
+                subjectList.ShowAnswer = value;
                 subjectList.Refresh();
             }
         }
@@ -114,6 +116,43 @@ namespace MellaZa.Forms
         public int FilterSubjectRange
         {
             get { return _subjectFilterRange; }
+        }
+        /// <summary>
+        /// 试题所属的考试（CommonData.Exam.Id，没有考试时为 0）
+        /// </summary>
+        [Browsable(false)]
+        public int ExamId
+        {
+            get { return _examId; }
+            set { _examId = value; }
+        }
+        /// <summary>
+        /// 是否提醒保存笔记；单题模式下点击题目中的提醒链接后不再提醒
+        /// </summary>
+        [Browsable(false)]
+        public bool IsRemindSaveLog
+        {
+            get { return _isRemindSaveLog; }
+            set { _isRemindSaveLog = value; }
+        }
+        #endregion
+
+        #region 做题信息
+        /// <summary>
+        /// 设置当前得分（开始做卷时为 0）
+        /// </summary>
+        public void SetCurrentScore(int score)
+        {
+            _currentScore = score;
+        }
+
+        /// <summary>
+        /// 重置做题信息：得分归零，当前题回到第一题
+        /// </summary>
+        public void ResetExerciseInfo()
+        {
+            _currentScore = 0;
+            _curSubjectIndex = 0;
         }
         #endregion
 
@@ -282,11 +321,11 @@ namespace MellaZa.Forms
                 {
                     if (text.Length > 0)
                     {
-                        text.Append("");
+                        text.Append(" and ");
                     }
                     if (this._lstSelectedSubjectType.Count == 1)
                     {
-                        text.Append(" - " + ((int)_lstSelectedSubjectType[0]).ToString());
+                        text.Append("SubjectTypeId = " + ((int)_lstSelectedSubjectType[0]).ToString());
                     }
                     else
                     {
@@ -299,7 +338,7 @@ namespace MellaZa.Forms
                             }
                             format.Append(((int)current).ToString());
                         }
-                        text.Append("[" + format.ToString() + "]");
+                        text.Append("SubjectTypeId in (" + format.ToString() + ")");
                     }
                 }
 
@@ -343,7 +382,7 @@ namespace MellaZa.Forms
                 this.lblPageCount.Text = "总" + this._pageCount.ToString() + "页";
             }
             // The list gets the data helper before the first page is shown.
-            this.subjectList.LoadSubject(this.dalHelper);
+            this.subjectList.dalCourseHelper = this.dalHelper;
             MoveToPage(_pageIndex, true);
         }
         #endregion

@@ -42,18 +42,20 @@ namespace MellaZa.Forms
                 for (int i = 0; i < _col; i++)
                 {
                     DataGridViewLinkColumn dlc = new DataGridViewLinkColumn();
-                    dlc.LinkColor = Color.Black;
+                    // Link looks go on the cell template: under Mono the column's own setters need the
+                    // column to be in a grid already.
+                    ((DataGridViewLinkCell)dlc.CellTemplate).LinkColor = Color.Black;
                     // DataPropertyName matches the DataTable column name so each link column binds
                     // to its own table column.
                     dlc.DataPropertyName = "Column" + i.ToString();
                     dlc.HeaderText = "";
-                    dlc.LinkBehavior = LinkBehavior.HoverUnderline;
-                    dlc.VisitedLinkColor = Color.Black;
+                    ((DataGridViewLinkCell)dlc.CellTemplate).LinkBehavior = LinkBehavior.HoverUnderline;
+                    ((DataGridViewLinkCell)dlc.CellTemplate).VisitedLinkColor = Color.Black;
                     dlc.Width = 31;
                     dlc.Name = "Column" + i.ToString();
                     dlc.ReadOnly = true;
                     dlc.Resizable = DataGridViewTriState.True;
-                    dlc.TrackVisitedState = false;
+                    ((DataGridViewLinkCell)dlc.CellTemplate).TrackVisitedState = false;
                     LDataGridViewColumn.Add(dlc);
                     DT.Columns.Add("Column" + i.ToString(), typeof(int));
                 }
@@ -61,7 +63,7 @@ namespace MellaZa.Forms
                 int sID = (int)subjectType;
                 // Number of questions of this type in the paper; zero gives zero rows and a grid
                 // only 3 pixels high.
-                int col = this.SubjectShowPanel.SubjectList.Select("SubjectType=" + sID.ToString(), "SubjectIndex").Length;
+                int col = this.SubjectShowPanel.SubjectDataTable.Select("SubjectType=" + sID.ToString(), "SubjectIndex").Length;
                 // Ceiling division, e.g. 16 questions: 16 / 7 = 2 with remainder 2, so 3 rows.
                 int row = col / _col + (col % _col == 0 ? 0 : 1);
                 for (int r = 0; r < row; r++)
@@ -130,6 +132,8 @@ namespace MellaZa.Forms
                 grid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders;
                 DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
                 cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                // The grid's font, as .NET takes it for a style without one (Mono does not).
+                cellStyle.Font = grid.Font;
                 cellStyle.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
                 cellStyle.WrapMode = DataGridViewTriState.True;
                 grid.DefaultCellStyle = cellStyle;

@@ -18,8 +18,8 @@ namespace MellaZa.Forms
 
 		/// <summary>
 		/// Colours the answer-grid cell for one question row; the cell is found from the row's
-		/// my_level value and its index in tblsubjects, so a row not in that table or with no cell
-		/// is silently skipped.
+		/// my_level value and its number in the grids' order (by type, then SubjectIndex), so a row
+		/// not in that table or with no cell is silently skipped.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetResultGridCellStyle(DataRow dr, bool checkCorrect)
@@ -31,9 +31,9 @@ namespace MellaZa.Forms
 
 
 			idx =
-				tblsubjects.Rows.IndexOf(dr);
+				Array.IndexOf(tblsubjects.Select("", "my_level, SubjectIndex"), dr);
 			userAnswer =
-				dr["my_answer"].ToString();
+				dr["attach_para"].ToString();
 			cell =
 				GetGridCell(((int)(dr["my_level"])), idx) as
 					DataGridViewLinkCell;
@@ -50,13 +50,13 @@ namespace MellaZa.Forms
 			c =
 				Color.Red;
 			// Unanswered rows keep Color.Red as fore colour; answered rows become DarkRed, or
-			// FromArgb(223, 0, 36) when checkCorrect is set and my_result converts to false.
+			// FromArgb(223, 0, 36) when checkCorrect is set and book_main converts to false.
 			if (userAnswer.Length > 0)
 			{
 				c =
 					Color.DarkRed;
 				if (checkCorrect
-					&& !Convert.ToBoolean(dr["my_result"]))
+					&& !Convert.ToBoolean(dr["book_main"]))
 				{
 					c =
 						Color.FromArgb(223, 0, 36);
@@ -85,7 +85,7 @@ namespace MellaZa.Forms
 				// is swallowed by the catch.
 				if (dgv[e.ColumnIndex, e.RowIndex].Value.ToString().Length > 0)
 				{
-					subjectShowPanel1.ShowSubject(((int)(dgv[e.ColumnIndex, e.RowIndex].Value)) - 1);
+					subjectShowPanel1.FindSubjectAndShow(((int)(dgv[e.ColumnIndex, e.RowIndex].Value)) - 1);
 				}
 			}
 			catch
@@ -127,7 +127,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				subjectShowPanel1.ZoomOutFontSize();
+				subjectShowPanel1.ZoomOut();
 			}
 			catch
 			{
@@ -139,7 +139,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				subjectShowPanel1.ZoomInFontSize();
+				subjectShowPanel1.ZoomIn();
 			}
 			catch
 			{
@@ -164,7 +164,7 @@ namespace MellaZa.Forms
 			}
 			alUsedSubjectTypeTypes =
 				subjectShowPanel1.SubjectTypeList;
-			MellaZa.Subject.frmFilterSubject frm = new MellaZa.Subject.frmFilterSubject(alUsedSubjectTypeTypes, subjectShowPanel1.FilterSubjectDataTable);
+			MellaZa.Subject.frmFilterSubject frm = new MellaZa.Subject.frmFilterSubject(alUsedSubjectTypeTypes, subjectShowPanel1.SubjectDataTable);
 			if (frm.IsDisposed)
 			{
 				return;
@@ -172,13 +172,13 @@ namespace MellaZa.Forms
 
 			frm.SelectedSubjectTypeList =
 				subjectShowPanel1.FilterSubjectTypeList;
-			frm.SelectedSubjectDataTable =
-				subjectShowPanel1.SelectedSubjectDataTable;
+			frm.SubjectFilterRange =
+				subjectShowPanel1.FilterSubjectRange;
 			if ((frm.ShowDialog() == DialogResult.OK))
 			{
 				try
 				{
-					subjectShowPanel1.FilterSujectByUser(frm.SelectedSubjectDataTable, frm.SelectedSubjectTypeList);
+					subjectShowPanel1.FilterSujectByUser(frm.SubjectFilterRange, frm.SelectedSubjectTypeList);
 				}
 				catch
 				{
@@ -198,7 +198,7 @@ namespace MellaZa.Forms
 			try
 			{
 				DataTable dt =
-					((DataTable)(subjectShowPanel1.GetSubjectAnswerTable(subjectShowPanel1.FilterSubjectDataTable, false)));
+					((DataTable)(subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, false)));
 				frm1 =
 					new MellaZa.Subject.frmCompleteSubject(dt, false);
 				if (!frm1.IsDisposed)
@@ -221,13 +221,13 @@ namespace MellaZa.Forms
 			{
 				return;
 			}
-			if (subjectShowPanel1.ShowCurrAnswer)
+			if (subjectShowPanel1.ShowAnswer)
 			{
-				subjectShowPanel1.ShowCurrAnswer = false;
+				subjectShowPanel1.ShowAnswer = false;
 			}
 			else
 			{
-				subjectShowPanel1.ShowCurrAnswer = true;
+				subjectShowPanel1.ShowAnswer = true;
 			}
 			if (subjectShowPanel1.Visible)
 			{
@@ -243,7 +243,7 @@ namespace MellaZa.Forms
 			{
 				return;
 			}
-			if ((subjectShowPanel1.ShowCurrAnswer == false))
+			if ((subjectShowPanel1.ShowAnswer == false))
 			{
 				lnkShowAllAnswer.Values.Text = "显示所有答案";
 			}
@@ -271,9 +271,9 @@ namespace MellaZa.Forms
 				{
 					if ((AppFun.ShowQuestionMessage("您当前没有选择章节, 确定要重新答题吗?", "提示") == DialogResult.Yes))
 					{
-						subjectShowPanel1.ReAnswer();
+						subjectShowPanel1.ClearMyAnswer();
 						dalHelper.ClearTableHistoryResult(_courseid);
-						subjectShowPanel1.ShowSubject(0);
+						subjectShowPanel1.FindSubjectAndShow(0);
 					}
 					return;
 				}
@@ -281,9 +281,9 @@ namespace MellaZa.Forms
 				{
 					return;
 				}
-				subjectShowPanel1.ReAnswer();
+				subjectShowPanel1.ClearMyAnswer();
 				this.ClearSubjectMyAnswer(((TreeNode)(tlChapter.SelectedNode)));
-				subjectShowPanel1.ShowSubject(0);
+				subjectShowPanel1.FindSubjectAndShow(0);
 			}
 			catch (Exception exp)
 			{
@@ -359,7 +359,7 @@ namespace MellaZa.Forms
 				lnkScreen.Values.Image = Properties.Resources.restore;
 
 				// The list is flagged for relayout because its size changed in both directions.
-				subjectShowPanel1.subjectList.NeedReLayout = true;
+				subjectShowPanel1.subjectList.Redraw = true;
 				return;
 			}
 			panLeft.Visible = true;
@@ -378,7 +378,7 @@ namespace MellaZa.Forms
 			lnkScreen.AccessibleDescription = "全屏";
 			lnkScreen.Values.Image = Properties.Resources.fullscreen;
 
-			subjectShowPanel1.subjectList.NeedReLayout = true;
+			subjectShowPanel1.subjectList.Redraw = true;
 
 
 
@@ -410,8 +410,8 @@ namespace MellaZa.Forms
 			}
 			try
 			{
-				// The chapter tree is reloaded only when GetSubjectAnswer returns 1.
-				if ((WebApiHelper.GetSubjectAnswer(Program.frmm, _courseid, _courseType, true, false) == 1))
+				// The chapter tree is reloaded only when the download returns 1.
+				if ((((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1))
 				{
 					LoadChapter(_courseid, _courseType, true);
 				}
@@ -427,7 +427,7 @@ namespace MellaZa.Forms
 		{
 			try
 			{
-				subjectShowPanel1.subjectList.LoadSubjectDetail(subjectId);
+				subjectShowPanel1.subjectList.ReloadSuject(subjectId);
 			}
 			catch
 			{
@@ -465,7 +465,7 @@ namespace MellaZa.Forms
 				// CheckRegisterState then returns something other than 1.
 				if ((frm.ShowDialog() == DialogResult.OK) && (WebApiHelper.CheckRegisterState(Program.frmm, _courseid) != 1))
 				{//加载章节
-					((frmMain)Program.frmm).LoadChapter();
+					((frmMain)Program.frmm).SelectCourse(_courseid);
 				}
 			}
 			catch (Exception exp)

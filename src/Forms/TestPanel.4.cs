@@ -40,7 +40,7 @@ namespace MellaZa.Forms
 
                 // The new visibility is stored per course as 1 for shown and 0 for hidden.
                 // LoadTestHistory reads it back to restore the mode.
-                cm.CourseHelper.SaveSetting(dalHelper, _courseid, subjectShowPanel1.Visible ? 1 : 0);
+                CourseHelper.SaveSetting(dalHelper, _courseid, subjectShowPanel1.Visible ? 1 : 0);
             }
             catch { }
         }
@@ -53,7 +53,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                Program.frmm.RefreshTotalProcess();
+                RefreshTotalProcess(null);
             }
             catch { }
         }
@@ -90,9 +90,9 @@ namespace MellaZa.Forms
 
                 if (dr == System.Windows.Forms.DialogResult.OK || dr == System.Windows.Forms.DialogResult.Retry)
                 {
-                    // Retry from the paper dialog starts the chosen paper in restart mode; OK
-                    // starts it in normal mode.
-                    simu = new frmSimulationExam(p.SelectedPaper, dr == System.Windows.Forms.DialogResult.Retry ? frmSimulationExam.StartMode.restart : frmSimulationExam.StartMode.normal);
+                    // Retry from the paper dialog continues the chosen paper (3); OK starts it
+                    // anew (0).
+                    simu = new frmSimulationExam(p.PaperId, dr == System.Windows.Forms.DialogResult.Retry ? 3 : 0);
 
                     if (simu.IsDisposed)
                         return;
@@ -112,18 +112,13 @@ namespace MellaZa.Forms
                 frmSelectHost f = new frmSelectHost();
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // LastLoginAddress carries a marker only for the length of this version call
-                    // and is cleared in finally, even when the call fails.
-                    Program.LastLoginAddress = "change host call";
+                    // After a host is chosen, the host selection runs again and picks up the saved
+                    // host; a failure there is ignored.
                     try
                     {
-                        Program.frmm.GetHttpClientVersionWhenLogin();
+                        ((frmMain)Program.frmm).InitDownloadHost();
                     }
                     catch { }
-                    finally
-                    {
-                        Program.LastLoginAddress = string.Empty;
-                    }
                 }
             }
             catch
@@ -142,7 +137,7 @@ namespace MellaZa.Forms
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     //重置分页面板
-                    subjectShowPanel1.ResetPageItems();
+                    subjectShowPanel1.RefreshSubjectFont();
                 }
             }
             catch { }
@@ -177,7 +172,7 @@ namespace MellaZa.Forms
                     try
                     {
                         // The chapter tree is reloaded only when the download returns 1.
-                        if (Program.frmm.DownloadSubject(_courseid, _courseType, true, false) == 1)
+                        if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1)
                             LoadChapter(_courseid, _courseType, true);
                     }
                     catch (Exception ex)
@@ -195,7 +190,7 @@ namespace MellaZa.Forms
 
         public void LoadTestHistory()
         {
-            int chapterid = cm.SubjecHelper.getFirstChapterId(dalHelper, _courseid);
+            int chapterid = SubjecHelper.getFirstChapterId(dalHelper, _courseid);
             this.LoadTestHistory(chapterid, 0);
         }
 
@@ -224,7 +219,7 @@ namespace MellaZa.Forms
             try
             {
                 //如果导入模式是记忆，并且用户未作出修改，则直接跳到只显示题干部分
-                bool defaultHide = cm.CourseHelper.GetSetting(dalHelper, _courseid, 1) == 1;
+                bool defaultHide = CourseHelper.GetSetting(dalHelper, _courseid, 1) == 1;
                 if (defaultHide != subjectShowPanel1.Visible)
                 {
                     if (subjectShowPanel1.Visible)
@@ -240,12 +235,13 @@ namespace MellaZa.Forms
                         subjectShowPanel1.Visible = true;
                     }
                 }
+                tlChapter.SelectedNode = FindNode(null, chapterid);
                 LoadSubject(chapterid, true);
 
                 if (subjectid > 0)
-                    subjectShowPanel1.GotoSubject(subjectid);
+                    subjectShowPanel1.FindSubjectAndShowBySubjectId(subjectid);
                 else
-                    subjectShowPanel1.GoToFirst();
+                    subjectShowPanel1.FindSubjectAndShow(0);
 
                 #region 加载练习类按钮
                 // The mode panel appears only on request, for a leaf node whose Tag matches a row
@@ -312,7 +308,7 @@ namespace MellaZa.Forms
 
                 // The answer is written before the loading_count check, so answers are stored even
                 // while the progress refresh is held back.
-                cm.SubjecHelper.PersistentAnswer(dalHelper, _courseid, preTestChapterId, subjectShowPanel1.Visible ? 1 : 0, ssi.Subject);
+                SubjecHelper.PersistentAnswer(dalHelper, _courseid, preTestChapterId, subjectShowPanel1.Visible ? 1 : 0, ssi.SubjectId, ssi.MyAnswer);
 
                 if (loading_count)
                     return;
@@ -329,20 +325,20 @@ namespace MellaZa.Forms
 
         private void lnkPrint_LinkClicked(object sender, EventArgs e)
         {
-            subjectShowPanel1.PrintCategory(dalHelper.StringFormatSqlWhere(_courseid));
+            subjectShowPanel1.PrintSubjects(dalHelper.StringFormatSqlWhere(_courseid));
         }
 
         public event EventHandler BackButtonClick
         {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { eventHandler += value; }
+            remove { eventHandler -= value; }
         }
 
         private void lnkBack_LinkClicked(object sender, EventArgs e)
         {
             // Raised only when a handler is attached through BackButtonClick.
-            if (ax != null)
-                ax(this, new EventArgs());
+            if (eventHandler != null)
+                eventHandler(this, new EventArgs());
         }
 
         private void lnkSearchSubject_LinkClicked(object sender, EventArgs e)
@@ -358,15 +354,15 @@ namespace MellaZa.Forms
 
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    int subjectId = f.SubjectId;
+                    int subjectId = f.SelectSubjectId;
                     // A non-positive id means no question was chosen, so the view is left
                     // unchanged.
                     if (subjectId <= 0)
                         return;
                     //题目对应的章节id
-                    int cpitid = f.ChapterId;
+                    int cpitid = f.SelectChapterId;
                     LoadSubject(cpitid, false);
-                    subjectShowPanel1.GotoSubject(subjectId);
+                    subjectShowPanel1.FindSubjectAndShowBySubjectId(subjectId);
                 }
             }
             catch

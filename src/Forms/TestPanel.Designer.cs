@@ -13,6 +13,18 @@ namespace MellaZa.Forms
 {
     public partial class TestPanel
     {
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         #region Component Designer generated code
 
@@ -165,12 +177,7 @@ namespace MellaZa.Forms
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "Images.dc.jpg");
-            this.imageList1.Images.SetKeyName(1, "Images.bb.jpg");
-            this.imageList1.Images.SetKeyName(2, "Images.zhang.jpg");
-            this.imageList1.Images.SetKeyName(3, "Images.ti.gif");
             // 
             // kryptonBorderEdge8
             // 

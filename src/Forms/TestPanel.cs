@@ -109,11 +109,10 @@ namespace MellaZa.Forms
 
         private void TestPanel_VisibleChanged(object sender, EventArgs e)
         {
-            // Any error while repositioning is swallowed, so showing or hiding the panel never
-            // throws.
+            // Nothing is repositioned on this panel; any error here is swallowed, so showing or
+            // hiding the panel never throws.
             try
             {
-                SetCheckedAllButtonLocation();
             }
             catch { }
         }
@@ -130,6 +129,13 @@ namespace MellaZa.Forms
 
             _courseid = courseId;
             _courseType = courseType;
+
+            // The chapter tree (hidden here; MyCenterPanel shows it) holds the course's chapters,
+            // so the current chapter is a node whose Tag is its id (redo, stored answers).
+            tlChapter.Nodes.Clear();
+            DataTable chapters = dalHelper.LoadMyDoneChapter(courseId, courseType == 2 ? 0 : -1, true, "1=1");
+            tlChapter.BuildNodes(null, chapters, "iparentid=-1", "iorder", "cchaptername", "ichapterid", false, true);
+            tlChapter.BuildNodes(null, chapters, "iparentid=0", "iorder", "cchaptername", "ichapterid", false, true);
         }
         
         /// <summary>
@@ -162,28 +168,28 @@ namespace MellaZa.Forms
             // ShowSubject runs.
             if (!subjectShowPanel1.Visible)
             {
-                Common.SetVisible(subjectShowPanel1, true);
+                subjectShowPanel1.Visible = true;
             }
 
-            subjectShowPanel1.ShowSubject(filter,showHistoryAnswer, "kind,caseid,astype,rds");
+            subjectShowPanel1.LoadSubjects(filter,showHistoryAnswer, "kind,caseid,astype,rds");
 
             SetShowAnswerButtonStatus();
 
             // Course types above zero always show the question panel, even with no questions. Type
             // 0 and the unset -1 show the warning when the chapter has none.
-            if (_courseType > 0 || subjectShowPanel1.subjectList.Count > 0)
+            if (_courseType > 0 || subjectShowPanel1.subjectList.Items.Count > 0)
             {
-                Common.SetVisible(subjectShowPanel1, true);
-                Common.SetVisible(picWarning, false);
+                subjectShowPanel1.Visible = true;
+                picWarning.Visible = false;
             }
             else
             {
-                Common.SetVisible(picWarning, true);
-                Common.SetVisible(subjectShowPanel1, false);
+                picWarning.Visible = true;
+                subjectShowPanel1.Visible = false;
             }
 
             // Read after ShowSubject, so the table holds the rows for the filter just applied.
-            tblsubjects = subjectShowPanel1.GetDataTable();
+            tblsubjects = subjectShowPanel1.SubjectDataTable;
 
             // The count covers every row, including kind 28 rows that are not styled below.
             BuildPaperSubjectsLabel(tblsubjects.Rows.Count);

@@ -35,6 +35,7 @@ namespace MellaZa.Member
                 this.txtEMail.Text = TypeConvert.ToString(dt.Rows[0]["EMail"]);
                 this.txtTelphone.Text = TypeConvert.ToString(dt.Rows[0]["Telphone"]);
             }
+            this.txtEMail.Edit.Tag = this.txtEMail.Text;
 
             this.initEvents();
         }

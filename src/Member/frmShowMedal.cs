@@ -11,6 +11,14 @@ namespace MellaZa.Member
         private int _courseId;
         private int _courseType;
 
+        public frmShowMedal(int courseId, int courseType)
+        {
+            InitializeComponent();
+            _courseId = courseId;
+            _courseType = courseType;
+            LoadSubjectCorrectRate();
+        }
+
         #region 获取信息
 
         private void LoadSubjectCorrectRate()

@@ -49,6 +49,22 @@ namespace MellaZa.Paper
         private KryptonButton btnEnter;
         private KryptonButton btnContinue;
 
+        /// <summary>
+        ///     创建章节试卷
+        /// </summary>
+        /// <param name="courseId">课程ID</param>
+        /// <param name="chapterId">章节ID</param>
+        /// <param name="paperName">试卷名称</param>
+        public frmCreateChapterPaper(int courseId, int chapterId, string paperName)
+        {
+            InitializeComponent();
+            _courseId = courseId;
+            _chapterId = chapterId;
+            txtPaperName.Text = paperName;
+            dalCourse = new CourseHelper();
+            _init();
+        }
+
         private void _init()
         {
             _paperid = dalCourse.GetPaperIdFromChapterId(_chapterId);

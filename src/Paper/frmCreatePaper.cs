@@ -37,6 +37,18 @@ namespace MellaZa.Paper
         private System.ComponentModel.IContainer components;
 
         /// <summary>
+        /// 新建作业卷
+        /// </summary>
+        /// <param name="courseId">课程ID</param>
+        public frmCreatePaper(int courseId)
+        {
+            InitializeComponent();
+            _courseId = courseId;
+            this.Height = 165;
+            _init();
+        }
+
+        /// <summary>
         /// Fills the paper name and defaults, then shows one check box per subject type the course
         /// holds.
         /// </summary>

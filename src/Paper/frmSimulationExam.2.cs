@@ -96,7 +96,7 @@ namespace MellaZa.Paper
                 lblTotalCount.Text = tblsubjects.Rows.Count.ToString() + "题";
                 lblFinishCount.Text = "0题";
                 BuildPaperSubjectsLabel(tblsubjects.Rows.Count);
-                subjectShowPanel1.SetSubject(tblsubjects);
+                subjectShowPanel1.LoadSubjects(tblsubjects);
                 BuildTypeCheck();
                 BuildPaperSubjectsLabel(tblsubjects.Rows.Count);
                 // The handler is attached only after the table is filled and the finished rows are
@@ -142,7 +142,7 @@ namespace MellaZa.Paper
                 btnExit.Visible = true;
                 // Arms RepairScroll's one-time pass for the list that was just loaded.
                 _isFirstFetchSubjectType = true;
-                subjectShowPanel1.RepairScroll();
+                RepairScroll();
             }
             catch { throw; }
             finally

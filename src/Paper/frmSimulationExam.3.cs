@@ -32,7 +32,7 @@ namespace MellaZa.Paper {
 				// panel equals the row index because the counter grows once per row examined.
 				for(int i = 0; i < this.tblsubjects.Rows.Count; i++) {
 					if(questiontypeid == Convert.ToInt32(this.tblsubjects.Rows[i][SubjectTable.QUESTIONTYPEID])) {
-						this.subjectShowPanel1.GoSubject(curr);
+						this.subjectShowPanel1.FindSubjectAndShow(curr);
 						break;
 					}
 					curr += 1;
@@ -58,7 +58,7 @@ namespace MellaZa.Paper {
 		}
 
 		private DataGridViewCell GetGridCell(int type, int index) {
-			KryptonDataGridView dgv = panSubjectList.Controls["dgvPager" + type] as KryptonDataGridView;
+			KryptonDataGridView dgv = panSubjectList.Controls["idxgrid" + type] as KryptonDataGridView;
 			if(dgv == null) return null;
 
 			// The first cell of each pager grid holds the 1-based position of that type's first
@@ -182,11 +182,11 @@ namespace MellaZa.Paper {
 				// The panel is moved to the last question, answers are shown, and it is moved to
 				// the last question again before going back to the first; the order of these calls
 				// is kept as it stands.
-				this.subjectShowPanel1.GoSubject(this.subjectShowPanel1.subjectList.Rows.Count - 1);
-				this.subjectShowPanel1.ShowAllAnswer(true);
-				this.subjectShowPanel1.GoSubject(this.subjectShowPanel1.subjectList.Rows.Count - 1);
+				this.subjectShowPanel1.FindSubjectAndShow(this.subjectShowPanel1.SubjectDataTable.Rows.Count - 1);
+				this.subjectShowPanel1.ShowAnswer = true;
+				this.subjectShowPanel1.FindSubjectAndShow(this.subjectShowPanel1.SubjectDataTable.Rows.Count - 1);
 				this.subjectShowPanel1.subjectList.Enabled = false;
-				this.subjectShowPanel1.GoSubject(0);
+				this.subjectShowPanel1.FindSubjectAndShow(0);
 				this.subjectShowPanel1.ResetExerciseInfo();
 			}
 			finally {
@@ -196,30 +196,30 @@ namespace MellaZa.Paper {
 
 		private void lnkZoomout_LinkClicked(object sender, EventArgs e) {
 			try {
-				subjectShowPanel1.ZoomOutLabelFont();
+				subjectShowPanel1.ZoomOut();
 			}
 			catch { }
 		}
 		private void lnkZoomin_LinkClicked(object sender, EventArgs e) {
 			try {
-				subjectShowPanel1.ZoomInLabelFont();
+				subjectShowPanel1.ZoomIn();
 			}
 			catch { }
 		}
 		private void lnkCalc_LinkClicked(object sender, EventArgs e) {
-			System.Diagnostics.Process.Start("calc.exe");
+			CalcHelper.CalcFunc();
 		}
 		private void btnFilterSubject_Click(object sender, EventArgs e) {
 			List<SubjectType> subjectTypeList = subjectShowPanel1.SubjectTypeList;
-			frmFilterSubject frm = new frmFilterSubject(subjectTypeList, subjectShowPanel1.SubjectList);
+			frmFilterSubject frm = new frmFilterSubject(subjectTypeList, subjectShowPanel1.SubjectDataTable);
 			if(frm.IsDisposed) {
 				return;
 			}
 			frm.SelectedSubjectTypeList = subjectShowPanel1.FilterSubjectTypeList;
-			frm.SubjectFilter = subjectShowPanel1.SubjectFilter;
+			frm.SubjectFilterRange = subjectShowPanel1.FilterSubjectRange;
 			if(frm.ShowDialog() == DialogResult.OK) {
 				try {
-					subjectShowPanel1.FilterSujectByUser(frm.SubjectFilter,
+					subjectShowPanel1.FilterSujectByUser(frm.SubjectFilterRange,
 					   frm.SelectedSubjectTypeList);
 
 				}
@@ -242,26 +242,26 @@ namespace MellaZa.Paper {
 		}
 
 		private void btnShowAllAnswer_Click(object sender, EventArgs e) {
-			if(subjectShowPanel1.IsShowAllAnswer()) {
-				subjectShowPanel1.ShowAllAnswer(false);
+			if(subjectShowPanel1.ShowAnswer) {
+				subjectShowPanel1.ShowAnswer = false;
 			}
 			else {
-				subjectShowPanel1.ShowAllAnswer(true);
+				subjectShowPanel1.ShowAnswer = true;
 			}
 			this.SetShowAnswerButtonStatus();
 		}
 
 		private void SetShowAnswerButtonStatus() {
-			if(this.subjectShowPanel1.IsShowAllAnswer()) {
-				this.btnExit.Text = "关闭答案";
-				btnExit.StateCommon.Content.ShortText.Color1 =
-				btnExit.StateCommon.Content.ShortText.Color2 =
+			if(this.subjectShowPanel1.ShowAnswer) {
+				this.btnShowAllAnswer.Text = "关闭答案";
+				btnShowAllAnswer.StateCommon.Content.ShortText.Color1 =
+				btnShowAllAnswer.StateCommon.Content.ShortText.Color2 =
 					MyColorHelper.FontColorShowAnswer();
 			}
 			else {
-				this.btnExit.Text = "显示答案";
-				btnExit.StateCommon.Content.ShortText.Color1 =
-				btnExit.StateCommon.Content.ShortText.Color2 =
+				this.btnShowAllAnswer.Text = "显示答案";
+				btnShowAllAnswer.StateCommon.Content.ShortText.Color1 =
+				btnShowAllAnswer.StateCommon.Content.ShortText.Color2 =
 					MyColorHelper.FontColorFormMain();
 			}
 		}

@@ -25,9 +25,9 @@ namespace MellaZa.Paper
         {
             if (MessageBox.Show("重做本试卷会清除上次做过的记录,确认要重做吗?", "提示", MessageBoxButtons.YesNo)== System.Windows.Forms.DialogResult.Yes)
             {
-                // Restarting only re-sorts and refreshes the question panel after the learner
-                // confirms that past answers are cleared.
-                subjectShowPanel1.DoRefreshSort();
+                // Restarting clears the answers in the question panel after the learner confirms
+                // that past answers are cleared.
+                subjectShowPanel1.ClearMyAnswer();
             }
         }
 
@@ -101,10 +101,10 @@ namespace MellaZa.Paper
                     // The scroll position is adjusted before the jump so the target question lands
                     // in view.
                     RepairScroll();
-                    // Grid cells hold 1-based question numbers while gotoSubject takes a 0-based
+                    // Grid cells hold 1-based question numbers while FindSubjectAndShow takes a 0-based
                     // index, hence the -1. Zero, blank or non-numeric cells are ignored, and a
                     // failed conversion is swallowed by the empty catch.
-                    subjectShowPanel1.gotoSubject(Convert.ToInt32(grid[e.ColumnIndex, e.RowIndex].Value) - 1);
+                    subjectShowPanel1.FindSubjectAndShow(Convert.ToInt32(grid[e.ColumnIndex, e.RowIndex].Value) - 1);
 
                 }
             }
@@ -211,7 +211,7 @@ namespace MellaZa.Paper
         {
             try
             {
-                subjectShowPanel1.Print(lblPaperName.Text);
+                subjectShowPanel1.PrintSubjects(lblPaperName.Text);
             }
             catch
             { }

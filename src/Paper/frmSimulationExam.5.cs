@@ -4,21 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using TALVITOR; 
 using TALVITOR.Entity;
-using MellaZa.Utility;
 using MellaZa.Common;
-using MellaZa.SimulationExam.Utils;
 using MellaZa.Forms;
 using TALVITOR.BLLClient;
 using System.Drawing.Printing;
 using System.ComponentModel;
-using LogHelper;
 using TALVITOR.DBUtility;
-using MellaZa.Controls;
 using HtmlRenderer;
 using System.Management;
 using System.Media;
-using MellaZa.HelpFile;
-using  TALVITOR.ExamCommon;
 
 
 namespace MellaZa.Paper

@@ -12,7 +12,6 @@ namespace MellaZa.Paper
         {
             this.components = new System.ComponentModel.Container();
             ComponentFactory.Krypton.Toolkit.KryptonButton btnFilterSubject;
-            ComponentFactory.Krypton.Toolkit.KryptonButton btnShowAllAnswer;
             ComponentFactory.Krypton.Toolkit.KryptonButton btnReTest;
             this.kryptonCheckSet1 = new ComponentFactory.Krypton.Toolkit.KryptonCheckSet(this.components);
             this.panLeft = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
@@ -37,7 +36,7 @@ namespace MellaZa.Paper
             this.lnkCalc = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lnkPrint = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             btnFilterSubject = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            btnShowAllAnswer = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btnShowAllAnswer = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             btnReTest = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.kryptonPanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.lblPaperName = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -245,6 +244,7 @@ namespace MellaZa.Paper
             this.subjectShowPanel1.Location = new System.Drawing.Point(8, 140);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
             this.subjectShowPanel1.Size = new System.Drawing.Size(712, 552);
+            this.subjectShowPanel1.SubjectShowTime = TALVITOR.Entity.SubjectShowTime.Test;
             this.subjectShowPanel1.TabIndex = 2;
             // 
             // panTools
@@ -254,7 +254,7 @@ namespace MellaZa.Paper
             this.panTools.Controls.Add(this.lnkCalc);
             this.panTools.Controls.Add(this.lnkPrint);
             this.panTools.Controls.Add(btnFilterSubject);
-            this.panTools.Controls.Add(btnShowAllAnswer);
+            this.panTools.Controls.Add(this.btnShowAllAnswer);
             this.panTools.Controls.Add(btnReTest);
             this.panTools.Dock = System.Windows.Forms.DockStyle.Top;
             this.panTools.Location = new System.Drawing.Point(0, 56);
@@ -334,14 +334,14 @@ namespace MellaZa.Paper
             // 
             // btnShowAllAnswer
             // 
-            btnShowAllAnswer.Location = new System.Drawing.Point(382, 3);
-            btnShowAllAnswer.Name = "btnShowAllAnswer";
-            btnShowAllAnswer.Size = new System.Drawing.Size(96, 28);
-            btnShowAllAnswer.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
-            btnShowAllAnswer.StateCommon.Content.ShortText.Font = new System.Drawing.Font("微软雅黑", 9F);
-            btnShowAllAnswer.TabIndex = 5;
-            btnShowAllAnswer.Values.Text = "显示答案";
-            btnShowAllAnswer.Click += new System.EventHandler(this.btnShowAllAnswer_Click);
+            this.btnShowAllAnswer.Location = new System.Drawing.Point(382, 3);
+            this.btnShowAllAnswer.Name = "btnShowAllAnswer";
+            this.btnShowAllAnswer.Size = new System.Drawing.Size(96, 28);
+            this.btnShowAllAnswer.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
+            this.btnShowAllAnswer.StateCommon.Content.ShortText.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.btnShowAllAnswer.TabIndex = 5;
+            this.btnShowAllAnswer.Values.Text = "显示答案";
+            this.btnShowAllAnswer.Click += new System.EventHandler(this.btnShowAllAnswer_Click);
             // 
             // btnReTest
             // 
@@ -546,5 +546,7 @@ namespace MellaZa.Paper
         }
 
         #endregion
+
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btnShowAllAnswer;
     }
 }

@@ -114,18 +114,20 @@ namespace MellaZa.Paper
                 for (int r = 0; r < 8; r++)
                 {
                     DataGridViewLinkColumn column = new DataGridViewLinkColumn();//初始化类对象
-                    column.LinkColor = Color.Black;
+                    // The link look is set on the cell template: under Mono the column's own setters need the
+                    // column to be in a grid already.
+                    ((DataGridViewLinkCell)column.CellTemplate).LinkColor = Color.Black;
                     // The DataPropertyName must match the table column name added below or the
                     // cell stays empty.
                     column.DataPropertyName = "SubjectIdx" + r.ToString();//定义列的数据属性          
                     column.HeaderText = "";//设置标题
-                    column.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-                    column.ActiveLinkColor = Color.Black;
+                    ((DataGridViewLinkCell)column.CellTemplate).LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+                    ((DataGridViewLinkCell)column.CellTemplate).ActiveLinkColor = Color.Black;
                     column.Width = 31;
                     column.Name = "SubjectIdx" + r;//定义列模板的名称 
                     column.ReadOnly = true;
                     column.Resizable = DataGridViewTriState.True;
-                    column.TrackVisitedState = false;
+                    ((DataGridViewLinkCell)column.CellTemplate).TrackVisitedState = false;
 
                     list.Add(column);
                     //构建表格的columns
@@ -222,6 +224,7 @@ namespace MellaZa.Paper
                 style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 style.ForeColor = Color.FromArgb(64, 64, 64);
                 style.WrapMode = DataGridViewTriState.True;
+                style.Font = grid.Font;
                 grid.DefaultCellStyle = style;
                 #endregion
 

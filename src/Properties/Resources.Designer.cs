@@ -48,6 +48,11 @@ namespace MellaZa.Properties
         internal static string alert_offlineModeUnSupportThisFunction { get { return ResourceManager.GetString("alert_offlineModeUnSupportThisFunction", resourceCulture); } }
         internal static System.Drawing.Bitmap answer { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("answer", resourceCulture); } }
         internal static System.Drawing.Bitmap back { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("back", resourceCulture); } }
+        internal static System.Drawing.Bitmap bigcourse0 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bigcourse0", resourceCulture); } }
+        internal static System.Drawing.Bitmap bigcourse1 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bigcourse1", resourceCulture); } }
+        internal static System.Drawing.Bitmap bigcourse2 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bigcourse2", resourceCulture); } }
+        internal static System.Drawing.Bitmap bigcourse3 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bigcourse3", resourceCulture); } }
+        internal static System.Drawing.Bitmap bigcourse4 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bigcourse4", resourceCulture); } }
         internal static System.Drawing.Bitmap bottom { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bottom", resourceCulture); } }
         internal static System.Drawing.Bitmap btn_close_down { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("btn_close_down", resourceCulture); } }
         internal static System.Drawing.Bitmap btn_close_highlight { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("btn_close_highlight", resourceCulture); } }
@@ -168,5 +173,7 @@ namespace MellaZa.Properties
         internal static System.Drawing.Bitmap uploadsubject1 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("uploadsubject1", resourceCulture); } }
         internal static System.Drawing.Bitmap zoomin { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("zoomin", resourceCulture); } }
         internal static System.Drawing.Bitmap zoomout { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("zoomout", resourceCulture); } }
+        internal static System.Drawing.Bitmap 开始按钮 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("开始按钮", resourceCulture); } }
+        internal static System.Drawing.Bitmap 课程图标 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("课程图标", resourceCulture); } }
     }
 }

@@ -1,6 +1,6 @@
 namespace MellaZa.Subject
 {
-    public class frmAskForTestExam : MellaZa.Forms.BaseDialogForm
+    public partial class frmAskForTestExam : MellaZa.Forms.BaseDialogForm
     {
         /// <summary>
         /// 必需的设计器变量。

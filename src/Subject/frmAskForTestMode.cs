@@ -5,6 +5,15 @@ namespace MellaZa.Subject
 {
     public partial class frmAskForTestMode : MellaZa.Forms.BaseDialogForm
     {
+        /// <summary>
+        /// chapterName is the exam chapter the learner double-clicked; it is shown in the caption.
+        /// </summary>
+        public frmAskForTestMode(string chapterName)
+        {
+            InitializeComponent();
+            this.Text = this.Text + "：" + chapterName;
+        }
+
         private void picMode0_MouseEnter(object sender, EventArgs e)
         {
             picMode0.Image = Properties.Resources.testmode1;

@@ -30,6 +30,24 @@ namespace MellaZa.Subject
             : this(tblResult, false)
         {
         }
+
+        /// <summary>
+        /// tblResult is the per-type result table of SubjectShowPanel.BuildExamResultTable (title,
+        /// totalcount, correctcount, wrongcount, percent). showAnswer shows the 预览试卷 button,
+        /// which returns OK so the caller shows the answers; without it only 取消 closes the dialog.
+        /// </summary>
+        public frmCompleteSubject(DataTable tblResult, bool showAnswer)
+        {
+            InitializeComponent();
+            this.csubjecttype.DataPropertyName = "title";
+            this.ifinishcount.DataPropertyName = "totalcount";
+            this.irightcount.DataPropertyName = "correctcount";
+            this.iwrongcount.DataPropertyName = "wrongcount";
+            this.irightrate.DataPropertyName = "percent";
+            this.grid.AutoGenerateColumns = false;
+            this.grid.DataSource = tblResult;
+            this.btnShowAnswer.Visible = showAnswer;
+        }
         private void btnClose_Click(object sender, EventArgs e)
         {
             // "取消" is the designer's default caption, so a dialog still showing it returns the

@@ -33,6 +33,18 @@ namespace MellaZa.Subject
         private int _coursetype;
         private System.Data.DataTable tblSubject;
 
+        public frmSearchSubject(int courseId, int courseType)
+        {
+            InitializeComponent();
+            // The grid shows only the designer's columns; the answer columns of the search table
+            // are filtered on but not shown.
+            this.grid.AutoGenerateColumns = false;
+            this.txtSearchChar.KeyPress += new KeyPressEventHandler(this.txtSearchChar_KeyPress);
+            dalHelper = new CourseHelper();
+            _courseid = courseId;
+            _coursetype = courseType;
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -125,7 +137,7 @@ namespace MellaZa.Subject
                     string orderby = string.Empty;
                     orderby = " order by ichapterid, isubjectid";
 
-                    string strSQL = orderby + " and cc.ccoursenumber = " + this._courseid.ToString();
+                    string strSQL = " and cc.ccoursenumber = " + this._courseid.ToString() + orderby;
                     if (_coursetype == 0)
                         strSQL = strSQL + " and e.isubjectid in(" + orderby + "," + this._courseid.ToString() + ") " + dalHelper.GetBooleanValueInSql(true) + " order by ichapterid, isubjectid";
 
@@ -148,7 +160,7 @@ namespace MellaZa.Subject
                     // The keyword is matched in memory against the cached table. Single quotes are
                     // doubled so the keyword stays inside the quoted literal of the RowFilter
                     // expression.
-                    grid.DataSource = new DataView(tblSubject, string.Format(" cquestion like '%{0}%' or panswer like '%{0}%' or csubjectdescribe like '%{0}%' or csanswer like '%{0}%' or gcchaptername like  '%{0}%'", this.txtSearchChar.Text.Replace("'", "''")), "", System.Data.DataViewRowState.CurrentRows);
+                    grid.DataSource = new DataView(tblSubject, string.Format(" ctitle like '%{0}%' or cquestion like '%{0}%' or panswer like '%{0}%' or csubjectdescribe like '%{0}%' or csanswer like '%{0}%' or gcchaptername like  '%{0}%'", this.txtSearchChar.Text.Replace("'", "''")), "", System.Data.DataViewRowState.CurrentRows);
                 }
                 catch
                 {

@@ -71,12 +71,12 @@ namespace MellaZa.Subject
                 // applied, so an unchanged colour pick is lost too.
                 if (this.cmbFont.Text.Length > 0)
                 {
-                    cs.SetValue("SubjectFont", cmbFont.Text.ToString());
-                    cs.SetValue("SubjectFontSize", tbFontSize.Value.ToString());
+                    cs.SetValue("QueryFont", cmbFont.Text.ToString());
+                    cs.SetValue("QueryFontSize", tbFontSize.Value.ToString());
                     // Colours are read back from the swatch buttons, not from lblShow, and saved
                     // as signed ARGB integers: opaque white is -1 and opaque black is -16777216.
-                    cs.SetValue("SubjectBackColor", this.btnBackColor.StateCommon.Back.Color1.ToArgb().ToString());
-                    cs.SetValue("SubjectForeColor", this.btnForeColor.StateCommon.Back.Color1.ToArgb().ToString());
+                    cs.SetValue("QueryBackColor", this.btnBackColor.StateCommon.Back.Color1.ToArgb().ToString());
+                    cs.SetValue("QueryForeColor", this.btnForeColor.StateCommon.Back.Color1.ToArgb().ToString());
                     // The live Font object of the preview label is shared, not copied, so it must
                     // not be disposed while Program still holds it.
                     Program.SubjectFont = lblShow.Font;

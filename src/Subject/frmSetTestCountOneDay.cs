@@ -19,6 +19,19 @@ namespace MellaZa.Subject
             this.BackColor = System.Drawing.Color.FromArgb(64, 157, 211);
         }
 
+        /// <summary>
+        /// Shows the course's current daily count; txtDays.Tag keeps it, so saving an unchanged value
+        /// writes nothing.
+        /// </summary>
+        public frmSetTestCountOneDay(int courseId)
+            : this()
+        {
+            _courseId = courseId;
+            int count = new TALVITOR.BLLClient.CourseHelper().GetTestCountOneDay(courseId);
+            this.txtDays.Value = count;
+            this.txtDays.Tag = count.ToString();
+        }
+
         private int _courseId;
 
         private System.ComponentModel.IContainer components;

@@ -41,6 +41,15 @@ namespace MellaZa.Subject
             InitializeComponent();
         }
 
+        public frmShowEbbinghaus(int courseId, int courseType)
+            : this()
+        {
+            _courseId = courseId;
+            _courseType = courseType;
+            lblCouseName.Text = dalEbbinghaus.GetCourseName(courseId);
+            LoadEbbinghausData(dalEbbinghaus.GetEbbinghausCount(courseId));
+        }
+
         /// <summary>
         /// 加载艾宾浩斯板数据
         /// </summary>

@@ -24,6 +24,13 @@ namespace MellaZa.Subject
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnClose;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnEnter;
 
+        public frmWriteError(int subjectId)
+        {
+            InitializeComponent();
+            this.dalCourse = new CourseHelper();
+            this._subjectid = subjectId;
+        }
+
         private void btnEnter_Click(object sender, EventArgs e)
         {
             // Only non-whitespace-padded length counts, so ten spaces or "  short  " are rejected;

@@ -25,6 +25,17 @@ namespace MellaZa.Subject
         int _pageIndex = 0;
         int _pageCount = 0;
 
+        /// <summary>
+        /// type is 0 from the question's 我的笔记 button and 1 from its my:wlog link; both open on
+        /// the learner's own notes.
+        /// </summary>
+        public frmWriteNote(int subjectId, int type)
+        {
+            InitializeComponent();
+            _subjectid = subjectId;
+            LoadSubjectNodeList();
+        }
+
         private void btnEnter_Click(object sender, EventArgs e)
         {
             // Trimmed text under ten characters is rejected, so whitespace-only input fails, but

@@ -14,3 +14,20 @@ namespace MellaZa
         }
     }
 }
+
+namespace MellaZa
+{
+    /// <summary>
+    /// Stand-in for the obfuscator's runtime start-up call (LOES243EbYKmKmg9PG...nNDUwQazRHxbN()):
+    /// there is no protected runtime to start, so it does nothing.
+    /// </summary>
+    internal static class LOES243EbYKmKmg9PG
+    {
+        internal static class GnrIWmdSCJyrvlrpKd
+        {
+            internal static void nNDUwQazRHxbN()
+            {
+            }
+        }
+    }
+}

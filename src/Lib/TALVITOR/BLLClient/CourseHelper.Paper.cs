@@ -290,6 +290,16 @@ namespace TALVITOR.BLLClient
                 row["RESULT"] = answer.Length > 0 ? (object)answer : DBNull.Value;
                 row["IsFinish"] = TypeConvert.ToBool(raw.Rows[i]["IsFinish"]) ? 1 : 0;
             }
+            // 作答时（试题列表把答案写入 myanswer）RESULT 与 IsFinish 随之更新
+            result.ColumnChanged += delegate (object sender, DataColumnChangeEventArgs e)
+            {
+                if (e.Column.ColumnName == "myanswer")
+                {
+                    string answer = TypeConvert.ToString(e.ProposedValue);
+                    e.Row["RESULT"] = answer.Length > 0 ? (object)answer : DBNull.Value;
+                    e.Row["IsFinish"] = answer.Length > 0 ? 1 : 0;
+                }
+            };
             return result;
         }
 

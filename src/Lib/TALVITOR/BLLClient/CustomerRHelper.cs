@@ -196,5 +196,16 @@ namespace TALVITOR.BLLClient
                 _remote.CreateParameter("@CustomerId", LoginInformation.LoginUserId),
                 _remote.CreateParameter("@ResultRemark", simulationCode));
         }
+
+        /// <summary>
+        /// 当前登录会员最近一次模拟考试的结果：ResultMark（2 为未通过）、ResultContent、ResultRemark（考试编号）。
+        /// 没有记录时第一项为 false、第二项为 null
+        /// </summary>
+        public Tuple<bool, DataRow, string> GetSimulationExamResult()
+        {
+            DataTable dt = _remote.ExecuteDataTable("select ResultMark, ResultContent, ResultRemark from SimulationLog where CustomerId=@CustomerId order by CreateTime desc, Id desc limit 1",
+                _remote.CreateParameter("@CustomerId", LoginInformation.LoginUserId));
+            return Tuple.Create(dt.Rows.Count > 0, dt.Rows.Count > 0 ? dt.Rows[0] : null, string.Empty);
+        }
     }
 }

@@ -13,9 +13,9 @@ namespace TALVITOR.Utility
         DownloadSucc = 1,
         File = 1,
 
-        /// <summary>开始解压</summary>
+        /// <summary>下载完成，开始解压</summary>
         Succ = 2,
-        Unzip = 2,
+        Complete = 2,
 
         /// <summary>文件总大小</summary>
         All = 3,
@@ -27,8 +27,8 @@ namespace TALVITOR.Utility
         /// <summary>出错</summary>
         Error = 5,
 
-        /// <summary>全部完成</summary>
+        /// <summary>全部完成（解压安装结束）</summary>
         Finish = 6,
-        Complete = 6
+        Unzip = 6
     }
 }
