@@ -211,13 +211,15 @@ namespace TALVITOR.BLLClient
             bool opened = _connection.Open();
             try
             {
-                DataTable dt = _connection.ExecuteDataTable("select CourseId, ChapterId, SubjectTypeId, Score from Subject where ID=@ID",
+                DataTable dt = _connection.ExecuteDataTable("select CourseId, ChapterId, SubjectTypeId, Score, MyAnswer from Subject where ID=@ID",
                     _connection.CreateParameter("@ID", subjectId));
                 if (dt.Rows.Count == 0)
                 {
                     return;
                 }
                 DataRow dr = dt.Rows[0];
+                // 同一答案的重复保存（答题时列表与练习面板各存一次）只记一条做题记录
+                bool changed = TypeConvert.ToString(dr["MyAnswer"]) != (answer ?? string.Empty);
                 int courseId = TypeConvert.ToInt(dr["CourseId"]);
                 DateTime now = DateTime.Now;
                 _connection.ExecuteNonQuery("update Subject set MyAnswer=@MyAnswer, IsCorrect=@IsCorrect, AnswerDate=@AnswerDate where ID=@ID",
@@ -226,7 +228,10 @@ namespace TALVITOR.BLLClient
                     _connection.CreateParameter("@AnswerDate", now),
                     _connection.CreateParameter("@ID", subjectId));
                 decimal score = isCorrect ? GetSubjectPoint(courseId, TypeConvert.ToInt(dr["SubjectTypeId"]), TypeConvert.ToDecimal(dr["Score"])) : 0;
-                AddUserLog(courseId, TypeConvert.ToInt(dr["ChapterId"]), subjectId, 0, answer, isCorrect, score, now);
+                if (changed)
+                {
+                    AddUserLog(courseId, TypeConvert.ToInt(dr["ChapterId"]), subjectId, 0, answer, isCorrect, score, now);
+                }
             }
             finally
             {
