@@ -45,7 +45,7 @@ namespace MellaZa
                 // loop. It just polls again.
                 while (true)
                 {
-                    DataRow[] rows = (DataRow[])tblSubjectFullInfo.Select("FullInfoFLAG=0");
+                    DataRow[] rows; lock (lockEditRow) rows = (DataRow[])tblSubjectFullInfo.Select("FullInfoFLAG=0");
                     if (rows.Length == 0)
                     {
                         if (!downloadingFullInfo)
@@ -60,7 +60,7 @@ namespace MellaZa
 
                             // Flag 2 takes the row out of the "FullInfoFLAG=0" filter, so the next
                             // Select does not pick it up again while it is being saved.
-                            dr["FullInfoFLAG"] = 2; //下载中
+                            lock (lockEditRow) dr["FullInfoFLAG"] = 2; //下载中
 
                             DBCommandItemCollection citems = new DBCommandItemCollection(); //更新语句
                             dalupdatesubject.DownloadCourseSubject(dr, ref citems, true); //下载完整的试题
@@ -70,13 +70,13 @@ namespace MellaZa
                             citems.ExecuteSQLiteTrans(); //保存到数据库
 
                             // The detail comment column is cleared once the full data is stored.
-                            dr[TALVITOR.DBUtility.DTColumns.TSubjectDetailComment] = string.Empty;
+                            lock (lockEditRow) dr[TALVITOR.DBUtility.DTColumns.TSubjectDetailComment] = string.Empty;
 
                             // The done flag is set through Invoke on the UI thread. Invoke blocks,
                             // so the next row starts only after the UI update has run.
                             this.Invoke(new EventHandler(delegate
                             {
-                                dr["FullInfoFLAG"] = 1; //下载完成
+                                lock (lockEditRow) dr["FullInfoFLAG"] = 1; //下载完成
                             }));
                         }
                     }
@@ -302,7 +302,7 @@ namespace MellaZa
                         BuildMenuItem(0, MenuItem_Caption_Exit, aggHelper.GetSetting("ShowOperationMenu_Account"), MellaZa.Properties.Resources.Exit);
                     }
                 }
-                this.cm.Show(this, this.PointToClient(showLocation));
+                this.cm.Show(this, this.PointToScreen(showLocation));
             }
             catch { }
         }

@@ -75,9 +75,9 @@ namespace MellaZa
                 return; //已登录
             }
             TALVITOR.BLLClient.CusSettingHelper cus = new CusSettingHelper();
-            // Restores the saved login only when no user is logged in. int.Parse throws if the
-            // stored "UserId" setting is missing or not numeric, and nothing here catches that.
-            LoginInformation.LoginUserId = int.Parse(cus.GetSetting("UserId"));
+            // Restores the saved login only when no user is logged in. A missing or empty "UserId"
+            // setting (logout clears it) reads as 0, no user.
+            LoginInformation.LoginUserId = TALVITOR.Utility.TypeConvert.ToInt(cus.GetSetting("UserId"));
             object name = cus.GetSetting("ShowName");
             // The same stored show name is also used as the login code.
             LoginInformation.LoginUserShowName = (string)name;

@@ -421,6 +421,7 @@ namespace MellaZa
                     // The dialog is stopped on every path, including the early return when no rows
                     // are pending.
                     StopProcessWaitDialog();
+                    downloadingSubject = downloadingFullInfo = false;
                 }
             }
         }

@@ -301,10 +301,10 @@ namespace MellaZa.Forms
             {
                 ctl.Width = 330;
             }
-            // The scroll offsets are added because Location is measured in the scrolled client
+            // The scroll offsets are subtracted because Location is measured in the scrolled client
             // area. Without them, a reload while the panel is scrolled would place tiles away from
             // the grid.
-            ctl.Location = new System.Drawing.Point(10 + x * (ctl.Width + 5) + this.HorizontalScroll.Value, 10 + y * (ctl.Height + 10) + this.VerticalScroll.Value);
+            ctl.Location = new System.Drawing.Point(10 + x * (ctl.Width + 5) - this.HorizontalScroll.Value, 10 + y * (ctl.Height + 10) - this.VerticalScroll.Value);
             if (isNew)
             {
                 this.Controls.Add(ctl);

@@ -322,7 +322,7 @@ namespace MellaZa.Forms
                         btnShowAnswer.Visible = false;
                     }
                 }
-                else if (btnFinishAnswer != null)
+                else
                 {
                     // The finish button is removed and the field set to null, so later Finish
                     // changes skip its caption, and a later ShowSingleMode change cannot bring it

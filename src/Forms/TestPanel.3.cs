@@ -33,7 +33,7 @@ namespace MellaZa.Forms
 			idx =
 				Array.IndexOf(tblsubjects.Select("", "my_level, SubjectIndex"), dr);
 			userAnswer =
-				dr["attach_para"].ToString();
+				dr["myanswer"].ToString();
 			cell =
 				GetGridCell(((int)(dr["my_level"])), idx) as
 					DataGridViewLinkCell;
@@ -339,13 +339,13 @@ namespace MellaZa.Forms
 				// panel back exactly.
 				parentForm =
 					((Form)(this.FindForm()));
-				// The show panel grows upward by panLeft's height to fill the space panLeft gives
+				// The show panel grows leftward by panLeft's width to fill the space panLeft gives
 				// up; the restore branch undoes this in reverse, so the two adjustments must stay
 				// paired.
 				SubjectShowPanel tempVar = subjectShowPanel1;
-				tempVar.Height = tempVar.Height + panLeft.Height;
+				tempVar.Width = tempVar.Width + panLeft.Width;
 				SubjectShowPanel tempVar3 = subjectShowPanel1;
-				tempVar3.Top = tempVar3.Top - panLeft.Height;
+				tempVar3.Left = tempVar3.Left - panLeft.Width;
 				panLeft.Visible = false;
 				// Adding the control to the form's Controls moves it out of its old parent, which
 				// is why ctlParent is kept for the way back.
@@ -364,9 +364,9 @@ namespace MellaZa.Forms
 			}
 			panLeft.Visible = true;
 			SubjectShowPanel tempVar4 = subjectShowPanel1;
-			tempVar4.Top = tempVar4.Top + panLeft.Height;
+			tempVar4.Left = tempVar4.Left + panLeft.Width;
 			SubjectShowPanel tempVar2 = subjectShowPanel1;
-			tempVar2.Height = tempVar2.Height - panLeft.Height;
+			tempVar2.Width = tempVar2.Width - panLeft.Width;
 
 			ctlParent.Controls.Add(this);
 			this.Location = location_bak;

@@ -140,7 +140,6 @@ namespace MellaZa.Subject
             this.btnClose.Values.Text = "取消";
 
             // btnEnter
-            this.btnEnter.DialogResult = DialogResult.Yes;
             this.btnEnter.Location = new Point(0xcd, 0xbc);
             this.btnEnter.Name = "btnEnter";
             this.btnEnter.OverrideDefault.Back.Image = Resources.button_01;

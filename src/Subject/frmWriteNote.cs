@@ -428,7 +428,6 @@ namespace MellaZa.Subject
             // 
             // btnEnter
             // 
-            this.btnEnter.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.btnEnter.Location = new System.Drawing.Point(201, 152);
             this.btnEnter.Name = "btnEnter";
             this.btnEnter.OverrideDefault.Back.Image = global::MellaZa.Properties.Resources.button_01;
