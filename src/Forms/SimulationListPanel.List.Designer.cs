@@ -225,6 +225,7 @@ namespace MellaZa.Forms
             // 
             // picDirectForCreate
             // 
+            this.picDirectForCreate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.picDirectForCreate.Location = new System.Drawing.Point(490, 12);
             this.picDirectForCreate.Name = "picDirectForCreate";
             this.picDirectForCreate.Size = new System.Drawing.Size(16, 16);
@@ -233,6 +234,7 @@ namespace MellaZa.Forms
             // 
             // btnCreatePaper
             // 
+            this.btnCreatePaper.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCreatePaper.Location = new System.Drawing.Point(510, 8);
             this.btnCreatePaper.Name = "btnCreatePaper";
             this.btnCreatePaper.Size = new System.Drawing.Size(100, 26);

@@ -77,8 +77,8 @@ namespace MellaZa.Paper
                 this.DialogResult = DialogResult.OK;
             }
 
-            // The form is disposed rather than closed, so it cannot be shown again after exit.
-            this.Dispose();
+            // Closed, not disposed: disposing a modal form under Mono left its owner window disabled.
+            this.Close();
         }
 
         #endregion

@@ -271,7 +271,8 @@ namespace TALVITOR.BLLClient
                 _connection.ExecuteNonQuery("update PaperSubject set UserAnswer=NULL, IsFinish=0, IsCorrect=NULL, GotScore=0 where PaperId=@PaperId",
                     _connection.CreateParameter("@PaperId", paperId));
             }
-            DataTable raw = _connection.ExecuteDataTable("select ps.SubjectId as ID, ps.SubjectTypeId, ps.Score, ps.UserAnswer as MyAnswer, ps.IsCorrect, ps.IsFinish, s.Answer, s.Kind, s.ChapterId, s.IsCollect, s.CourseId from PaperSubject ps inner join Subject s on s.ID=ps.SubjectId where ps.PaperId=@PaperId order by ps.SortNo",
+            // 答题卡按题型分组连续编号，试题也须按题型排列（随机排序的试卷只在题型内打乱）
+            DataTable raw = _connection.ExecuteDataTable("select ps.SubjectId as ID, ps.SubjectTypeId, ps.Score, ps.UserAnswer as MyAnswer, ps.IsCorrect, ps.IsFinish, s.Answer, s.Kind, s.ChapterId, s.IsCollect, s.CourseId from PaperSubject ps inner join Subject s on s.ID=ps.SubjectId where ps.PaperId=@PaperId order by ps.SubjectTypeId, ps.SortNo",
                 _connection.CreateParameter("@PaperId", paperId));
             DataTable result = ToSubjectList(raw, true);
             result.Columns.Add("TYPE", typeof(int));
