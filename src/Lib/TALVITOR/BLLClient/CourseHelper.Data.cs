@@ -192,14 +192,6 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 多选题部分得分的每项分值（设置 MultiGuessDeductPoints，默认 0.5）
-        /// </summary>
-        private decimal GetMultiGuessDeductPoints()
-        {
-            return TypeConvert.ToDecimal(new CusSettingHelper(_connection).GetValue("MultiGuessDeductPoints"), 0.5m);
-        }
-
-        /// <summary>
         /// 试题的分值：试题自身分值，为 0 时取课程（再取 CourseId 0）的题型默认分值，都没有时为 1
         /// </summary>
         private decimal GetSubjectPoint(int courseId, int typeId, decimal score)

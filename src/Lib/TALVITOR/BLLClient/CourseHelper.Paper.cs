@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Text;
 using TALVITOR.DAL;
 using TALVITOR.DBUtility;
+using TALVITOR.Entity;
 using TALVITOR.Utility;
 
 namespace TALVITOR.BLLClient
@@ -305,20 +306,18 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 交卷：每题的答案（RESULT，没有时取 attach_para、myanswer）按评分规则（MarkAnswer）对照标准答案评分，记下答案、对错与得分，
-        /// 记测试记录（UserLog kind 1）；试卷记为已做，得分为各题得分之和（与调用者算出的 score 按同一规则），用时为 usedSeconds
+        /// 交卷：记下每题的答案（RESULT，没有时取 attach_para、myanswer）与调用者评出的对错（SubjectTable.ANSWERISCORRECT）、
+        /// 得分（SubjectTable.OPERATEDCOST），记测试记录（UserLog kind 1）；试卷记为已做，得分为调用者算出的 score，用时为 usedSeconds
         /// </summary>
         public void SubmitPaper(int paperId, decimal score, int usedSeconds, DataTable subjects)
         {
-            decimal deductPoints = GetMultiGuessDeductPoints();
-            DataTable items = _connection.ExecuteDataTable("select ps.SubjectId, ps.SubjectTypeId, ps.Score, s.Answer, s.CourseId, s.ChapterId, s.Score as SubjectScore from PaperSubject ps inner join Subject s on s.ID=ps.SubjectId where ps.PaperId=@PaperId",
+            DataTable items = _connection.ExecuteDataTable("select ps.SubjectId, s.CourseId, s.ChapterId from PaperSubject ps inner join Subject s on s.ID=ps.SubjectId where ps.PaperId=@PaperId",
                 _connection.CreateParameter("@PaperId", paperId));
             items.PrimaryKey = new DataColumn[] { items.Columns["SubjectId"] };
             BeginTransaction();
             try
             {
                 DateTime now = DateTime.Now;
-                decimal total = 0;
                 foreach (DataRow row in subjects.Rows)
                 {
                     object id = Column(row, "SubjectID");
@@ -336,16 +335,9 @@ namespace TALVITOR.BLLClient
                     {
                         answer = TypeConvert.ToString(Column(row, "myanswer"));
                     }
-                    int typeId = TypeConvert.ToInt(item["SubjectTypeId"]);
                     int courseId = TypeConvert.ToInt(item["CourseId"]);
-                    decimal point = TypeConvert.ToDecimal(item["Score"]);
-                    if (point == 0)
-                    {
-                        point = GetSubjectPoint(courseId, typeId, TypeConvert.ToDecimal(item["SubjectScore"]));
-                    }
-                    decimal got;
-                    bool correct = MarkAnswer(typeId, answer, TypeConvert.ToString(item["Answer"]), point, deductPoints, out got);
-                    total += got;
+                    bool correct = TypeConvert.ToBool(Column(row, SubjectTable.ANSWERISCORRECT));
+                    decimal got = TypeConvert.ToDecimal(Column(row, SubjectTable.OPERATEDCOST));
                     _connection.ExecuteNonQuery("update PaperSubject set UserAnswer=@UserAnswer, IsFinish=@IsFinish, IsCorrect=@IsCorrect, GotScore=@GotScore where PaperId=@PaperId and SubjectId=@SubjectId",
                         _connection.CreateParameter("@UserAnswer", answer.Length > 0 ? answer : null),
                         _connection.CreateParameter("@IsFinish", answer.Length > 0),
@@ -359,7 +351,7 @@ namespace TALVITOR.BLLClient
                     }
                 }
                 _connection.ExecuteNonQuery("update Paper set UserScore=@UserScore, UsedSeconds=@UsedSeconds, IsDone=1 where PaperId=@PaperId",
-                    _connection.CreateParameter("@UserScore", total),
+                    _connection.CreateParameter("@UserScore", score),
                     _connection.CreateParameter("@UsedSeconds", usedSeconds),
                     _connection.CreateParameter("@PaperId", paperId));
                 CommitTransaction();
