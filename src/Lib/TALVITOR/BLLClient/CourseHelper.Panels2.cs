@@ -8,7 +8,7 @@ namespace TALVITOR.BLLClient
     public partial class CourseHelper
     {
         // 收藏（IsCollect，收藏时间 CollectDate）或记住（IsRemember，记住时间 RememberDate）的试题，列同错题列表，AddTime 为加入列表的时间
-        private const string MarkedSubjectList = "select * from (select s.ID, s.CourseId as CourseID, s.ChapterId as ChapterNo, s.Title as SubjectContent, e.ErrStatus, e.ErrCount, s.{1} as AddTime, s.Title as ctitle, ch.ChapterName as gcchaptername, s.TypeTitle as csubjectname, s.AnswerDate as danswerdate, e.ErrCount as iwrong, s.ID as isubjectid, s.ChapterId as gcchapterid from Subject s left join tb_SubjectError e on e.SubjectID=s.ID left join Chapter ch on ch.ChapterId=s.ChapterId where s.{0}=1) t where 1=1";
+        private const string MarkedSubjectList = "select s.ID, s.CourseId as CourseID, s.ChapterId as ChapterNo, s.Title as SubjectContent, e.ErrStatus, e.ErrCount, s.{1} as AddTime, s.Title as ctitle, ch.ChapterName as gcchaptername, s.TypeTitle as csubjectname, s.AnswerDate as danswerdate, e.ErrCount as iwrong, s.ID as isubjectid, s.ChapterId as gcchapterid from Subject s left join tb_SubjectError e on e.SubjectID=s.ID left join Chapter ch on ch.ChapterId=s.ChapterId where s.{0}=1";
 
         /// <summary>
         /// 试题列表：selectType 0 错题（同 GetDataTable(whereSql)），1 收藏的试题，2 记住的试题；列与条件同错题列表，
@@ -20,18 +20,7 @@ namespace TALVITOR.BLLClient
             {
                 return GetDataTable(whereSql);
             }
-            string sql = string.Format(MarkedSubjectList, selectType == 1 ? "IsCollect" : "IsRemember", selectType == 1 ? "CollectDate" : "RememberDate") + AppendCondition(whereSql);
-            if (!HasOrderBy(whereSql))
-            {
-                sql += " order by ChapterNo, ID";
-            }
-            DataTable result = _connection.ExecuteDataTable(sql);
-            result.Columns.Add("IsSelected", typeof(bool));
-            foreach (DataRow dr in result.Rows)
-            {
-                dr["IsSelected"] = false;
-            }
-            return result;
+            return QuerySubjectList(string.Format(MarkedSubjectList, selectType == 1 ? "IsCollect" : "IsRemember", selectType == 1 ? "CollectDate" : "RememberDate"), whereSql);
         }
     }
 }

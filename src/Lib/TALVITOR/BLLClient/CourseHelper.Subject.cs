@@ -316,7 +316,13 @@ namespace TALVITOR.BLLClient
         /// </summary>
         public DataTable GetDataTable(string whereSql)
         {
-            string sql = "select * from (select s.ID, s.CourseId as CourseID, s.ChapterId as ChapterNo, s.Title as SubjectContent, e.ErrStatus, e.ErrCount, e.AddTime, s.Title as ctitle, ch.ChapterName as gcchaptername, s.TypeTitle as csubjectname, s.AnswerDate as danswerdate, e.ErrCount as iwrong, s.ID as isubjectid, s.ChapterId as gcchapterid from tb_SubjectError e inner join Subject s on s.ID=e.SubjectID left join Chapter ch on ch.ChapterId=s.ChapterId) t where 1=1" + AppendCondition(whereSql);
+            return QuerySubjectList("select s.ID, s.CourseId as CourseID, s.ChapterId as ChapterNo, s.Title as SubjectContent, e.ErrStatus, e.ErrCount, e.AddTime, s.Title as ctitle, ch.ChapterName as gcchaptername, s.TypeTitle as csubjectname, s.AnswerDate as danswerdate, e.ErrCount as iwrong, s.ID as isubjectid, s.ChapterId as gcchapterid from tb_SubjectError e inner join Subject s on s.ID=e.SubjectID left join Chapter ch on ch.ChapterId=s.ChapterId", whereSql);
+        }
+
+        // 错题、收藏、记住列表共用：listSql 为列表的查询，加上 whereSql 条件与默认排序，另加 IsSelected 列
+        private DataTable QuerySubjectList(string listSql, string whereSql)
+        {
+            string sql = "select * from (" + listSql + ") t where 1=1" + AppendCondition(whereSql);
             if (!HasOrderBy(whereSql))
             {
                 sql += " order by ChapterNo, ID";
