@@ -158,7 +158,7 @@ namespace MellaZa.Forms
                 return;
             }
 
-            if (Forms.frmMessageBox.Show(Properties.Resources.confirmChangeDistrict, Properties.Resources.messageBoxTitle) != System.Windows.Forms.DialogResult.Yes)
+            if (AppFun.ShowQuestionMessage(Properties.Resources.confirmChangeDistrict, Properties.Resources.messageBoxTitle) != System.Windows.Forms.DialogResult.Yes)
                 return;
 
             try
