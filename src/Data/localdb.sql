@@ -362,7 +362,7 @@ INSERT INTO CourseClass (ClassID, ParentClassID, ClassName, ClassMiniPic, SortNo
     (22, 2, '中级会计', NULL, 2),
     (31, 3, '二级办公软件', NULL, 1);
 
--- Courses: 1, 3 and 4 are free (no serial code); 2 needs registration; 4 is a book (BookTypeId 14).
+-- Courses: 1, 3 and 4 are free (no serial code); 2 needs registration and allows no trial; 4 is a book (BookTypeId 14).
 INSERT INTO Course (CourseId, ClassID, SubClassID, CourseName, CourseCode, CourseGUID, SerialCode, BookTypeId, RetailPrice, FactPrice, BuyCount, AllowTest, IsMine, ChapterChangeDate, OutlineChangeDate, SubjectChangeDate, SortNo) VALUES
     (1, 1, 11, '行测基础练习', 'XC01', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E01', '', 0, 0, 0, 128, 1, 0, '2024-03-01 00:00:00', '2024-03-01 00:00:00', '2024-03-01 00:00:00', 1),
     (2, 1, 12, '申论真题精练', 'SL01', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E02', 'SL01-COURSE', 0, 98, 68, 56, 0, 0, '2024-03-01 00:00:00', '2024-03-01 00:00:00', '2024-03-01 00:00:00', 2),
@@ -521,6 +521,45 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         '所有经济业务都会引起会计等式两边同时变动。',
         '正确 错误',
         '错', 2, '资产内部一增一减的业务不影响等式两边的总额。', 1, 1, 4, 'S3010');
+
+-- Course 6 needs registration but allows trial (AllowTest 1): unregistered, it opens as a trial course (type 0)
+-- with the trial's limits. Section 602 has no question in the trial's scope (only ItemType-marked ones); chapter
+-- 610 is empty and not open for trial; outline item 3 is not public; questions 6002 and 6003 are not free.
+INSERT INTO Course (CourseId, ClassID, SubClassID, CourseName, CourseCode, CourseGUID, SerialCode, BookTypeId, RetailPrice, FactPrice, BuyCount, AllowTest, IsMine, ChapterChangeDate, OutlineChangeDate, SubjectChangeDate, SortNo) VALUES
+    (6, 2, 22, '中级会计实务精讲', 'KJ03', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E06', 'KJ03-COURSE', 0, 128, 88, 45, 1, 0, '2024-03-01 00:00:00', '2024-03-01 00:00:00', '2024-03-01 00:00:00', 1);
+
+INSERT INTO CourseSubjectType (CourseId, SubjectTypeId, TypeName, TypeTitle, DefaultScore) VALUES
+    (6, 0, '单选题', '单项选择题', 1),
+    (6, 2, '判断题', '判断题', 1);
+
+INSERT INTO Chapter (ChapterId, CourseId, ParentId, ChapterCode, ChapterName, SortNo, ChapterType, AllowTest, ExamMinutes, LevelNum, ChangeDate) VALUES
+    (600, 6, 0,   '01',   '第一章 存货', 1, 0, 1, 30, 1, '2024-03-01 00:00:00'),
+    (601, 6, 600, '0101', '第一节 存货的确认', 1, 0, 1, 15, 2, '2024-03-01 00:00:00'),
+    (602, 6, 600, '0102', '第二节 存货的期末计量', 2, 0, 1, 15, 2, '2024-03-01 00:00:00'),
+    (610, 6, 0,   '02',   '第二章 长期股权投资', 2, 0, 0, 30, 1, '2024-03-01 00:00:00');
+
+INSERT INTO CourseOutline (CourseOutlineId, CourseId, OutlineCode, OutlineTitle, IsPublic, ItemID, ItemUrl, ItemLong) VALUES
+    (4, 6, '01',   '第一章 存货', 1, 2, '', '存货包括原材料、在产品和库存商品等。'),
+    (5, 6, '0101', '存货的确认条件', 1, 2, '', '与存货有关的经济利益很可能流入企业，且成本能够可靠计量。'),
+    (6, 6, '0102', '可变现净值的确定', 0, 2, '', '可变现净值＝估计售价－至完工估计成本－估计销售费用和税费。');
+
+INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, TypeTitle, Title, Question, Answer, AnswerCount, Analysis, Score, IsFree, ItemType, SortNo, SubjectCode) VALUES
+    (6001, 6, 601, '第一节 存货的确认', 0, '单选题',
+        '下列各项中，不属于企业存货的是：',
+        'A.原材料 B.在产品 C.工程物资 D.库存商品',
+        'C.', 4, '工程物资用于在建工程，不属于存货。', 1, 1, NULL, 1, 'S6001'),
+    (6002, 6, 601, '第一节 存货的确认', 2, '判断题',
+        '受托代销商品属于受托方的存货。',
+        '正确 错误',
+        '错', 2, '受托代销商品的所有权属于委托方。', 1, 0, NULL, 2, 'S6002'),
+    (6003, 6, 601, '第一节 存货的确认', 0, '单选题',
+        '企业外购存货的采购成本不包括：',
+        'A.购买价款 B.运输费 C.入库前的挑选整理费 D.入库后的仓储费',
+        'D.', 4, '入库后的仓储费计入当期损益。', 1, 0, 1, 3, 'S6003'),
+    (6004, 6, 602, '第二节 存货的期末计量', 2, '判断题',
+        '资产负债表日，存货按成本与可变现净值孰低计量。',
+        '正确 错误',
+        '对', 2, '这是存货期末计量的原则。', 1, 1, 1, 1, 'S6004');
 
 COMMIT;
 

@@ -165,6 +165,29 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheUnregisteredTrialCourseOpensAsTrialAndAChapterOutsideTheTrialShowsTheTrialPanel()
+        {
+            IsOnline = false;
+            frmMain frm = CreateMainWindow();
+            try
+            {
+                // Course 6 needs a serial code and allows trial; section 602 holds no question of the trial's scope.
+                // It opens with no claim prompt (a prompt is closed, so a regression fails instead of waiting).
+                Assert.Null(CloseDialogOpenedBy(frm, () => Assert.Equal(1, Call(frm, "SelectCourse", 6))));
+                Show(frm);
+                Assert.Equal(0, Field<int>(frm, "_curCourseType"));
+                Forms.MyCenterPanel center = Field<Forms.MyCenterPanel>(frm, "panMyCenter");
+                Call(center, "OpenModuleInExamPanle", 602, 0);
+                Assert.True(Field<Control>(center.TestPanel, "picWarning").Visible);
+                Assert.False(Field<Control>(center.TestPanel, "subjectShowPanel1").Visible);
+            }
+            finally
+            {
+                CloseMainWindow(frm);
+            }
+        }
+
+        [Fact]
         public void TheOnlineCheckGoesOnlineWithTheServerRunning()
         {
             IsOnline = false;

@@ -6,7 +6,7 @@ using TALVITOR.Utility;
 namespace TALVITOR.BLLClient
 {
     /// <summary>
-    /// 课程的使用权限（注册码）。需要注册码的课程一律按“未领取权限”处理：本机不保存也不接受任何注册码。
+    /// 课程的使用权限（注册码）。本机不保存也不接受任何注册码：需要注册码的课程按试用或“未领取权限”处理。
     /// </summary>
     public class SerialCodeHelper
     {
@@ -18,12 +18,12 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 课程在本机的使用类别：免注册的课程（本地 Course.SerialCode 为空）为 1；需要注册码的课程为 -2（未领取权限）；
-        /// 本地没有该课程时为 -1
+        /// 课程在本机的使用类别：免注册的课程（本地 Course.SerialCode 为空）为 1；需要注册码的课程，本机未注册且允许试用
+        /// （Course.AllowTest）时为 0（试用），否则为 -2（未领取权限）；本地没有该课程时为 -1
         /// </summary>
         public int GetObtainType(int courseId, object machineId)
         {
-            DataTable dt = _connection.ExecuteDataTable("select SerialCode from Course where CourseId=@CourseId",
+            DataTable dt = _connection.ExecuteDataTable("select SerialCode, AllowTest from Course where CourseId=@CourseId",
                 _connection.CreateParameter("@CourseId", courseId));
             if (dt.Rows.Count == 0)
             {
@@ -31,7 +31,7 @@ namespace TALVITOR.BLLClient
             }
             if (TypeConvert.ToString(dt.Rows[0]["SerialCode"]).Length > 0)
             {
-                return -2;
+                return TypeConvert.ToBool(dt.Rows[0]["AllowTest"]) && GetRegCode(courseId, machineId).Length == 0 ? 0 : -2;
             }
             return 1;
         }
