@@ -117,6 +117,9 @@ namespace MellaZa.Paper {
 
 
 		private void SumitExam() {
+			if(this.timer != null) {
+				this.timer.Enabled = false;
+			}
 			// The grading columns are added on the first submission only, so submitting again
 			// reuses them rather than failing on a duplicate column.
 			if(this.tblsubjects.Columns.Contains(SubjectTable.ANSWERISCORRECT) == false) {
@@ -150,9 +153,6 @@ namespace MellaZa.Paper {
 				return;
 			}
 
-			if(this.timer != null) {
-				this.timer.Enabled = false;
-			}
 			frmCompletePaper _frmCompletePaper = new frmCompletePaper(score, this._useTotalSecond);
 			DialogResult res = _frmCompletePaper.ShowDialog();
 			// Any result from the completion dialog other than OK closes this window. OK switches

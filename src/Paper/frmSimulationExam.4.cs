@@ -77,6 +77,11 @@ namespace MellaZa.Paper
                 this.DialogResult = DialogResult.OK;
             }
 
+            // The clock stops with the window, so a left paper is never submitted when its time runs out.
+            if (timer != null)
+            {
+                timer.Enabled = false;
+            }
             // Closed, not disposed: disposing a modal form under Mono left its owner window disabled.
             this.Close();
         }

@@ -146,6 +146,25 @@ namespace MellaZa.Tests
             Assert.Equal(0m, gotScores[1006]);
         }
 
+        [Fact]
+        public void ALeftExamSubmitsNothingWhenItsTimeRunsOut()
+        {
+            int paperId = BuildPaper(1, 100, 110);
+            using (frmSimulationExam exam = new frmSimulationExam(paperId, 3))   // 3: the paper is continued
+            {
+                exam.Show();
+                Application.DoEvents();
+                // The paper's time is up at the next tick of its clock.
+                typeof(frmSimulationExam).GetField("_papertotalSecond", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(exam, 0);
+                PressAnsweringMessages(exam, "btnExit");   // 退出, 是
+                for (DateTime until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                {
+                    Application.DoEvents();
+                }
+            }
+            Assert.False(TypeConvert.ToBool(Table("select IsDone from Paper where PaperId=" + paperId).Rows[0][0]));
+        }
+
         private static void AssertRefused(string field, string message)
         {
             int papers = PaperCount();
