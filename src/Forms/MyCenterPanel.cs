@@ -180,6 +180,11 @@ namespace MellaZa.Forms
                 row["cchaptername"] = Convert.ToString(row["cchaptername"]) + " " + Convert.ToInt32(row["iprocess"]).ToString() + "%";
             }
 
+            // The primary key is set before the tree is built, as building and clearing it can
+            // select a node, and LoadMyProcessOfChapter then finds its row by node name; duplicate
+            // ichapterid values would throw here.
+            tblChapter.PrimaryKey = new DataColumn[] { tblChapter.Columns["ichapterid"] };
+
             //需要清除掉筛选条件，重新加载
             if (this.tlChapter.Nodes.Count > 0)
             {
@@ -189,10 +194,6 @@ namespace MellaZa.Forms
             // roots come first.
             this.tlChapter.BuildNodes(null, tblChapter, "iparentid=-1", "iorder", "cchaptername", "ichapterid", false, true);
             this.tlChapter.BuildNodes(null, tblChapter, "iparentid=0", "iorder", "cchaptername", "ichapterid", false, true);
-            // The primary key is set after loading so Rows.Find by node name works in
-            // LoadMyProcessOfChapter; duplicate ichapterid values would throw here.
-            tblChapter.PrimaryKey = new DataColumn[] { tblChapter.Columns["ichapterid"] };
-
             if (this.tlChapter.Nodes.Count > 0)
             {
                 this.tlChapter.SelectedNode = this.tlChapter.Nodes[0];

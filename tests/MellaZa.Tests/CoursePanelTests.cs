@@ -165,6 +165,23 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void MyCenterPanelOpensACourseAfterAnotherWithoutAMessage()
+        {
+            MyCenterPanel center = new MyCenterPanel();
+            List<string> messages;
+            using (Show(center))
+            using (MessageBoxAnswerer answerer = new MessageBoxAnswerer(DialogResult.OK))
+            {
+                messages = answerer.Messages;
+                // Another course was open: clearing its chapter tree selects its other chapters.
+                center.LoadChapter(1, CourseType);
+                center.LoadChapter(CourseId, CourseType);
+                Application.DoEvents();
+            }
+            Assert.Empty(messages);
+        }
+
+        [Fact]
         public void BuyCoursePanelShowsATilePerCourseOfTheSubClass()
         {
             CourseHelper helper = new CourseHelper();
