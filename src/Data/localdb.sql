@@ -522,6 +522,10 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         '正确 错误',
         '错', 2, '资产内部一增一减的业务不影响等式两边的总额。', 1, 1, 4, 'S3010');
 
+-- Practice lists questions in the order "kind,caseid,astype,rds" (TestPanel) and its number grid numbers them type by
+-- type, so a question's Kind keeps the order of its type.
+UPDATE Subject SET Kind = SubjectTypeId;
+
 COMMIT;
 
 -- Remote-server helpers: message and banner intervals (MessageHelper), the course package file server

@@ -59,6 +59,9 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         'A.SUM B.AVERAGE C.COUNT D.CONCAT',
         'A.B.C.', 4, 'CONCAT 为文本连接函数。', 2, 1, 1, 'S5003', 2, '', '2024-06-01 00:00:00');
 
+-- A question's Kind keeps the order of its type, as in the client's seed (src/Data/localdb.sql).
+UPDATE Subject SET Kind = SubjectTypeId;
+
 -- ---------------------------------------------------------------- members and their records
 
 -- "demo" / demo1234.

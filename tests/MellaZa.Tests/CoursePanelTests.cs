@@ -182,6 +182,21 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void NumberGridJumpShowsTheQuestionOfThatNumber()
+        {
+            // Section 301 numbers its single-choice questions 3001, 3004, 3005 first: number 2 is 3004.
+            TestPanel panel = new TestPanel();
+            using (Show(panel))
+            {
+                panel.LoadChapter(CourseId, CourseType, false);
+                panel.LoadTestHistory(301, 0, true);
+                KryptonDataGridView grid = Descendants(panel).OfType<KryptonDataGridView>().First(g => g.Name == "grd_0");
+                typeof(TestPanel).GetMethod("grid_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                Assert.Equal(3004, panel.SubjectList.Items.Cast<SubjectShowItem>().Single(i => i.Selected).SubjectId);
+            }
+        }
+
+        [Fact]
         public void BuyCoursePanelShowsATilePerCourseOfTheSubClass()
         {
             CourseHelper helper = new CourseHelper();
