@@ -109,7 +109,8 @@ namespace ComponentFactory.Krypton.Toolkit
             PaletteContentText[] texts = Array.ConvertAll(chain, t => t.Content.ShortText);
 
             bool lowProfile = StyleNow() == ButtonStyle.LowProfile && normal;
-            Color back = Look.Color(Array.ConvertAll(backs, b => b.Color1));
+            // A checked button whose palettes leave the back colour unset takes the toolkit palette's checked colour.
+            Color back = Look.Color(Look.Color(Array.ConvertAll(backs, b => b.Color1)), _checked ? Color.FromArgb(255, 213, 140) : Color.Empty);
             InheritBool drawBack = Look.Set(Array.ConvertAll(backs, b => b.Draw));
             if (drawBack == InheritBool.False || (lowProfile && back.IsEmpty)) back = Color.Transparent;
             _look.Put("BackColor", back, v => BackColor = v);
