@@ -199,7 +199,7 @@ namespace MellaZa.Forms
 					sql += " and ChapterNo=" + grid["ChapterNo", grid.CurrentCell.RowIndex].Value.ToString();
 				}
 			}
-			subjectShowPanel1.LoadSubjects(sql + " order by ChapterNo");
+			subjectShowPanel1.LoadSubjects(dalHelper.QuerySubjectsWithState7(sql + " order by ChapterNo", _selectType));
 			SetShowAnswerButtonStatus();
 		}
 

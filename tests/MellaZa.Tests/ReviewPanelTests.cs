@@ -110,6 +110,24 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void PractisingTheCollectedListShowsTheCollectedQuestions()
+        {
+            CourseHelper helper = new CourseHelper();
+            helper.DoCollectSubject(3003);
+            helper.UpdateExaminationRecord(3006, "A.", false);
+            helper.UpdateWrongFlag(3006, true);
+
+            SelectSubjectPanel panel = new SelectSubjectPanel(1);
+            using (Host(panel))
+            {
+                panel.RefreshData(3, 1);
+                LicenceTestSupport.Invoke(panel, "btnStartTest_Click", panel, EventArgs.Empty);   // 开始做题
+                DataTable practised = LicenceTestSupport.Field<SubjectShowPanel>(panel, "subjectShowPanel1").SubjectDataTable;
+                Assert.Equal(new[] { 3003 }, practised.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SubjectID"])).ToArray());
+            }
+        }
+
+        [Fact]
         public void TheOutlineShowsTheTextOfTheChosenItem()
         {
             if (Program.GetField("frmm", AnyMember).GetValue(null) == null)
