@@ -560,6 +560,9 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
         '资产负债表日，存货按成本与可变现净值孰低计量。',
         '正确 错误',
         '对', 2, '这是存货期末计量的原则。', 1, 1, 1, 1, 'S6004');
+-- Practice lists questions in the order "kind,caseid,astype,rds" (TestPanel) and its number grid numbers them type by
+-- type, so a question's Kind keeps the order of its type.
+UPDATE Subject SET Kind = SubjectTypeId;
 
 COMMIT;
 
