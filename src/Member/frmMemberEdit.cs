@@ -34,6 +34,7 @@ namespace MellaZa.Member
             {
                 this.txtEMail.Text = TypeConvert.ToString(dt.Rows[0]["EMail"]);
                 this.txtTelphone.Text = TypeConvert.ToString(dt.Rows[0]["Telphone"]);
+                this.lblDistrict.Text = TypeConvert.ToString(dt.Rows[0]["District"]);
             }
             this.txtEMail.Edit.Tag = this.txtEMail.Text;
 

@@ -137,6 +137,35 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheAccountDialogShowsTheMembersDistrictAndASaveKeepsIt()
+        {
+            string name = "d" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var customers = new CustomerRHelper();
+            LoginInformation.LoginUserId = customers.CreateNewCustomer(name, "secret12", name + "@example.com", "", "上海市", "test machine");
+            Assert.True(LoginInformation.LoginUserId > 0);
+
+            var frm = new MellaZa.Member.frmMemberEdit();
+            DialogResult result;
+            using (var driver = new DialogDriver(f =>
+            {
+                Assert.Equal("上海市", LicenceTestSupport.Field<Control>(f, "lblDistrict").Text);
+                LicenceTestSupport.Field<MellaZa.Forms.CLEdit>(f, "txtTelphone").Text = "13912345678";
+                LicenceTestSupport.Field<MellaZa.Forms.CLEdit>(f, "txtValidPassword").Text = "secret12";
+                LicenceTestSupport.Invoke(f, "btnEnter_Click", f, EventArgs.Empty);
+            }))
+            {
+                result = frm.ShowDialog();
+                Assert.Empty(driver.Messages);
+            }
+
+            Assert.Equal(DialogResult.OK, result);
+            DataRow row = customers.LoadCustomerInfo(LoginInformation.LoginUserId).Rows[0];
+            Assert.Equal("13912345678", row["Telphone"]);
+            Assert.Equal("上海市", row["District"]);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void TheChosenDatabaseHostIsSavedAndAutomaticChoiceClearsIt()
         {
             var settings = new CusSettingHelper();
