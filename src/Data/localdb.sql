@@ -12,7 +12,7 @@ BEGIN TRANSACTION;
 -- ---------------------------------------------------------------- settings and hosts
 
 CREATE TABLE Setting (
-    SettingKey   TEXT PRIMARY KEY,
+    SettingKey   TEXT PRIMARY KEY COLLATE NOCASE,
     SettingValue TEXT,
     ValueType    TEXT NOT NULL DEFAULT 'string'   -- string, int, decimal, bool
 );

@@ -110,6 +110,25 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheDistrictChosenInTheDistrictDialogIsTheWrongListsDistrict()
+        {
+            using (SQLDBManager db = new SQLDBManager(DatabaseType.Exam))
+            {
+                db.ExecuteNonQuery("update Course set HasDistrict=1 where CourseId=@CourseId", db.CreateParameter("@CourseId", 3));
+            }
+            var choose = new Subject.frmSelectDistrict(true);
+            LicenceTestSupport.Field<KryptonComboBox>(choose, "cboDistrict").SelectedIndex = 2;
+            LicenceTestSupport.Invoke(choose, "btnEnter_Click", choose, EventArgs.Empty);
+
+            SelectSubjectPanel panel = new SelectSubjectPanel(0);
+            using (Host(panel))
+            {
+                panel.RefreshData(3, 1);
+                Assert.Equal("地区：上海市", LicenceTestSupport.Field<KryptonLabel>(panel, "lblDistrict").Text);
+            }
+        }
+
+        [Fact]
         public void TheOutlineShowsTheTextOfTheChosenItem()
         {
             if (Program.GetField("frmm", AnyMember).GetValue(null) == null)
