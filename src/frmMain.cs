@@ -346,7 +346,7 @@ namespace MellaZa {
                 // An empty value leaves the default link text and tag in place.
                 if ((((string)(nk)).Length > 0)) {
                     this.lnkHomePage.Text = ((string)(nk));
-                    this.lblHomePage.Tag = nk;
+                    this.lnkHomePage.Tag = this.lblHomePage.Tag = nk;
                 }
                 object qq = s.GetValue("Service_QQ");
                 if ((((string)(qq)).Length > 0)) {

@@ -165,6 +165,27 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheStatusBarHomePageLinkCarriesTheAddressItShows()
+        {
+            Program.GetMethod("InitDBConnection", AnyMember).Invoke(null, new object[] { true });
+            var settings = new TALVITOR.BLLClient.CusSettingHelper();
+            settings.SetValue("QQ_Last", "http://127.0.0.1/home");
+            frmMain frm = CreateMainWindow();
+            try
+            {
+                // lnkHomePage_LinkClicked opens the clicked link's Tag.
+                KryptonLinkLabel link = Field<KryptonLinkLabel>(frm, "lnkHomePage");
+                Assert.Equal("http://127.0.0.1/home", link.Text);
+                Assert.Equal("http://127.0.0.1/home", link.Tag);
+            }
+            finally
+            {
+                CloseMainWindow(frm);
+                settings.SetValue("QQ_Last", "");
+            }
+        }
+
+        [Fact]
         public void TheOnlineCheckGoesOnlineWithTheServerRunning()
         {
             IsOnline = false;
