@@ -26,6 +26,7 @@ namespace MellaZa
         public frmAbout()
         {
             InitializeComponent();
+            SetBackgroundBitmap(MellaZa.Properties.Resources.about_bg, Color.FromArgb(255, 0, 255));
         }
 
         [SuppressMessage("Microsoft.Security", "CA2122:DoNotIndirectlyExposeMethodsWithLinkDemands")]
@@ -240,7 +241,7 @@ namespace MellaZa
             lblHomePage.Values.Text = "";
             lblHomePage.Click += new System.EventHandler(lblHomePage_Click);
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             BackgroundImageLayout = ImageLayout.None;
             ClientSize = new System.Drawing.Size(444, 290);
             Controls.Add(lblHomePage);

@@ -42,6 +42,7 @@ namespace MellaZa.Properties
         internal static string ShowModeText_SubjectShow { get { return ResourceManager.GetString("ShowModeText_SubjectShow", resourceCulture); } }
         internal static string TipMass { get { return ResourceManager.GetString("TipMass", resourceCulture); } }
         internal static System.Drawing.Bitmap User { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("User", resourceCulture); } }
+        internal static System.Drawing.Bitmap about_bg { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("about_bg", resourceCulture); } }
         internal static System.Drawing.Bitmap addcourse0 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("addcourse0", resourceCulture); } }
         internal static System.Drawing.Bitmap addcourse1 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("addcourse1", resourceCulture); } }
         internal static System.Drawing.Bitmap addcourse2 { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("addcourse2", resourceCulture); } }

@@ -186,6 +186,23 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheAboutBoxPaintsItsBackgroundUnderItsLabels()
+        {
+            using (frmAbout about = new frmAbout())
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(about.Width, about.Height))
+            {
+                about.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, about.Width, about.Height));
+                foreach (string name in new[] { "lblHomePage", "lblClose" })
+                {
+                    System.Drawing.Rectangle label = Field<Control>(about, name).Bounds;
+                    System.Drawing.Point centre = new System.Drawing.Point(label.X + label.Width / 2, label.Y + label.Height / 2);
+                    Assert.True(about.Region.IsVisible(centre));
+                    Assert.NotEqual(System.Drawing.Color.Black.ToArgb(), shot.GetPixel(centre.X, centre.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void TheOnlineCheckGoesOnlineWithTheServerRunning()
         {
             IsOnline = false;
