@@ -165,6 +165,44 @@ namespace MellaZa.Tests
         }
 
         [Fact]
+        public void TheStatusBarHomePageLinkCarriesTheAddressItShows()
+        {
+            Program.GetMethod("InitDBConnection", AnyMember).Invoke(null, new object[] { true });
+            var settings = new TALVITOR.BLLClient.CusSettingHelper();
+            settings.SetValue("QQ_Last", "http://127.0.0.1/home");
+            frmMain frm = CreateMainWindow();
+            try
+            {
+                // lnkHomePage_LinkClicked opens the clicked link's Tag.
+                KryptonLinkLabel link = Field<KryptonLinkLabel>(frm, "lnkHomePage");
+                Assert.Equal("http://127.0.0.1/home", link.Text);
+                Assert.Equal("http://127.0.0.1/home", link.Tag);
+            }
+            finally
+            {
+                CloseMainWindow(frm);
+                settings.SetValue("QQ_Last", "");
+            }
+        }
+
+        [Fact]
+        public void TheAboutBoxPaintsItsBackgroundUnderItsLabels()
+        {
+            using (frmAbout about = new frmAbout())
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(about.Width, about.Height))
+            {
+                about.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, about.Width, about.Height));
+                foreach (string name in new[] { "lblHomePage", "lblClose" })
+                {
+                    System.Drawing.Rectangle label = Field<Control>(about, name).Bounds;
+                    System.Drawing.Point centre = new System.Drawing.Point(label.X + label.Width / 2, label.Y + label.Height / 2);
+                    Assert.True(about.Region.IsVisible(centre));
+                    Assert.NotEqual(System.Drawing.Color.Black.ToArgb(), shot.GetPixel(centre.X, centre.Y).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void TheUnregisteredTrialCourseOpensAsTrialAndAChapterOutsideTheTrialShowsTheTrialPanel()
         {
             IsOnline = false;
