@@ -317,10 +317,11 @@ INSERT INTO Setting (SettingKey, SettingValue, ValueType) VALUES
     ('CustomCaption', '', 'string'),
     ('logoFile', '', 'string'),
     ('LogoWidth', '247', 'int'),
-    ('QQ_Last', '', 'string'),
-    ('Service_QQ', '', 'string'),
-    ('AboutUs', '', 'string'),
-    ('ShowOperationMenu_Account', '', 'string'),
+    -- links (home page, customer service, About's home page, the menu's account page): the file-server stand-in
+    ('QQ_Last', 'http://127.0.0.1:8765/', 'string'),
+    ('Service_QQ', 'http://127.0.0.1:8765/', 'string'),
+    ('AboutUs', 'http://127.0.0.1:8765/', 'string'),
+    ('ShowOperationMenu_Account', 'http://127.0.0.1:8765/', 'string'),
     ('PicADLocationX', '247', 'int'),
     ('PicADLocationY', '8', 'int'),
     ('PicADWidth', '396', 'int'),
@@ -528,9 +529,9 @@ INSERT INTO Subject (ID, CourseId, ChapterId, ChapterCaption, SubjectTypeId, Typ
 INSERT INTO Course (CourseId, ClassID, SubClassID, CourseName, CourseCode, CourseGUID, SerialCode, BookTypeId, RetailPrice, FactPrice, BuyCount, AllowTest, IsMine, ChapterChangeDate, OutlineChangeDate, SubjectChangeDate, SortNo) VALUES
     (6, 2, 22, '中级会计实务精讲', 'KJ03', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E06', 'KJ03-COURSE', 0, 128, 88, 45, 1, 0, '2024-03-01 00:00:00', '2024-03-01 00:00:00', '2024-03-01 00:00:00', 1);
 
-INSERT INTO CourseSubjectType (CourseId, SubjectTypeId, TypeName, TypeTitle, DefaultScore) VALUES
-    (6, 0, '单选题', '单项选择题', 1),
-    (6, 2, '判断题', '判断题', 1);
+INSERT INTO CourseSubjectType (CourseId, SubjectTypeId, TypeName, TypeTitle, DefaultScore, PaperItemNum) VALUES
+    (6, 0, '单选题', '单项选择题', 1, 1),
+    (6, 2, '判断题', '判断题', 1, 1);
 
 INSERT INTO Chapter (ChapterId, CourseId, ParentId, ChapterCode, ChapterName, SortNo, ChapterType, AllowTest, ExamMinutes, LevelNum, ChangeDate) VALUES
     (600, 6, 0,   '01',   '第一章 存货', 1, 0, 1, 30, 1, '2024-03-01 00:00:00'),
