@@ -82,3 +82,11 @@ INSERT INTO UserNote (CustomerId, MachineId, LocalId, SubjectId, cnotetext, dcha
     (0, 'SHARED-CLIENT-C', 1, 1001, '“机会留给有准备的人”是干扰项，注意区分。', '2024-05-05 08:00:00', 1),
     (0, 'SHARED-CLIENT-C', 2, 1001, '类似成语：刻舟求剑、缘木求鱼，都讽刺方法不当。', '2024-05-06 08:00:00', 1),
     (0, 'SHARED-CLIENT-C', 3, 1001, '这条解析还在等待审核。', '2024-05-07 08:00:00', 0);
+
+-- ---------------------------------------------------------------- course packages of the district course 7
+
+-- One package per district (CoursePackage.District = the local District code); start.sh zips stubs/server/packages/<FileName>
+-- into the file server's folder. Course 7 is free, so it opens with course type 1.
+INSERT INTO CoursePackage (CourseId, CourseType, District, FileName) VALUES
+    (7, 1, '110000', 'course7-110000'),
+    (7, 1, '310000', 'course7-310000');

@@ -2,7 +2,7 @@
 # Starts the stand-ins for the client's remote hosts on this machine (127.0.0.1), without systemd:
 #   - MariaDB (Debian's mariadb-server) in place of the remote SQL Server: database "MsSql", user and
 #     password as the local settings hold them (src/Data/localdb.sql: ServerDBHost/Port/User/Password, HostList);
-#   - a plain HTTP file server for course packages (stubs/server/files, setting CourseFileUrl);
+#   - a plain HTTP file server for course packages (stubs/server/files, zipped from stubs/server/packages; setting CourseFileUrl);
 #   - a mail stand-in that stores the e-mails MailSender sends (setting MailSmtpHost/MailSmtpPort).
 # The database is loaded from schema.sql, the master course content that mirror.py makes from the client's
 # local seed (src/Data/localdb.sql), and seed.sql.
@@ -62,6 +62,14 @@ if [ "$reset" = 1 ] || [ "$tables" = 0 ]; then
 fi
 
 # ---------------------------------------------------------------- course package file server
+# Each folder of packages/ (JSON tables) becomes <folder>.zip in files/, the package the client installs.
+python3 - "$here/packages" "$here/files" <<'PY'
+import os, sys, zipfile
+for name in os.listdir(sys.argv[1]):
+    with zipfile.ZipFile(os.path.join(sys.argv[2], name + ".zip"), "w", zipfile.ZIP_DEFLATED) as z:
+        for f in sorted(os.listdir(os.path.join(sys.argv[1], name))):
+            z.write(os.path.join(sys.argv[1], name, f), f)
+PY
 if ! port_open "$http_port"; then
   nohup python3 -m http.server "$http_port" --bind 127.0.0.1 --directory "$here/files" >"$run/http.log" 2>&1 &
   echo $! >"$run/http.pid"

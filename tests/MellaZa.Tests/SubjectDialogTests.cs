@@ -5,10 +5,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Zip;
 using MellaZa.Subject;
 using TALVITOR.BLLClient;
 using TALVITOR.DBUtility;
@@ -20,7 +18,7 @@ namespace MellaZa.Tests
     /// <summary>
     /// The dialogs of src/Subject, driven through their own handlers, each on a fresh copy of the
     /// shipped local database. The course-package test needs the server stand-ins
-    /// (stubs/server/start.sh: MariaDB and the file server).
+    /// (stubs/server/start.sh: MariaDB and the file server with the shipped packages).
     /// </summary>
     public class SubjectDialogTests : IDisposable
     {
@@ -161,55 +159,21 @@ namespace MellaZa.Tests
         }
 
         [Fact]
-        public void CoursePackageServedByTheStandInIsInstalledIntoTheLocalDatabase()
+        public void InstallingTheSecondDistrictsPackageLeavesOnlyThatDistrictsContentInTheCourse()
         {
-            string name = "test-package-" + Guid.NewGuid().ToString("N");
-            string district = "T" + Environment.TickCount.ToString();
-            string zipFile = Path.Combine(ServedFolder(), name + ".zip");
             // Building the exchange sets up the server connection from the local settings.
             new ClientDataExchange(DatabaseType.SqlServer, "test-machine");
-            try
-            {
-                WritePackage(zipFile);
-                using (var server = new SQLDBManager(DatabaseType.MsSql))
-                {
-                    server.ExecuteNonQuery("insert into CoursePackage (CourseId, CourseType, District, FileName) values (@CourseId, @CourseType, @District, @FileName)",
-                        server.CreateParameter("@CourseId", 3), server.CreateParameter("@CourseType", 1),
-                        server.CreateParameter("@District", district), server.CreateParameter("@FileName", name));
-                }
-                var downloader = new SubjectFileDownloader();
-                var statuses = new List<DownloaderStatus>();
-                downloader.DownloaderStatusChanged += (s, e) => { lock (statuses) statuses.Add(e.Status); };
+            InstallPackage(7, 1, "110000");
+            var helper = new CourseHelper();
+            Assert.True(helper.ExistsChapter(710));
+            Assert.Equal(1, helper.GetSubject(7101).Rows.Count);
 
-                Assert.True(downloader.DownloadCourseFile(3, 1, district));
-                DateTime until = DateTime.Now.AddSeconds(60);
-                while (!downloader.IsComplete && DateTime.Now < until)
-                {
-                    Thread.Sleep(100);
-                }
-                Assert.True(downloader.IsComplete);
-                lock (statuses)
-                {
-                    Assert.DoesNotContain(DownloaderStatus.Error, statuses);
-                }
-
-                var helper = new CourseHelper();
-                Assert.True(helper.ExistsChapter(39001));
-                DataTable subject = helper.GetSubject(39001);
-                Assert.Equal(1, subject.Rows.Count);
-                DataTable outline = helper.LoadCourseOutlineData("CourseOutlineId=39001");
-                Assert.Equal("安装包考点内容", Convert.ToString(outline.Rows[0]["ItemLong"]));
-                DataTable found = helper.LoadSubjectListForSearch("and e.ID=39001");
-                Assert.Equal("安装包中的单选题：下列哪一项正确？", Convert.ToString(found.Rows[0]["ctitle"]));
-            }
-            finally
-            {
-                File.Delete(zipFile);
-                using (var server = new SQLDBManager(DatabaseType.MsSql))
-                {
-                    server.ExecuteNonQuery("delete from CoursePackage where FileName=@FileName", server.CreateParameter("@FileName", name));
-                }
-            }
+            InstallPackage(7, 1, "310000");
+            Assert.False(helper.ExistsChapter(710));
+            Assert.True(helper.ExistsChapter(720));
+            Assert.Equal(new[] { "上海市公务员考试设行测和申论两科。" }, helper.LoadCourseOutlineData("CourseId=7").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ItemLong"])));
+            DataTable found = helper.LoadSubjectListForSearch("and e.CourseId=7");
+            Assert.Equal(new[] { 7201, 7202 }, found.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["isubjectid"])).OrderBy(id => id));
         }
 
         #region helpers
@@ -300,41 +264,23 @@ namespace MellaZa.Tests
         }
 
         /// <summary>
-        /// The folder stubs/server/start.sh serves over HTTP (setting CourseFileUrl).
+        /// Downloads and installs the district's package that the server stand-in serves (stubs/server/packages).
         /// </summary>
-        private static string ServedFolder()
+        private static void InstallPackage(int courseId, int courseType, string district)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "server", "files")))
+            var downloader = new SubjectFileDownloader();
+            var statuses = new List<DownloaderStatus>();
+            downloader.DownloaderStatusChanged += (s, e) => { lock (statuses) statuses.Add(e.Status); };
+            Assert.True(downloader.DownloadCourseFile(courseId, courseType, district));
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!downloader.IsComplete && DateTime.Now < until)
             {
-                dir = dir.Parent;
+                Thread.Sleep(100);
             }
-            Assert.NotNull(dir);
-            return Path.Combine(dir.FullName, "stubs", "server", "files");
-        }
-
-        /// <summary>
-        /// A course package for course 3 as the downloader installs it: one chapter, outline entry and
-        /// question, and the course's change dates, each a JSON table at the top of the zip.
-        /// </summary>
-        private static void WritePackage(string zipFile)
-        {
-            var files = new Dictionary<string, string>
+            Assert.True(downloader.IsComplete);
+            lock (statuses)
             {
-                { "course.json", "[{\"ChapterId\":39001,\"CourseId\":3,\"ParentId\":0,\"ChapterCode\":\"39\",\"ChapterName\":\"安装包章节\",\"SortNo\":90,\"ChapterType\":0,\"District\":\"安装包地区\",\"DistrictCode\":\"T\"}]" },
-                { "courseoutline.json", "[{\"CourseOutlineId\":39001,\"CourseId\":3,\"OutlineCode\":\"39\",\"OutlineTitle\":\"安装包考点\",\"ItemID\":2,\"ItemUrl\":\"\",\"ItemLong\":\"安装包考点内容\"}]" },
-                { "coursesubject.json", "[{\"SubjectId\":39001,\"CourseId\":3,\"ChapterId\":39001,\"ChapterCaption\":\"安装包章节\",\"SubjectTypeId\":0,\"TypeTitle\":\"单选题\",\"Title\":\"安装包中的单选题：下列哪一项正确？\",\"Question\":\"A.甲 B.乙 C.丙 D.丁\",\"Answer\":\"A.\",\"AnswerCount\":4,\"Analysis\":\"甲正确。\",\"Score\":1,\"State\":7,\"IsFree\":1,\"SortNo\":1,\"SubjectCode\":\"S39001\"}]" },
-                { "courseitem.json", "[{\"ChapterChangeDate\":\"2024-05-01 00:00:00\",\"OutlineChangeDate\":\"2024-05-01 00:00:00\",\"SubjectChangeDate\":\"2024-05-01 00:00:00\"}]" }
-            };
-            using (var zip = new ZipOutputStream(File.Create(zipFile)))
-            {
-                foreach (KeyValuePair<string, string> file in files)
-                {
-                    byte[] data = Encoding.UTF8.GetBytes(file.Value);
-                    zip.PutNextEntry(new ZipEntry(file.Key) { DateTime = DateTime.Now, Size = data.Length });
-                    zip.Write(data, 0, data.Length);
-                    zip.CloseEntry();
-                }
+                Assert.DoesNotContain(DownloaderStatus.Error, statuses);
             }
         }
 

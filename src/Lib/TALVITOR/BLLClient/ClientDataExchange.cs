@@ -752,10 +752,13 @@ namespace TALVITOR.BLLClient
         }
 
         /// <summary>
-        /// 开始安装课程数据包（本地 DownloadLog 记一条进行中的记录）
+        /// 开始安装课程数据包：数据包取代课程原有的章节、考点和试题（与重建下载一样清除，用户的记录保留），本地 DownloadLog 记一条进行中的记录
         /// </summary>
         public void StartDownloadSubjectFull(int courseId)
         {
+            ClearCourseChapter(courseId, null);
+            ClearCourseOutline(courseId, null);
+            ClearCourseSubject(courseId, null);
             _local.ExecuteNonQuery("insert into DownloadLog (CourseId, DownloadSate, StartTime) values (@CourseId, '1', @StartTime)",
                 _local.CreateParameter("@CourseId", courseId),
                 _local.CreateParameter("@StartTime", DateTime.Now));
