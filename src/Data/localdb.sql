@@ -594,11 +594,11 @@ INSERT INTO District (DistrictCode, DistrictName, SortNo) VALUES
     ('320000', '江苏省', 3),
     ('440000', '广东省', 4);
 
--- Course 7 is offered per district (HasDistrict 1): its content comes only from the district's course package
--- (server CoursePackage, files built by stubs/server/start.sh from stubs/server/packages), installed when the course
--- is first opened or its district is changed.
-INSERT INTO Course (CourseId, ClassID, SubClassID, CourseName, CourseCode, CourseGUID, SerialCode, BookTypeId, RetailPrice, FactPrice, BuyCount, AllowTest, IsMine, HasDistrict, SortNo) VALUES
-    (7, 1, 11, '行测地区真题', 'XC02', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E07', '', 0, 0, 0, 64, 1, 0, 1, 3);
+-- Course 7 is offered per district (HasDistrict 1; IsPaper 1 shows the personal centre's district bar): its content
+-- comes only from the district's course package (server CoursePackage, files built by stubs/server/start.sh from
+-- stubs/server/packages), installed when the course is first opened or its district is changed.
+INSERT INTO Course (CourseId, ClassID, SubClassID, CourseName, CourseCode, CourseGUID, SerialCode, BookTypeId, RetailPrice, FactPrice, BuyCount, AllowTest, IsMine, IsPaper, HasDistrict, SortNo) VALUES
+    (7, 1, 11, '行测地区真题', 'XC02', '0F4C2A51-8D6E-4B1A-9E37-5A1C2B3D4E07', '', 0, 0, 0, 64, 1, 0, 1, 1, 3);
 
 INSERT INTO CourseSubjectType (CourseId, SubjectTypeId, TypeName, TypeTitle, DefaultScore) VALUES
     (7, 0, '单选题', '单项选择题', 1),
