@@ -264,11 +264,16 @@ namespace MellaZa
             }
         }
         /// <summary>
-        /// Handles progress from SubjectFileDownloader. It may be raised off the UI thread, so the
-        /// panel reload goes through Invoke.
+        /// Handles progress from SubjectFileDownloader. It is raised on the download thread, so the
+        /// whole call is handed to the UI thread, which owns the progress dialog and the panels.
         /// </summary>
         private void fileDownloader_DownloaderStatusChanged(object sender, DownloaderMessageEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new DownloaderMessageEventHandler(fileDownloader_DownloaderStatusChanged), sender, e);
+                return;
+            }
             switch (e.Status)
             {
                 case DownloaderStatus.DownloadSucc:
