@@ -135,13 +135,17 @@ namespace MellaZa.Common
                 // Pixel units keep the drawn bitmap aligned one-to-one with the region built from
                 // it.
                 graphics.PageUnit = GraphicsUnit.Pixel;
-                Bitmap bitmap = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height);
-                Graphics graphics2 = Graphics.FromImage(bitmap);
-                if (BackgroundBitmap != null)
+                using (Bitmap bitmap = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height))
                 {
-                    graphics2.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
+                    using (Graphics graphics2 = Graphics.FromImage(bitmap))
+                    {
+                        if (BackgroundBitmap != null)
+                        {
+                            graphics2.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
+                        }
+                    }
+                    graphics.DrawImage(bitmap, 0, 0);
                 }
-                graphics.DrawImage(bitmap, 0, 0);
             }
         }
 
