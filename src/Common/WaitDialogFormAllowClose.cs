@@ -43,6 +43,8 @@ namespace MellaZa.Common
                 h.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
             }
             g.DrawImage(bitmap, 0, 0);
+            h.Dispose();
+            bitmap.Dispose();
         }
 
         /// <summary>
