@@ -395,6 +395,7 @@ namespace MellaZa.Forms
 			// The working area is looked up for the current rectangle and the form is repainted.
 			WorkAreaRectangle = Screen.GetWorkingArea(WorkAreaRectangle);
 			Invalidate();
+			base.Show();
 		}
 		
 		private void SetFromButtonBitmap(
@@ -661,14 +662,14 @@ namespace MellaZa.Forms
 					grfx.DrawImage(
 						this.Icon.ToBitmap(),
 						new Rectangle(i, 10, 16, 16));
-					i += 10;
+					i += 16;
 				}
 
 				grfx.DrawString(
 					this.Text,
 					normalTitleFont,
 					new SolidBrush(normalTitleColor),
-					new RectangleF(ShowIcon ? 24 : 8, 8, 200, 25),
+					new RectangleF(i, 8, 200, 25),
 					fmt);
 			}
 		}
@@ -907,6 +908,7 @@ namespace MellaZa.Forms
 
 			// The fixed styles cannot resize, so any drag on them moves the window.
 			if (_formborderstyle == FormBorderStyle.FixedDialog ||
+				_formborderstyle == FormBorderStyle.FixedSingle ||
 				_formborderstyle == FormBorderStyle.Fixed3D)
 			{
 				if (mea.Button == MouseButtons.Left)
@@ -981,9 +983,9 @@ namespace MellaZa.Forms
 				if (MinClick != null) 
 					MinClick(this, new EventArgs());
 
-				// This goes through the WindowState property of this class, which passes Minimized
-				// to the base form.
-				this.WindowState = FormWindowState.Minimized;
+				// This sets the base form's state directly, so the stored state keeps the state
+				// to return to when the window is restored.
+				base.WindowState = FormWindowState.Minimized;
 			}
 			else if (bIsMouseOverMax == true)
 			{
