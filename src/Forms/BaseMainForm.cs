@@ -341,10 +341,11 @@ namespace MellaZa.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public new void Show()
         {
-            // This hides Form.Show: it only refreshes the working-area rectangle and repaints, and
-            // does not call the base Show.
+            // This hides Form.Show: it refreshes the working-area rectangle, repaints, and then
+            // calls the base Show.
             WorkAreaRectangle = Screen.GetWorkingArea(WorkAreaRectangle);
             this.Invalidate();
+            base.Show();
         }
 
         #region 重新指定各按钮图片
@@ -364,6 +365,7 @@ namespace MellaZa.Forms
             this.minBitmap = minBmp;
             this.maxBitmap = maxBmp;
             this.optionBitmap = optionBmp;
+            this.userBitmap = userBitmap;
 
             // MakeTransparent changes the shared resource bitmaps in place, so the chosen colour
             // becomes transparent wherever those bitmaps are drawn. Only the normal-state images
@@ -372,6 +374,7 @@ namespace MellaZa.Forms
             this.minBitmap.MakeTransparent(transparencyColor);
             this.maxBitmap.MakeTransparent(transparencyColor);
             this.optionBitmap.MakeTransparent(transparencyColor);
+            this.userBitmap.MakeTransparent(transparencyColor);
 
             // The stored sizes come from the normal images only. The down, highlight and restore
             // images are drawn into the same rectangles and are cropped or padded if their sizes
@@ -380,6 +383,7 @@ namespace MellaZa.Forms
             MinBitmapSize = new Size(this.minBitmap.Width, this.minBitmap.Height);
             MaxBitmapSize = new Size(this.maxBitmap.Width, this.maxBitmap.Height);
             OptionBitmapSize = new Size(this.optionBitmap.Width, this.optionBitmap.Height);
+            UserBitmapSize = new Size(this.userBitmap.Width, this.userBitmap.Height);
         }
 
         #region 控制、绘制各按钮图片的绘制。

@@ -33,7 +33,7 @@ namespace MellaZa.Tests
         }
 
         /// <summary>
-        /// Shown as Application.Run shows it (BaseMainForm.Show hides Form.Show and only repaints).
+        /// Shown as Application.Run shows it, through Form.Show (BaseMainForm.Show hides it).
         /// </summary>
         static void Show(Form frm)
         {
