@@ -131,9 +131,9 @@ namespace MellaZa.Forms
                     }
                     else
                     {
-                        // The single-level path adds under topNode without a null check, so
-                        // callers must supply a top node when multiGrade is false.
-                        prenode = topNode.Nodes.Add(nodeText);
+                        // The single-level path adds under topNode, or at the root when there is
+                        // no top node.
+                        prenode = topNode == null ? this.Nodes.Add(nodeText) : topNode.Nodes.Add(nodeText);
                     }
                     // The node's Name holds the code, and the prefix nesting above compares
                     // against it, so it must be set before the next row is read.
