@@ -149,7 +149,7 @@ namespace MellaZa.Forms
 
         internal static void DisposeContainer(object c, bool e)
         {
-            ((ContainerControl)c).Dispose(e);
+            ((CommunityPanel)c).Dispose(e);
         }
 
         /// <summary>
