@@ -583,7 +583,6 @@ namespace MellaZa.Forms
             // 
             // panSplit
             // 
-            this.panSplit.Controls.Add(this.panLeft);
             this.panSplit.Dock = System.Windows.Forms.DockStyle.Left;
             this.panSplit.Location = new System.Drawing.Point(230, 0);
             this.panSplit.Name = "panSplit";
@@ -660,6 +659,7 @@ namespace MellaZa.Forms
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(81)))), ((int)(((byte)(133)))));
             this.Controls.Add(this.pan1);
             this.Controls.Add(this.panSplit);
+            this.Controls.Add(this.panLeft);
             this.Margin = new System.Windows.Forms.Padding(7);
             this.Name = "CommunityPanel";
             this.Size = new System.Drawing.Size(918, 536);
