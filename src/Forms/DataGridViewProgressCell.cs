@@ -50,9 +50,9 @@ namespace MellaZa.Forms
           DataGridViewAdvancedBorderStyle advancedBorderStyle,
           DataGridViewPaintParts paintParts)
         {
-            // A null value throws here. An empty value counts as zero, and text that does not
+            // A null or empty value counts as zero, and text that does not
             // parse as a 16-bit integer also falls back to zero.
-            string progressText = value.ToString();
+            string progressText = value == null ? "" : value.ToString();
             if (progressText == "") progressText = "0";
             int progressNumber;
             try
