@@ -131,7 +131,7 @@ namespace MellaZa.Forms
                 DataRow[] rows = tblChapter.Select(condition, string.Empty);
                 foreach (DataRow row in rows)
                 {
-                    TreeNode snode = FindNode(tlChapter.TopNode, TypeConvert.ToInt(row[CourseHelper.Col_TRE_ANC_ID]));
+                    TreeNode snode = FindNode(tlChapter.Nodes[0], TypeConvert.ToInt(row[CourseHelper.Col_TRE_ANC_ID]));
                     if (snode != null)
                     {
                         snode.Text = row[CourseHelper.Col_TRE_ANC_NAME].ToString();
