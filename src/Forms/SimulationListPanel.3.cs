@@ -95,8 +95,7 @@ namespace MellaZa.Forms
             dgvPaperList.Columns["chapterId"].Visible = false;
             dgvPaperList.Columns["originalId"].Visible = false;
             // With no rows the open button is hidden, because doPaper needs a current row.
-            if (dgvPaperList.RowCount == 0)
-                btnDoPaper.Visible = false;
+            btnDoPaper.Visible = dgvPaperList.RowCount != 0;
         }
 
         /// <summary>
@@ -113,8 +112,7 @@ namespace MellaZa.Forms
             dgvChapterPaperList.Columns["typeFlag"].Visible = false;
             dgvChapterPaperList.Columns["chapterId"].Visible = false;
             dgvChapterPaperList.Columns["originalId"].Visible = false;
-            if (dgvChapterPaperList.RowCount == 0)
-                btnChapterDoPaper.Visible = false;
+            btnChapterDoPaper.Visible = dgvChapterPaperList.RowCount != 0;
         }
 
         /// <summary>
@@ -209,7 +207,8 @@ namespace MellaZa.Forms
                     formPaper.CallBackOfLoadHistoryPaper = new frmPaperSimulation.CallBackOfLoadHistoryPaper(OnCallBackOfLoadHistoryPaper);
                 // ShowDialog blocks here until the paper window closes, so the callbacks above run
                 // while this call is still pending.
-                formPaper.ShowDialog();
+                using (formPaper)
+                    formPaper.ShowDialog();
             }
             else
             {
@@ -256,6 +255,8 @@ namespace MellaZa.Forms
                 // The row must move first, because doPaper reads CurrentRow. On the last row
                 // nothing moves, so the same paper opens again.
                 GotoNextChapterQuestionsBrowse();
+                formPaper.Close();
+                formPaper = null;
                 doPaper(true, false, false, -1);
             }
         }
@@ -274,9 +275,10 @@ namespace MellaZa.Forms
                 AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_MODULE_TITLE + this.ucType), AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "notExists"));
                 return;
             }
-            // This maps a DataTable index to a grid row index, which holds only while the grid
-            // rows keep the table's order.
-            dgvChapterPaperList.CurrentCell = dgvChapterPaperList.Rows[dataTable.Rows.IndexOf(drs[0])].Cells["colDoChapterPaper"];
+            // The grid row is found by its id, so it holds whatever order the grid rows are in.
+            foreach (DataGridViewRow row in dgvChapterPaperList.Rows)
+                if (TypeConvert.ToInt(row.Cells["id"].Value) == id)
+                    dgvChapterPaperList.CurrentCell = row.Cells["colDoChapterPaper"];
             doPaper(true, false, true, id);
         }
 

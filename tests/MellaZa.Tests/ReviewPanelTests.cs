@@ -220,5 +220,45 @@ namespace MellaZa.Tests
                 Assert.Equal(0, helper.GetPaperInfo(paperId).Rows.Count);
             }
         }
+
+        [Fact]
+        public void APaperWhoseWindowWasClosedOpensAgain()
+        {
+            DataTable subjects = new DataTable();
+            subjects.Columns.Add("SubjectType", typeof(int));
+            subjects.Columns.Add("Kid", typeof(int));
+            subjects.Columns.Add("Score", typeof(decimal));
+            subjects.Rows.Add(0, 3001, 1m);
+            new CourseHelper().BuildNewPaper(3, 1, 10, "再次打开的试卷", subjects);
+
+            SimulationListPanel panel = new SimulationListPanel();
+            using (Host(panel))
+            {
+                panel.LoadChapter(3, 1);
+                KryptonCheckBox all = LicenceTestSupport.Field<KryptonCheckBox>(panel, "ckShowAllType");
+                all.Checked = !all.Checked;
+                int opened = 0;
+                List<string> notices;
+                using (Timer closer = new Timer { Interval = 50 })
+                {
+                    closer.Tick += (sender, e) =>
+                    {
+                        foreach (Form paper in Application.OpenForms.OfType<MellaZa.Paper.frmPaperSimulationTest>().Where(f => f.Visible).ToList())
+                        {
+                            opened++;
+                            paper.Close();
+                        }
+                    };
+                    closer.Start();
+                    notices = Answering(DialogResult.OK, () =>
+                    {
+                        LicenceTestSupport.Invoke(panel, "btnBrowsePaperSimulation_Click", panel, EventArgs.Empty);
+                        LicenceTestSupport.Invoke(panel, "btnBrowsePaperSimulation_Click", panel, EventArgs.Empty);
+                    });
+                }
+                Assert.Empty(notices);
+                Assert.Equal(2, opened);
+            }
+        }
     }
 }
