@@ -383,6 +383,7 @@ namespace MellaZa.Forms
                 newItem = this.Controls[alList.Count] as SubjectShowItem;
 
                 newItem.ShowAnswer = false;
+                newItem.NeedClear = false;
                 resize = true;
             }
             else
