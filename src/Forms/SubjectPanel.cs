@@ -267,6 +267,8 @@ namespace MellaZa.Forms
             {
                 _pageCount = 1;
                 panPageNavigate.Visible = false;
+                if (tblList != null)
+                    MoveToPage(_pageIndex);
                 return;
             }
             else
@@ -328,7 +330,7 @@ namespace MellaZa.Forms
                 {
                     // Page indexes are zero-based. Page 2 at 10 per page covers rows 20 to 29.
                     startIndex = pageIndex * _pageSize;
-                    endIndex = pageIndex * _pageSize + _pageSize - 1;
+                    endIndex = Math.Min(pageIndex * _pageSize + _pageSize - 1, tblList.Rows.Count - 1);
                 }
                 else
                 {
