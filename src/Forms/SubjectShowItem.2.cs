@@ -83,7 +83,7 @@ namespace MellaZa.Forms
                     return;
                 }
                 bool flag = _showtime == SubjectShowTime.Result;
-                if (this.lstAnswer[0].Enabled == !flag)
+                if (this.lstAnswer[0].Enabled == !flag && _subjectType != SubjectType.Multi && _subjectType != SubjectType.Uncertain)
                 {
                     return;
                 }
