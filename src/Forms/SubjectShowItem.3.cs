@@ -82,7 +82,7 @@ namespace MellaZa.Forms
                 {
                     // A restored answer in single-item view marks the question as finished without
                     // sound or event.
-                    if (_showSingleItem)
+                    if (_showSingleItem && ((KryptonCheckButton)sender).Checked)
                         DoFinishAnswerTheSubject();
                 }
             }
