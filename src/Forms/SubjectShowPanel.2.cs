@@ -416,7 +416,7 @@ namespace MellaZa.Forms
         {
             // The page is derived from the subject index. For example, index 23 with page size 10
             // gives page 2, and the page is loaded first if it differs from the current one.
-            int num = index / this._tmpPageSize;
+            int num = this._tmpPageSize == 0 ? 0 : index / this._tmpPageSize;
             if (num != this._pageIndex)
             {
                 this.MoveToPage(num, reloadSubject);
