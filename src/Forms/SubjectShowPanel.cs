@@ -189,7 +189,7 @@ namespace MellaZa.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadSubjects(Int32 chapterId)
         {
-            string filterSql = "ChapterId=" + chapterId.ToString() + " and State equal 7 order by SubjectID";
+            string filterSql = "ChapterId=" + chapterId.ToString() + " and State=7 order by ID";
             LoadSubjects(filterSql);
         }
 
