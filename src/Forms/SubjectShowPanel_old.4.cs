@@ -78,7 +78,7 @@ namespace MellaZa.Forms
             else if (subjecttype == SubjectType.论述)
             {
                 flag = true;
-                arrstr = a.Split(',');
+                arrstr = b.Split(',');
                 // Split always returns at least one element, so an empty answer gives one empty
                 // keyword, which IndexOf finds at 0.
                 if (arrstr.Length <= 0)
@@ -89,9 +89,9 @@ namespace MellaZa.Forms
                 {
                     foreach (string x in arrstr)
                     {
-                        // Each keyword is matched as a substring of the right answer, so a keyword
+                        // Each keyword is matched as a substring of the user's answer, so a keyword
                         // that is part of a longer word still counts.
-                        if (b.IndexOf(x) == -1)     //每个关键词都存在，才算回答正确
+                        if (a.IndexOf(x) == -1)     //每个关键词都存在，才算回答正确
                         {
                             flag = false;
                             break;
