@@ -19,8 +19,9 @@ namespace MellaZa.Forms
         {
             if (this.panSubjectList.Controls.Count > 0)
             {
-                foreach (Control ctl in this.panSubjectList.Controls)
+                for (int i = this.panSubjectList.Controls.Count - 1; i >= 0; i--)
                 {
+                    Control ctl = this.panSubjectList.Controls[i];
                     this.panSubjectList.Controls.Remove(ctl);
                     ctl.Dispose();
                 }
