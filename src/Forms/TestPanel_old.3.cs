@@ -186,7 +186,7 @@ namespace MellaZa.Forms
                 {
                     if (this.tlChapter.SelectedNode != null && this.tlChapter.SelectedNode.Nodes.Count == 0)
                     {
-                       if( this.tblChapter.Select("CourseChapterId=" + this.tlChapter.SelectedNode.Tag.ToString() + "and SetInfo is not null").Length>0)
+                       if( this.tblChapter.Select("CourseChapterId=" + this.tlChapter.SelectedNode.Tag.ToString() + " and SetInfo is not null").Length>0)
                        {
                            this.lblCourseTitleForSelect.Text = "我的试卷：" + this.tlChapter.SelectedNode.Text;
                            this.panSelectMode.Dock = this.panSubClass.Dock;
