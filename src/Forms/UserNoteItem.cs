@@ -436,9 +436,9 @@ namespace MellaZa.Forms
                     ((KryptonCheckButton)lstAnswer[iAnswer]).Checked = true;
                     break;
                 case SubjectType.FUNCTION_JUDGE:
-                    // Any answer other than "√" checks the second (×) button, including text that
-                    // matches neither symbol.
-                    if (_myanswer == "√")
+                    // An answer starting with "√" (stored as the button text "√ .") checks the first
+                    // button; any other text checks the second (×) button.
+                    if (_myanswer[0] == '√')
                         ((KryptonCheckButton)lstAnswer[0]).Checked = true;
                     else
                         ((KryptonCheckButton)lstAnswer[1]).Checked = true;
@@ -450,9 +450,10 @@ namespace MellaZa.Forms
                 case SubjectType.READING_JUDGE:
                 case SubjectType.CLOZE:
                     //回撒用户答案
-                    for (int i = 0; i < _myanswer.Length; i++)
+                    string answers = _myanswer;
+                    for (int i = 0; i < answers.Length; i++)
                     {
-                        c_Answer = _myanswer[i];
+                        c_Answer = answers[i];
                         iCurAnswer = c_Answer - 'A';
                         if (iCurAnswer < 0 || iCurAnswer >= lstAnswer.Count)
                             continue;
@@ -575,6 +576,7 @@ namespace MellaZa.Forms
                 this.btnWriteLog.Dispose();
                 this.btnCollect.Dispose();
                 this.btnErrorRecovery.Dispose();
+                this.btnRedo.Dispose();
                 return;
             }
 
@@ -692,6 +694,7 @@ namespace MellaZa.Forms
             this.Controls.Add(this.btnWriteLog);
             this.Controls.Add(this.btnRemember);
             this.Controls.Add(this.btnShowAnswer);
+            this.Controls.Add(this.btnRedo);
         }
 
         /// <summary>
@@ -869,11 +872,15 @@ namespace MellaZa.Forms
                 {
                     x = 3;
                     y = _marginSize;
-                    g.FillRectangle(new SolidBrush(Color.GhostWhite), new Rectangle(
-                        0, 0, Width, 30));
-                    DrawString(g, fmt, new Font("微软雅黑", 10F, FontStyle.Bold), new SolidBrush(Color.Sienna),
-                        false, _title, ref x, ref y, false, false);
+                    using (Brush brushBack = new SolidBrush(Color.GhostWhite))
+                        g.FillRectangle(brushBack, new Rectangle(
+                            0, 0, Width, 30));
+                    using (Font fntTitle = new Font("微软雅黑", 10F, FontStyle.Bold))
+                    using (Brush brushTitle = new SolidBrush(Color.Sienna))
+                        DrawString(g, fmt, fntTitle, brushTitle,
+                            false, _title, ref x, ref y, false, false);
                 }
+                fmt.Dispose();
                 Height = 30;
                 return;
             }
@@ -884,8 +891,10 @@ namespace MellaZa.Forms
 
             // The index is drawn first, and the title continues on the same line after it.
             string strIndex = _index + "." ;
-            DrawString(g, fmt, new Font(fnt, FontStyle.Bold), new SolidBrush(Color.Blue), 
-                false, strIndex, ref x, ref y, false, justCalcSize);
+            using (Font fntIndex = new Font(fnt, FontStyle.Bold))
+            using (Brush brushIndex = new SolidBrush(Color.Blue))
+                DrawString(g, fmt, fntIndex, brushIndex, 
+                    false, strIndex, ref x, ref y, false, justCalcSize);
             DrawString(g, fmt, fnt, brush, false, _title, ref x, ref y, true, justCalcSize);
 
             if (_imgQuestion != null)
@@ -903,13 +912,15 @@ namespace MellaZa.Forms
 
             if (!justCalcSize)
             {
-                g.FillRectangle(new SolidBrush(Color.WhiteSmoke), new Rectangle(0, y, Width, barHeight));
+                using (Brush brushBar = new SolidBrush(Color.WhiteSmoke))
+                    g.FillRectangle(brushBar, new Rectangle(0, y, Width, barHeight));
 
                 x = 2;
                 // This centres the label vertically in the bar. With a font height of 19, the
                 // label sits at y + (33 - 19) / 2 + 1 = y + 8.
                 int labelY = y + (barHeight - fntBar.Height) / 2 + 1;
-                DrawString(g, fmt, fntBar, new SolidBrush(Color.Gray), false, "答案", ref x, ref labelY, false, false);
+                using (Brush brushGray = new SolidBrush(Color.Gray))
+                    DrawString(g, fmt, fntBar, brushGray, false, "答案", ref x, ref labelY, false, false);
                 x += 5;
 
                 //答案控件
@@ -965,6 +976,7 @@ namespace MellaZa.Forms
                     DrawString(g, fmt, fnt, brushLabel, false, "解析", ref x, ref y, false, justCalcSize);
                     DrawString(g, fmt, fnt, brush, true, _description, ref x, ref y, true, justCalcSize);
                 }
+                brushLabel.Dispose();
             }
             else
             {
@@ -977,9 +989,12 @@ namespace MellaZa.Forms
 
             if (!justCalcSize)
             {
-                Pen p = new Pen(Color.LightGray, 1f);
-                g.DrawRectangle(p, 1, 1, Width - 2, Height - 2);
+                using (Pen p = new Pen(Color.LightGray, 1f))
+                    g.DrawRectangle(p, 1, 1, Width - 2, Height - 2);
             }
+            brush.Dispose();
+            fntBar.Dispose();
+            fmt.Dispose();
         }
 
         private void DrawImage(Graphics g, Image img, int x, ref int y, bool justCalcSize)
@@ -988,15 +1003,18 @@ namespace MellaZa.Forms
             {
                 // Images wider than 640 px are reduced to a 640 px thumbnail before drawing, and
                 // the height is advanced by the scaled image.
+                Image thumb = null;
                 if (img.Width > 640)
                 {
-                    img = ImageHelper.BuildThumbnailImage(img, 640);
+                    img = thumb = ImageHelper.BuildThumbnailImage(img, 640);
                 }
 
                 if (!justCalcSize)
                     g.DrawImage(img, x, y);
 
                 y += img.Height;
+                if (thumb != null)
+                    thumb.Dispose();
             }
         }
 
