@@ -397,6 +397,7 @@ namespace MellaZa.Paper
                     if (this._paperid == 0)
                     {
                         AppFun.ShowErrorMessage("生成作业卷失败，请确认题库中试题是否足够", "错误");
+                        return;
                     }
                 }
                 catch (Exception ex)
