@@ -356,7 +356,7 @@ namespace MellaZa.Subject
                         // replaced.
                         string imageName = ent.Name.Replace("/", "\\");
                         string imageFile = GetPathInside(_imagePathofCourse, imageName.Substring(imageName.IndexOf("\\") + 1));
-                        if (imageFile != null)
+                        if (imageFile != null && File.Exists(entryPath))
                         {
                             if (File.Exists(imageFile))
                             {
@@ -619,8 +619,12 @@ namespace MellaZa.Subject
             }
             catch (Exception ex)
             {
-                // Only the message is kept, so the original stack trace is lost.
-                throw new Exception(ex.Message);
+                // The failure is logged and reported as an Error status; no merge follows.
+                if (bw != null)
+                {
+                    bw(this, new DownloaderMessageEventArgs((short)DownloaderStatus.Error, 0));
+                }
+                AppFun.WriteErrorLogToFile("Download failed: " + ex.Message);
             }
             finally
             {
