@@ -36,6 +36,9 @@ namespace MellaZa.Subject
         public frmSetSubjectFont()
         {
             InitializeComponent();
+            imovenextsubjecttype = Program.MoveNextSubjectType;
+            imovenextsubjecttype1.Checked = imovenextsubjecttype == 1;
+            imovenextsubjecttype2.Checked = imovenextsubjecttype == 2;
 
             // Installed font names are listed in descending order by name.
             InstalledFontCollection col = new InstalledFontCollection();// 获取当前系统的字体集合
@@ -60,8 +63,8 @@ namespace MellaZa.Subject
                 else
                     movenextsubjecttype = 2;
                 // MoveNextSubjectType is written only when the choice differs from the field,
-                // which nothing in this class ever sets, so it stays 0 and a choice of mode 0 is
-                // never saved here. Program.MoveNextSubjectType is still updated below either way.
+                // which holds the mode in effect when the dialog opened.
+                // Program.MoveNextSubjectType is still updated below either way.
                 if (this.imovenextsubjecttype != movenextsubjecttype)
                 {
                     cs.SetValue("MoveNextSubjectType", movenextsubjecttype.ToString());

@@ -99,18 +99,25 @@ namespace MellaZa.Tests
         [Fact]
         public void FontChosenInTheDialogIsWhatStartUpReads()
         {
+            // A stored move-next mode 1 is shown, and a change back to mode 0 is stored too.
+            FieldInfo moveNext = typeof(frmMain).Assembly.GetType("MellaZa.Program").GetField("MoveNextSubjectType", BindingFlags.Public | BindingFlags.Static);
+            new CusSettingHelper().SetValue("MoveNextSubjectType", "1");
+            moveNext.SetValue(null, 1);
             var dialog = new frmSetSubjectFont();
             ComboBox fonts = Field<ComboBox>(dialog, "cmbFont");
             Assert.NotEmpty(fonts.Items);
+            Assert.True(Field<RadioButton>(dialog, "imovenextsubjecttype1").Checked);
             string chosen = fonts.Items.Cast<string>().FirstOrDefault(n => n != new Font(FontFamily.GenericSansSerif, 10f).Name) ?? (string)fonts.Items[0];
             DialogResult result = ShowDialogDriven(dialog, () =>
             {
+                Field<RadioButton>(dialog, "imovenextsubjecttype0").Checked = true;
                 fonts.SelectedItem = chosen;
                 Field<TrackBar>(dialog, "tbFontSize").Value = 15;
                 Field<Button>(dialog, "btnEnter").PerformClick();
             });
             dialog.Dispose();
             Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("0", new CusSettingHelper().GetSetting("MoveNextSubjectType"));
 
             // Start-up (frmMain's constructor, through InitPara) sets the subject font from the
             // settings; another font is put in place first, so the one read back comes from them.
