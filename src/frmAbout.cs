@@ -38,10 +38,12 @@ namespace MellaZa
                 graphics.PageUnit = GraphicsUnit.Pixel;
                 // The background is drawn at the bitmap's own pixel size at the origin, so it
                 // lines up with the region cut from the same bitmap.
-                Bitmap image = new Bitmap(this.BackgroundBitmap.Width, this.BackgroundBitmap.Height);
-                Graphics graphics2 = Graphics.FromImage(image);
-                graphics2.DrawImage(this.BackgroundBitmap, 0, 0, this.BackgroundBitmap.Width, this.BackgroundBitmap.Height);
-                graphics.DrawImage(image, 0, 0);
+                using (Bitmap image = new Bitmap(this.BackgroundBitmap.Width, this.BackgroundBitmap.Height))
+                using (Graphics graphics2 = Graphics.FromImage(image))
+                {
+                    graphics2.DrawImage(this.BackgroundBitmap, 0, 0, this.BackgroundBitmap.Width, this.BackgroundBitmap.Height);
+                    graphics.DrawImage(image, 0, 0);
+                }
             }
         }
 
