@@ -166,6 +166,7 @@ namespace MellaZa
                 // the tree view.
                 if (ds.Rows.Count == 0)
                 {
+                    panelMain.Controls.Clear();
                     associateSubject = new AssociateSubject();
                     associateSubject.LoadAssociateSubject(classId);
                     associateSubject.Dock = System.Windows.Forms.DockStyle.Fill;
