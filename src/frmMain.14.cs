@@ -22,12 +22,13 @@ namespace MellaZa
         public void OnDownloadSubjectFullInfo(AutoResetEvent[] autoEvents, DataTable tblSubjectFullInfo, int courseId, int iBlock, int iFlag)
         {
             int iCount = 0;
-            foreach (DataRow dr in tblSubjectFullInfo.Rows)
+            for (int i = iFlag * iBlock; i < tblSubjectFullInfo.Rows.Count; i++)
             {
+                DataRow dr = tblSubjectFullInfo.Rows[i];
                 // When downloadingFullInfo is cleared, the worker stops without posting any more
                 // progress.
                 if (!downloadingFullInfo)
-                    return;
+                    break;
 
                 // BeginInvoke does not block, so workers keep going while the wait dialog updates
                 // on the UI thread. The dialog may have been closed by then, which is why it is
@@ -41,14 +42,15 @@ namespace MellaZa
                 }));
 
                 iCount++;
-                if (iCount % iBlock == 0 || iCount== tblSubjectFullInfo.Rows.Count - 1)
+                if (iCount % iBlock == 0 || i == tblSubjectFullInfo.Rows.Count - 1)
                 {
-                    // Each worker sets only its own event, at index iFlag, so the WaitAll below
+                    // Each worker sets only its own event, at index iFlag, so the wait below
                     // can tell when every slot has reported.
                     autoEvents[iFlag].Set();
                     return;
                 }
             }
+            autoEvents[iFlag].Set();
         }
         # endregion
 
@@ -137,10 +139,9 @@ namespace MellaZa
                             iIndex += iBlock;
                         }
                         //等待所有线程执行完毕
-                        bool isFinish = AutoResetEvent.WaitAll(autoEvents, 3000);
-                        while (!isFinish)
+                        foreach (AutoResetEvent autoEvent in autoEvents)
                         {
-                            isFinish = AutoResetEvent.WaitAll(autoEvents, 1000);
+                            autoEvent.WaitOne();
                         }
 						this.Invoke(new System.EventHandler(delegate
 						{
