@@ -134,9 +134,20 @@ namespace MellaZa
                             ClearDataWhenUpgrade();
                             // DialogResult.Retry is set before closing so that whoever shows this
                             // form can tell a restart for upgrade from a normal close.
-                            this.DialogResult = DialogResult.Retry;
-                            Close();
-                            Application.Restart();
+                            MethodInvoker restart = delegate
+                            {
+                                this.DialogResult = DialogResult.Retry;
+                                Close();
+                                Application.Restart();
+                            };
+                            if (this.InvokeRequired)
+                            {
+                                this.Invoke(restart);
+                            }
+                            else
+                            {
+                                restart();
+                            }
                         }
                         else if (!auto)
                         {
@@ -213,20 +224,34 @@ namespace MellaZa
         /// <param name="online"></param>
         private void SetOnlineShow(bool online)
         {
-            if (online)
+            // The buy message is read on the calling thread (the timer's, whose catch swallows a
+            // failing query); only the label is set on the UI thread.
+            string buyMessage = online ? ExamHelper.GetBuyMessage() : null;
+            MethodInvoker show = delegate
             {
-                if ("我的账户1".Equals(lblSystemMsg.Text))
+                if (online)
                 {
-                    lblSystemMsg.Text = "";
+                    if ("我的账户1".Equals(lblSystemMsg.Text))
+                    {
+                        lblSystemMsg.Text = "";
+                    }
+                    lblSystemMsg.Text = buyMessage;
+                    lblSystemMsg.Enabled = true;
                 }
-                lblSystemMsg.Text = ExamHelper.GetBuyMessage();
-                lblSystemMsg.Enabled = true;
+                else
+                {
+                    lblSystemMsg.Text = "我的账户1";
+                    lblSystemMsg.Text = Program.MachineId;
+                    lblSystemMsg.Enabled = true;
+                }
+            };
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(show);
             }
             else
             {
-                lblSystemMsg.Text = "我的账户1";
-                lblSystemMsg.Text = Program.MachineId;
-                lblSystemMsg.Enabled = true;
+                show();
             }
         }
 
