@@ -163,6 +163,8 @@ namespace MellaZa
                             // past them.
                             if (dr["ImageData"] != System.DBNull.Value)
                             {
+                                this.Invoke(new EventHandler((s2, e2) =>
+                                {
                                 // A zero height marks a picture box not yet laid out; position and
                                 // size are then read once from the customer settings, with the
                                 // built-in numbers as defaults.
@@ -221,6 +223,7 @@ namespace MellaZa
                                 {
                                     this.picAD.Cursor = System.Windows.Forms.Cursors.Default;
                                 }
+                                }));
 
                             }
                         }

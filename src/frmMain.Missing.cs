@@ -61,10 +61,9 @@ namespace MellaZa
         /// </summary>
         private void ReloadBanner(object sender, EventArgs e)
         {
-            lock (lockMessge)
-            {
-                showPhotoADCount = 0;
-            }
+            // Runs on the UI thread. The timer callbacks Invoke onto this thread while they hold
+            // lockMessge, so waiting for that lock here could deadlock; an int store needs no lock.
+            showPhotoADCount = 0;
         }
 
         /// <summary>
