@@ -25,7 +25,9 @@ namespace MellaZa
             // DownloadSubjectFullInfo takes this same lock. A thread started below therefore waits
             // until this method leaves the lock. When runningInThread is true the call stays on
             // this thread, and Monitor is reentrant, so it does not deadlock.
-            lock (lockDownSubject)
+            if (!Monitor.TryEnter(lockDownSubject))
+                return 0;
+            try
             {
                 if (!Program.IsOnline || downloadingSubject)
                     return 0;
@@ -262,6 +264,10 @@ namespace MellaZa
                 // Reports 1 only when one of the steps marked new data.
                 return newSubject ? 1 : 0;
             }
+            finally
+            {
+                Monitor.Exit(lockDownSubject);
+            }
         }
         /// <summary>
         /// Handles progress from SubjectFileDownloader. It is raised on the download thread, so the
@@ -467,7 +473,9 @@ namespace MellaZa
                             {
                                 foreach (DataRow row in tblsubjectfull.Rows)
                                 {
-                                    DataRow rowx = tblsubjectsimple.Rows.Find(row["SubjectId"]);
+                                    DataRow rowx;
+                                    lock (lockEditRow)
+                                        rowx = tblsubjectsimple.Rows.Find(row["SubjectId"]);
                                     if (rowx != null)
                                     {
                                         // Many workers write into one shared DataTable, and
@@ -502,7 +510,7 @@ namespace MellaZa
                                                 rowx["D2"] = row["D2"];
                                                 rowx["D3"] = row["D3"];
                                                 rowx["D4"] = row["D4"];
-                                                rowx["D10"] = row["D10"];
+                                                rowx["D5"] = row["D5"];
                                                 rowx["D6"] = row["D6"];
                                                 rowx["D7"] = row["D7"];
                                                 rowx["D8"] = row["D8"];
