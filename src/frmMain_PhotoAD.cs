@@ -46,7 +46,11 @@ namespace MellaZa
 
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(photoData))
                 {
-                    Image image = Image.FromStream(ms);
+                    Image image;
+                    using (Image source = Image.FromStream(ms))
+                    {
+                        image = new Bitmap(source);
+                    }
 
                     // A picture larger than the container, which keeps a 10-pixel margin at the
                     // bottom, is stretched to fill it. A smaller picture keeps its own size.
