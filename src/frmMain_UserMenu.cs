@@ -111,7 +111,10 @@ namespace MellaZa
             // browser. Only the handle is closed, not the browser.
             ff.FileName = SiteAddress;
             Process pp = Process.Start(ff);
-            pp.Close();
+            if (pp != null)
+            {
+                pp.Close();
+            }
             ff = null;
             pp = null;
 
