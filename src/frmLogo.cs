@@ -40,17 +40,20 @@ namespace MellaZa
             g.PageUnit = GraphicsUnit.Pixel;
 
             // Create a local, in-memory copy of the bitmap
-            Bitmap bmpSprite = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height);
-            // Drawing into an in-memory copy first and then onto the screen in one call keeps the
-            // logo from being painted piecemeal.
-            Graphics gSprite = Graphics.FromImage(bmpSprite);
-
-            if (BackgroundBitmap != null)
+            using (Bitmap bmpSprite = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height))
             {
-                gSprite.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
-            }
+                // Drawing into an in-memory copy first and then onto the screen in one call keeps the
+                // logo from being painted piecemeal.
+                using (Graphics gSprite = Graphics.FromImage(bmpSprite))
+                {
+                    if (BackgroundBitmap != null)
+                    {
+                        gSprite.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
+                    }
+                }
 
-            g.DrawImage(bmpSprite, 0, 0);
+                g.DrawImage(bmpSprite, 0, 0);
+            }
         }
 
         public void SetBackgroundBitmap(string strFilename, Color transparencyColor)

@@ -74,10 +74,10 @@ namespace MellaZa.Forms
             float width = (float)size1.Width;
             Size size2 = this.Size;
             float height = (float)size2.Height;
-            // The pen and brush created here are never disposed, so each paint allocates new GDI
-            // objects.
             e.Graphics.DrawRectangle(pen1, 0f, 0f, width, height);
             e.Graphics.FillRectangle(brush1, 0f, 0f, width, height);
+            pen1.Dispose();
+            brush1.Dispose();
         }
 
         protected override CreateParams CreateParams

@@ -86,8 +86,10 @@ namespace MellaZa.Forms
 
                 // The caption is centred in a rectangle the size of the control, starting at that
                 // top-left corner.
-                graphics.DrawString(this.text, this.font, new SolidBrush(this.foreColor), new Rectangle(0, 0, this.control.Width, this.control.Height), format);
+                using (Brush brush = new SolidBrush(this.foreColor))
+                    graphics.DrawString(this.text, this.font, brush, new Rectangle(0, 0, this.control.Width, this.control.Height), format);
 
+                format.Dispose();
                 graphics.Dispose();
             }
         }

@@ -837,7 +837,8 @@ namespace MellaZa.Forms
         {
             // This overload uses a Graphics from CreateGraphics. It runs the layout with
             // justCalcSize, so only Height is set and nothing is painted.
-            DrawControl(CreateGraphics(), true);
+            using (Graphics g = CreateGraphics())
+                DrawControl(g, true);
         }
 
         public void CalcDefaultHeight(Graphics g)
