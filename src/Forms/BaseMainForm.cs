@@ -1105,9 +1105,9 @@ namespace MellaZa.Forms
                 return;
             }
 
-            // For FixedDialog and Fixed3D styles, a left drag anywhere that reaches here moves the
-            // window and never resizes it.
-            if ((_formborderstyle == FormBorderStyle.FixedDialog) || (_formborderstyle == FormBorderStyle.Fixed3D))
+            // For FixedDialog, FixedSingle and Fixed3D styles, a left drag anywhere that reaches here
+            // moves the window and never resizes it.
+            if ((_formborderstyle == FormBorderStyle.FixedDialog) || (_formborderstyle == FormBorderStyle.FixedSingle) || (_formborderstyle == FormBorderStyle.Fixed3D))
             {
                 if (mea.Button == MouseButtons.Left)
                 {

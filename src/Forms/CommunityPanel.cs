@@ -262,9 +262,8 @@ namespace MellaZa.Forms
                     // and state of unchanged nodes as they are.
                     if (Convert.ToString(pkcrow["iId"]) != Convert.ToString(ckcrow["iId"]))
                     {
-                        // The search starts at TopNode, the first visible node, so a matching
-                        // chapter is found only if it sits below that node.
-                        findnode = FindNode(tlChapter.TopNode, Convert.ToInt32(pkcrow["iPID"]));
+                        // The search starts at the root node "已做章节", so every chapter is found.
+                        findnode = FindNode(tlChapter.Nodes[0], Convert.ToInt32(pkcrow["iPID"]));
                         if (findnode != null)
                         {
                             findnode.Text = pkcrow["iId"].ToString();
@@ -319,9 +318,8 @@ namespace MellaZa.Forms
             TreeNode findnote = null;
             foreach (TreeNode node in parentNode.Nodes)
             {
-                // Convert.ToInt32 on the Tag throws if the Tag is not numeric. The root node is
-                // created with an empty-string Tag, so passing it in would throw; the search is
-                // started from TopNode.
+                // Convert.ToInt32 on the Tag throws if the Tag is not numeric. Only the children of
+                // parentNode are converted, so the root (empty-string Tag) can be passed in.
                 if (Convert.ToInt32(node.Tag) == ichapterId)
                 {
                     findnote = node; break;

@@ -84,7 +84,7 @@ namespace MellaZa.Forms
         {
             // The page and the in-page position are taken from the same page size, so the selected
             // cell lines up with the page that MoveToPage loads.
-            int pageIndex = index / _tmpPageSize;
+            int pageIndex = _tmpPageSize == 0 ? 0 : index / _tmpPageSize;
             if (pageIndex != this._pageIndex)
             {
                 MoveToPage(pageIndex, reloadSubject);
