@@ -59,7 +59,7 @@ namespace MellaZa.Forms
         /// </summary>
         internal static void DeleteWrongSubject(object c, int e)
         {
-            ((CourseHelper)c).DoDeleteWrongSubject(e);
+            ((CourseHelper)c).DeleteErrorSubject(e);
         }
 
         internal static void DeleteCollectSubject(object c, int e)
