@@ -59,7 +59,7 @@ namespace MellaZa.Forms
         /// </summary>
         internal static void DeleteWrongSubject(object c, int e)
         {
-            ((CourseHelper)c).DoDeleteWrongSubject(e);
+            ((CourseHelper)c).DeleteErrorSubject(e);
         }
 
         internal static void DeleteCollectSubject(object c, int e)
@@ -149,7 +149,7 @@ namespace MellaZa.Forms
 
         internal static void DisposeContainer(object c, bool e)
         {
-            ((ContainerControl)c).Dispose(e);
+            ((CommunityPanel)c).Dispose(e);
         }
 
         /// <summary>
