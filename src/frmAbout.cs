@@ -39,9 +39,9 @@ namespace MellaZa
                 // The background is drawn at the bitmap's own pixel size at the origin, so it
                 // lines up with the region cut from the same bitmap.
                 using (Bitmap image = new Bitmap(this.BackgroundBitmap.Width, this.BackgroundBitmap.Height))
-                using (Graphics graphics2 = Graphics.FromImage(image))
+                using (Graphics imageGraphics = Graphics.FromImage(image))
                 {
-                    graphics2.DrawImage(this.BackgroundBitmap, 0, 0, this.BackgroundBitmap.Width, this.BackgroundBitmap.Height);
+                    imageGraphics.DrawImage(this.BackgroundBitmap, 0, 0, this.BackgroundBitmap.Width, this.BackgroundBitmap.Height);
                     graphics.DrawImage(image, 0, 0);
                 }
             }
@@ -102,54 +102,54 @@ namespace MellaZa
         [SuppressMessage("Microsoft.Security", "CA2122:DoNotIndirectlyExposeMethodsWithLinkDemands")]
         private GraphicsPath CalculateControlGraphicsPath(Bitmap bitmap, Color transparencyColor)
         {
-            GraphicsUnit pixel = GraphicsUnit.Pixel;
-            RectangleF bounds = bitmap.GetBounds(ref pixel);
+            GraphicsUnit pageUnit = GraphicsUnit.Pixel;
+            RectangleF bounds = bitmap.GetBounds(ref pageUnit);
             Rectangle rect = new Rectangle((int)bounds.Left, (int)bounds.Top, (int)bounds.Width, (int)bounds.Height);
             // Packs the colour into the same 0xAARRGGBB integer layout that Format32bppArgb pixels
             // have when read as Int32, so each pixel can be matched with one integer comparison.
             // For example, opaque magenta (255,255,0,255) packs to 0xFFFF00FF. Alpha is part of
             // the match, so a colour that differs only in alpha does not count as transparent.
-            int num4 = transparencyColor.A << 24 | transparencyColor.R << 16 | transparencyColor.G << 8 | transparencyColor.B;//读取出透明色
+            int transparentArgb = transparencyColor.A << 24 | transparencyColor.R << 16 | transparencyColor.G << 8 | transparencyColor.B;//读取出透明色
             BitmapData bitmapData = bitmap.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             IntPtr scan = bitmapData.Scan0;
-            int num2 = (int)bounds.Height;
-            int num = (int)bounds.Width;
+            int height = (int)bounds.Height;
+            int width = (int)bounds.Width;
             // Stride is in bytes, and each pixel is 4 bytes, so this gives the row pitch in ints.
             // For example, a row padded to 1776 bytes gives a pitch of 444.
             int stride = bitmapData.Stride / 4;
-            int num3 = num * num2;
-            int[] destination = new int[num3]; //创建此大小的一个32位整形数组来存储bitmap的像素颜色信息
-            Marshal.Copy(scan, destination, 0, num3);
+            int pixelCount = width * height;
+            int[] pixels = new int[pixelCount]; //创建此大小的一个32位整形数组来存储bitmap的像素颜色信息
+            Marshal.Copy(scan, pixels, 0, pixelCount);
             bitmap.UnlockBits(bitmapData);
             GraphicsPath graphicsPath = new GraphicsPath();
-            for (int num5 = 0; num5 < num2; num5++)//第一层循环，一行一行的遍历
+            for (int y = 0; y < height; y++)//第一层循环，一行一行的遍历
             {
-                int num6 = 0;
-                while (num6 < num) //第二层循环，一个一个像素的进行遍历，寻找出和透明色不一样的第一个像素点
+                int x = 0;
+                while (x < width) //第二层循环，一个一个像素的进行遍历，寻找出和透明色不一样的第一个像素点
                 {
                     // A pixel is skipped only when it equals the packed transparency colour
                     // exactly. There is no tolerance.
-                    if (destination[num5 * stride + num6] == num4)
+                    if (pixels[y * stride + x] == transparentArgb)
                     {
-                        num6++;
+                        x++;
                         continue;
                     }
                     // Marks the start of a run of pixels that are not the transparency colour. The
                     // inner loop then extends the run to the next transparent pixel or to the end
                     // of the row.
-                    int num7 = num6;
-                    while (num6 < num && destination[num5 * stride + num6] != num4)
+                    int runStart = x;
+                    while (x < width && pixels[y * stride + x] != transparentArgb)
                     {
-                        num6++;
+                        x++;
                     }
                     // Each run becomes a one-pixel-high rectangle. For example, a row T,O,O,T at
                     // y=5 adds a rectangle at (1,5) with width 2 and height 1. A bitmap made
                     // entirely of the transparency colour gives an empty path, which hides the
                     // whole window.
-                    graphicsPath.AddRectangle(new Rectangle(num7, num5, num6 - num7, 1));//用上面找到的那个区域，放到该控件的一个不规则区域path，作为非透明的区域。
+                    graphicsPath.AddRectangle(new Rectangle(runStart, y, x - runStart, 1));//用上面找到的那个区域，放到该控件的一个不规则区域path，作为非透明的区域。
                     // The run stopped on a transparent pixel or at the row end, so that pixel can
                     // be passed over without testing it again.
-                    num6++;
+                    x++;
                 }
             }
             return graphicsPath;
@@ -178,8 +178,8 @@ namespace MellaZa
             {
                 // Any failure while reading the setting or opening the page is swallowed, so
                 // clicking the label can never raise an error from this dialog.
-                CusSettingHelper c = new CusSettingHelper();
-                string aboutUs = c.GetSetting("AboutUs");
+                CusSettingHelper settings = new CusSettingHelper();
+                string aboutUs = settings.GetSetting("AboutUs");
                 // An empty or missing AboutUs setting does nothing.
                 if (!string.IsNullOrEmpty(aboutUs) && aboutUs.Length > 0)
                 {
