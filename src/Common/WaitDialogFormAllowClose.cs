@@ -36,14 +36,14 @@ namespace MellaZa.Common
             g.PageUnit = GraphicsUnit.Pixel;
             // Drawing via an off-screen copy sends one blit to the screen.
             Bitmap bitmap = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height);
-            Graphics h = Graphics.FromImage(bitmap);
+            Graphics bitmapGraphics = Graphics.FromImage(bitmap);
             //绘画图片,防止锯齿的产生
             if (BackgroundBitmap != null)
             {
-                h.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
+                bitmapGraphics.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
             }
             g.DrawImage(bitmap, 0, 0);
-            h.Dispose();
+            bitmapGraphics.Dispose();
             bitmap.Dispose();
         }
 
@@ -99,44 +99,44 @@ namespace MellaZa.Common
         {
             GraphicsUnit graphicsUnit = GraphicsUnit.Pixel;
             RectangleF bounds = bitmap.GetBounds(ref graphicsUnit);
-            int num = (int)bounds.Height;
-            int num2 = (int)bounds.Width;
+            int height = (int)bounds.Height;
+            int width = (int)bounds.Width;
             Rectangle rect = new Rectangle((int)bounds.Left, (int)bounds.Top, (int)bounds.Width, (int)bounds.Height);
             BitmapData bitmapData = bitmap.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             IntPtr scan = bitmapData.Scan0;
-            int num3 = num2 * num;
-            int[] array = new int[num3];
+            int pixelCount = width * height;
+            int[] pixels = new int[pixelCount];
             // Stride is in bytes and may exceed width*4, so rows are indexed by stride/4 ints
             // rather than by width.
             int stride = bitmapData.Stride / 4;
             // Only width*height ints are copied; with padded rows the later rows' tail pixels are
             // not in the array.
-            Marshal.Copy(scan, array, 0, num3);
+            Marshal.Copy(scan, pixels, 0, pixelCount);
             bitmap.UnlockBits(bitmapData);
             // Pixels are read as 32bpp ARGB ints, so the key is packed the same way
             // (A<<24|R<<16|G<<8|B); Color.FromArgb(64,157,211) has A=255, so only fully opaque
             // pixels of exactly that colour are dropped.
-            int num4 = transparencyColor.A << 24 | transparencyColor.R << 16 | transparencyColor.G << 8 | transparencyColor.B;
+            int transparentArgb = transparencyColor.A << 24 | transparencyColor.R << 16 | transparencyColor.G << 8 | transparencyColor.B;
             GraphicsPath graphicsPath = new GraphicsPath();
-            for (int i = 0; i < num; i++)
+            for (int y = 0; y < height; y++)
             {
-                int num5 = 0;
-                while (num5 < num2)
+                int x = 0;
+                while (x < width)
                 {
                     // Each run of non-key pixels on a row becomes one 1-pixel-high rectangle; e.g.
                     // row 3 with key pixels at 0 and 5..9 of width 10 adds (1,3,4,1).
-                    if (array[stride * i + num5] != num4)
+                    if (pixels[stride * y + x] != transparentArgb)
                     {
-                        int num6 = num5;
-                        while (num5 < num2 && array[stride * i + num5] != num4)
+                        int runStart = x;
+                        while (x < width && pixels[stride * y + x] != transparentArgb)
                         {
-                            num5++;
+                            x++;
                         }
-                        graphicsPath.AddRectangle(new Rectangle(num6, i, num5 - num6, 1));
+                        graphicsPath.AddRectangle(new Rectangle(runStart, y, x - runStart, 1));
                     }
                     // After a run ends the loop skips the key pixel that ended it, which is never
                     // part of the shape.
-                    num5++;
+                    x++;
                 }
             }
             return graphicsPath;
