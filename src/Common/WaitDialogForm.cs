@@ -89,8 +89,7 @@ namespace MellaZa.Common
                 }
                 else
                 {
-                    Label label = lblPoint;
-                    label.Text = label.Text + (string)GetResourceString(662);
+                    lblPoint.Text = lblPoint.Text + (string)GetResourceString(662);
                 }
             }
         }
@@ -137,11 +136,11 @@ namespace MellaZa.Common
                 graphics.PageUnit = GraphicsUnit.Pixel;
                 using (Bitmap bitmap = new Bitmap(BackgroundBitmap.Width, BackgroundBitmap.Height))
                 {
-                    using (Graphics graphics2 = Graphics.FromImage(bitmap))
+                    using (Graphics bitmapGraphics = Graphics.FromImage(bitmap))
                     {
                         if (BackgroundBitmap != null)
                         {
-                            graphics2.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
+                            bitmapGraphics.DrawImage(BackgroundBitmap, 0, 0, BackgroundBitmap.Width, BackgroundBitmap.Height);
                         }
                     }
                     graphics.DrawImage(bitmap, 0, 0);
@@ -224,8 +223,8 @@ namespace MellaZa.Common
             // addresses pixel i of that row. For example, a stride of 400 bytes gives 100 pixels
             // per row.
             int stride = bitmapData.Stride / 4;
-            int[] array = new int[width * height];
-            Marshal.Copy(scan, array, 0, width * height);
+            int[] pixels = new int[width * height];
+            Marshal.Copy(scan, pixels, 0, width * height);
             // From here on only the copied array is read, so the bitmap can be unlocked at once.
             bitmap.UnlockBits(bitmapData);
             GraphicsPath graphicsPath = new GraphicsPath();
@@ -235,14 +234,14 @@ namespace MellaZa.Common
             {
                 for (int i = 0; i < width; i++)
                 {
-                    if (array[stride * row + i] != transparentValue)
+                    if (pixels[stride * row + i] != transparentValue)
                     {
                         int start = i;
                         // Stops on the first key pixel or the row end. The outer loop's increment
                         // then steps past that key pixel, which never belongs to a run anyway.
                         for (++i; i < width; ++i)
                         {
-                            if (array[stride * row + i] == transparentValue)
+                            if (pixels[stride * row + i] == transparentValue)
                             {
                                 break;
                             }
