@@ -294,7 +294,7 @@ namespace MellaZa.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitPages()
         {
-            StringBuilder text = null;
+            StringBuilder filter = null;
             // Any rebuild of the pages, including a new filter or page size, returns to the first
             // page.
             this._pageIndex = 0;
@@ -304,47 +304,47 @@ namespace MellaZa.Forms
             }
             else
             {
-                text = new StringBuilder();
+                filter = new StringBuilder();
                 if (_subjectFilterRange > 0)
                 {
                     if (_subjectFilterRange == 1)
                     {
-                        text.Append("部分试题");
+                        filter.Append("部分试题");
                     }
                     else if (_subjectFilterRange == 2)
                     {
-                        text.Append("");
+                        filter.Append("");
                     }
                 }
 
                 if (this._lstSelectedSubjectType != null && _lstSelectedSubjectType.Count > 0)
                 {
-                    if (text.Length > 0)
+                    if (filter.Length > 0)
                     {
-                        text.Append(" and ");
+                        filter.Append(" and ");
                     }
                     if (this._lstSelectedSubjectType.Count == 1)
                     {
-                        text.Append("SubjectTypeId = " + ((int)_lstSelectedSubjectType[0]).ToString());
+                        filter.Append("SubjectTypeId = " + ((int)_lstSelectedSubjectType[0]).ToString());
                     }
                     else
                     {
-                        StringBuilder format = new StringBuilder();
-                        foreach (SubjectType current in _lstSelectedSubjectType)
+                        StringBuilder typeIds = new StringBuilder();
+                        foreach (SubjectType selectedType in _lstSelectedSubjectType)
                         {
-                            if (format.Length > 0)
+                            if (typeIds.Length > 0)
                             {
-                                format.Append(",");
+                                typeIds.Append(",");
                             }
-                            format.Append(((int)current).ToString());
+                            typeIds.Append(((int)selectedType).ToString());
                         }
-                        text.Append("SubjectTypeId in (" + format.ToString() + ")");
+                        filter.Append("SubjectTypeId in (" + typeIds.ToString() + ")");
                     }
                 }
 
                 // The view takes the filter built above. CurrentRows leaves out rows that have
                 // been deleted but not yet accepted.
-                this.dvList = new DataView(tblList, text.ToString(), string.Empty, DataViewRowState.CurrentRows);
+                this.dvList = new DataView(tblList, filter.ToString(), string.Empty, DataViewRowState.CurrentRows);
             }
 
             // The page count is worked out from this copy of the page size taken when paging is
@@ -368,9 +368,9 @@ namespace MellaZa.Forms
 
             this.cmbPage.Items.Clear();
             // The combo shows page numbers starting at 1, while _pageIndex starts at 0.
-            for (int num = 1; num <= this._pageCount; num++)
+            for (int pageNumber = 1; pageNumber <= this._pageCount; pageNumber++)
             {
-                this.cmbPage.Items.Add(num.ToString());
+                this.cmbPage.Items.Add(pageNumber.ToString());
             }
 
             if (_isSingleModle)
