@@ -70,10 +70,10 @@ namespace MellaZa.Forms
                         // The last row has no next row, so the look-ahead at i + 1 must stop here.
                         if (i >= endindex) continue;
                         //判断当前题型和下一道题型是不是一致的
-                        SubjectType subjectType2 = (SubjectType)Convert.ToInt32(dvList[i + 1]["subject_type"]);
-                        if (subjectType2 != subjectType)
+                        SubjectType nextSubjectType = (SubjectType)Convert.ToInt32(dvList[i + 1]["subject_type"]);
+                        if (nextSubjectType != subjectType)
                         {
-                            subjectType = subjectType2;
+                            subjectType = nextSubjectType;
                         }
                     }
 
@@ -105,19 +105,19 @@ namespace MellaZa.Forms
         private string BuildSubjectTypeTitle(SubjectType subjectType)
         {
             int index = this.lstType.IndexOf(subjectType);
-            string str = "一二三四五六七八九十";
-            string str2 = String.Empty;
+            string ordinal = "一二三四五六七八九十";
+            string rangeSuffix = String.Empty;
             // 1 selects "notebook", any other positive value selects "errorbook", and 0 or less
             // adds nothing.
             if (_subjectFilterRange > 0)
             {
                 if (_subjectFilterRange == 1)
-                    str2 = "notebook";
+                    rangeSuffix = "notebook";
                 else
-                    str2 = "errorbook";
+                    rangeSuffix = "errorbook";
             }
             // The count is taken from tblList, not from the current page.
-            int num2 = Convert.ToInt32(this.tblList.Compute("Count(ID)", "subject_type = " + ((int)subjectType).ToString() + str2));
+            int typeCount = Convert.ToInt32(this.tblList.Compute("Count(ID)", "subject_type = " + ((int)subjectType).ToString() + rangeSuffix));
             string typeName = subjectType.ToString();
             // Only these three types get a longer display name. Every other type uses its enum
             // name unchanged.
@@ -142,17 +142,17 @@ namespace MellaZa.Forms
             // For example, position 2 gives "三、多项选择题(15)" and position 10 gives "11". A type
             // missing from lstType has index -1, which gives "0".
             if (index >= 0 && index < 10)
-                str = str[index].ToString();
+                ordinal = ordinal[index].ToString();
             else
-                str = (index + 1).ToString();
-            object[] objArray1 = new object[6];
-            objArray1[0] = str;
-            objArray1[1] = "、";
-            objArray1[2] = typeName;
-            objArray1[3] = "(";
-            objArray1[4] = num2;
-            objArray1[5] = ")";
-            return string.Concat(objArray1);
+                ordinal = (index + 1).ToString();
+            object[] parts = new object[6];
+            parts[0] = ordinal;
+            parts[1] = "、";
+            parts[2] = typeName;
+            parts[3] = "(";
+            parts[4] = typeCount;
+            parts[5] = ")";
+            return string.Concat(parts);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -181,13 +181,13 @@ namespace MellaZa.Forms
                 if (_showtime == SubjectShowTime.随时显示)
                 {
                     //重新计算题目答案是否正确
-                    bool flag = this.CheckAnswerIsCorrect(row);
+                    bool isCorrect = this.CheckAnswerIsCorrect(row);
 
                     // book_main stores the correctness flag only in single mode.
                     if (this._isSingleModle)
-                        row["book_main"] = flag;
+                        row["book_main"] = isCorrect;
 
-                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, flag);
+                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, isCorrect);
                 }
                 row.EndEdit();
 
@@ -216,18 +216,18 @@ namespace MellaZa.Forms
 
                 row.BeginEdit();
                 row["myanswer"] = item.MyAnswer;
-                bool flag = false;
+                bool isCorrect = false;
                 if (_showtime == SubjectShowTime.随时显示)
                 {
                     //重新计算题目答案是否正确
-                    flag = this.CheckAnswerIsCorrect(row);
-                    row["book_main"] = flag;
-                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, flag);
+                    isCorrect = this.CheckAnswerIsCorrect(row);
+                    row["book_main"] = isCorrect;
+                    this.dalHelper.UpdateExaminationRecord(item.SubjectId, item.MyAnswer, isCorrect);
                     // An empty answer updates the record but is neither cleared nor added to the
                     // mistakes list.
                     if (item.MyAnswer.Length > 0)
                     {
-                        if (flag)
+                        if (isCorrect)
                             this.dalHelper.UpdateWrongFlag(item.SubjectId, false);
                         else
                             this.dalHelper.AddErrorSubject(item.SubjectId);
@@ -239,8 +239,8 @@ namespace MellaZa.Forms
                 if (!this._isSingleModle) return;
                 if (item.MyAnswer.Length <= 0) return;
                 // MoveNextSubjectType 0 advances only on a correct answer and 1 always advances.
-                // Outside 随时显示, flag stays false, so mode 0 never advances.
-                if ((Program.MoveNextSubjectType == 0 && flag) || Program.MoveNextSubjectType == 1)
+                // Outside 随时显示, isCorrect stays false, so mode 0 never advances.
+                if ((Program.MoveNextSubjectType == 0 && isCorrect) || Program.MoveNextSubjectType == 1)
                 {
                     this.MoveNextSubject(false);
                 }
@@ -291,24 +291,24 @@ namespace MellaZa.Forms
 
                     try
                     {
-                        int index1;
-                        int index2;
+                        int startIndex;
+                        int endIndex;
                         // A page size of 0 means every row goes on one page.
                         if (_tmpPageSize == 0)
                         {
-                            index1 = 0;
-                            index2 = dvList.Count - 1;
+                            startIndex = 0;
+                            endIndex = dvList.Count - 1;
                         }
                         else
                         {
-                            index1 = pageIndex * _tmpPageSize;
+                            startIndex = pageIndex * _tmpPageSize;
                             // Example: page 2 with size 10 covers rows 20 to 29. On the last page
                             // the end is clipped to the final row.
-                            index2 = pageIndex * _tmpPageSize + _tmpPageSize - 1;
-                            if (index2 >= dvList.Count)
-                                index2 = dvList.Count - 1;
+                            endIndex = pageIndex * _tmpPageSize + _tmpPageSize - 1;
+                            if (endIndex >= dvList.Count)
+                                endIndex = dvList.Count - 1;
                         }
-                        this.LoadCurPageSubjuctList(index1, index2);
+                        this.LoadCurPageSubjuctList(startIndex, endIndex);
                         // The page index is updated only after loading succeeds, so a failed load
                         // keeps the old page number.
                         this._pageIndex = pageIndex;
@@ -357,14 +357,14 @@ namespace MellaZa.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnGO_Click(object sender, EventArgs e)
         {
-            int num;
+            int pageNumber;
 
             // The box shows 1-based page numbers. Text that is not a number or is out of range is
             // ignored.
-            if (!int.TryParse(cmbPage.Text, out num) || num < 1 || num > _pageCount)
+            if (!int.TryParse(cmbPage.Text, out pageNumber) || pageNumber < 1 || pageNumber > _pageCount)
                 return;
 
-            this.MoveToPage(num - 1, true);
+            this.MoveToPage(pageNumber - 1, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -416,10 +416,10 @@ namespace MellaZa.Forms
         {
             // The page is derived from the subject index. For example, index 23 with page size 10
             // gives page 2, and the page is loaded first if it differs from the current one.
-            int num = this._tmpPageSize == 0 ? 0 : index / this._tmpPageSize;
-            if (num != this._pageIndex)
+            int pageIndex = this._tmpPageSize == 0 ? 0 : index / this._tmpPageSize;
+            if (pageIndex != this._pageIndex)
             {
-                this.MoveToPage(num, reloadSubject);
+                this.MoveToPage(pageIndex, reloadSubject);
             }
             if (reloadSubject)
             {
