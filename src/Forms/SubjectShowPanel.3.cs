@@ -22,9 +22,9 @@ namespace MellaZa.Forms
         }
         public void ClearMyAnswer()
         {
-            foreach (System.Data.DataRow linker in tblList.Rows)
+            foreach (System.Data.DataRow row in tblList.Rows)
             {
-                linker["myanswer"] = System.DBNull.Value;
+                row["myanswer"] = System.DBNull.Value;
             }
             foreach (SubjectShowItem item in subjectList.Items)
             {
@@ -46,9 +46,9 @@ namespace MellaZa.Forms
             if (tblList == null) return;
 
             indexSubject = 0;
-            foreach (System.Data.DataRow linker in tblList.Rows)
+            foreach (System.Data.DataRow row in tblList.Rows)
             {
-                if (Convert.ToString(linker["myanswer"]).Length == 0)
+                if (Convert.ToString(row["myanswer"]).Length == 0)
                 {
                     // This shows the question before the first unanswered one, or the first
                     // question when nothing has been answered. If every row is answered, nothing
@@ -64,9 +64,9 @@ namespace MellaZa.Forms
         {
             int indexSubject;
             indexSubject = 0;
-            foreach (System.Data.DataRow linker in tblList.Rows)
+            foreach (System.Data.DataRow row in tblList.Rows)
             {
-                if (Convert.ToInt32(linker["subjectid"]) == subjectId)
+                if (Convert.ToInt32(row["subjectid"]) == subjectId)
                 {
                     FindSubjectAndShow(indexSubject);
                     return;
@@ -91,29 +91,29 @@ namespace MellaZa.Forms
                 }
                 else
                 {
-                    int _curPageIndex;
-                    int _indexInPage;
+                    int targetPageIndex;
+                    int indexInPage;
                     int i;
 
                     // Paging applies only when a page holds fewer rows than the table. The index
                     // is then split into a page number and a position within that page.
                     if (_pageSize > 0 && _pageSize < tblList.Rows.Count)
                     {
-                        _curPageIndex = subjectIndex / _pageSize;
+                        targetPageIndex = subjectIndex / _pageSize;
                         subjectIndex = subjectIndex % _pageSize;
-                        if (_pageIndex != _curPageIndex)
+                        if (_pageIndex != targetPageIndex)
                         {
-                            MoveToPage(_curPageIndex, true);
+                            MoveToPage(targetPageIndex, true);
                         }
                         // If the page move did not land on the target page, the jump is abandoned
                         // rather than selecting an item on the wrong page.
-                        if (_pageIndex != _curPageIndex)
+                        if (_pageIndex != targetPageIndex)
                         {
                             return;
                         }
                     }
 
-                    _indexInPage = -1;
+                    indexInPage = -1;
                     i = 0;
                     while (i < subjectList.Items.Count)
                     {
@@ -121,8 +121,8 @@ namespace MellaZa.Forms
                         // position counts only question items.
                         if ((int)subjectList.Items[i].SubjectType != -1)
                         {
-                            _indexInPage++;
-                            if (_indexInPage == subjectIndex)
+                            indexInPage++;
+                            if (indexInPage == subjectIndex)
                             {
                                 // An item's Top is relative to the current scroll offset, so
                                 // adding the offset gives the absolute position to scroll to.
@@ -151,9 +151,9 @@ namespace MellaZa.Forms
             string myanswer;
             string correctanswer;
             bool result = false;
-            SubjectType SubjectType;
-            bool meanwhileCheckMyAnswer;
-            char correctChar;
+            SubjectType subjectType;
+            bool allPickedAreCorrect;
+            char pickedChar;
             int i;
 
             correctanswer = Convert.ToString(drSubject["correctanswer"]).Trim();
@@ -171,7 +171,7 @@ namespace MellaZa.Forms
             {
                 return false;
             }
-            SubjectType = (SubjectType)Convert.ToInt32(drSubject["SubjectTypeId"]);
+            subjectType = (SubjectType)Convert.ToInt32(drSubject["SubjectTypeId"]);
 
             if (String.Equals(myanswer, correctanswer))
             {
@@ -179,23 +179,23 @@ namespace MellaZa.Forms
             }
             else
             {
-                switch (SubjectType)
+                switch (subjectType)
                 {
                     case SubjectType.SubjectTypeMultiGuess: //多选题
                         myscore = 0;
-                        meanwhileCheckMyAnswer = true;
+                        allPickedAreCorrect = true;
                         for (i = 0; i < myanswer.Length; i++)
                         {
-                            correctChar = myanswer[i];
+                            pickedChar = myanswer[i];
                             // Any picked letter outside the correct answer forfeits all partial
                             // credit.
-                            if (correctanswer.IndexOf(correctChar) == -1)
+                            if (correctanswer.IndexOf(pickedChar) == -1)
                             {
-                                meanwhileCheckMyAnswer = false;
+                                allPickedAreCorrect = false;
                                 break;
                             }
                         }
-                        if (meanwhileCheckMyAnswer && !result)
+                        if (allPickedAreCorrect && !result)
                         {
                             // Partial credit is given only when every picked letter is in the
                             // correct answer. Each picked letter earns one deduction unit, so
@@ -256,7 +256,7 @@ namespace MellaZa.Forms
 
         public System.Data.DataTable BuildExamResultTable(System.Data.DataTable tblSubject, bool updateWrongFlagForDB)
         {
-            System.Data.DataRow[] tbl;
+            System.Data.DataRow[] rows;
             System.Data.DataTable tblResult;
             int correctCount;
             int wrongCount;
@@ -289,20 +289,20 @@ namespace MellaZa.Forms
                 // summary row.
                 for (int i = 0; i <= 6; i++)
                 {
-                    tbl = (System.Data.DataRow[])tblSubject.Select("SubjectTypeId=" + i.ToString());
-                    if (tbl.Length == 0) continue;
-                    countByOneType = tbl.Length;
+                    rows = tblSubject.Select("SubjectTypeId=" + i.ToString());
+                    if (rows.Length == 0) continue;
+                    countByOneType = rows.Length;
 
                     // Only questions with a non-empty correct answer are graded. The title still
                     // shows the full count of questions for that type.
-                    tbl = (System.Data.DataRow[])tblSubject.Select("SubjectTypeId=" + i.ToString() + " and correctanswer<>''");
-                    count = tbl.Length;
+                    rows = tblSubject.Select("SubjectTypeId=" + i.ToString() + " and correctanswer<>''");
+                    count = rows.Length;
 
                     //完成情况
                     drRow = tblResult.NewRow();
 
                     //标题
-                    sTypeName = (string)AppFun.GetSubjectTypeName((SubjectType)i);
+                    sTypeName = AppFun.GetSubjectTypeName((SubjectType)i);
                     drRow["title"] = sTypeName + "(总" + countByOneType.ToString() + "题)";
                     drRow["totalcount"] = count;
 
@@ -312,7 +312,7 @@ namespace MellaZa.Forms
                     percent = 0;
                     if (count > 0)
                     {
-                        foreach (System.Data.DataRow subject in tbl)
+                        foreach (System.Data.DataRow subject in rows)
                         {
                             if (CheckAnswerIsCorrect(subject))
                             {
