@@ -14,9 +14,9 @@ namespace MellaZa.Forms
         {
             for (int i = 0; i < subjectList.Items.Count - 1; i++)
             {
-                if ((subjectList.Items[i] as SubjectShowItem).Selected)
+                if (subjectList.Items[i].Selected)
                 {
-                    return (subjectList.Items[i] as SubjectShowItem);
+                    return subjectList.Items[i];
                 }
             }
             // Null means no item is selected.
@@ -53,8 +53,8 @@ namespace MellaZa.Forms
                 this.btnMoveLast.Values.Text = ">>";
                 this.btnMoveNext.Values.Text = "Next>";
                 this.btnMovePre.Values.Text = "<Prev";
-                // Swaps the page separator so "3/20" reads "3题20"; line 69 reverses it, so the
-                // label round-trips only while it holds one of the two marks.
+                // Swaps the page separator so "3/20" reads "3题20"; the else branch reverses it, so
+                // the label round-trips only while it holds one of the two marks.
                 this.lblPageCount.Text = this.lblPageCount.Text.Replace("/", "题");
                 InitPages();
             }
@@ -115,12 +115,12 @@ namespace MellaZa.Forms
                 }
                 subjectItem.RenderSubjectToPrintHTML(sbHtml);
             }
-            string url = FileHelper.GetFullFileName("print/print.html");
-            Directory.CreateDirectory(Path.GetDirectoryName(url));
+            string printPath = FileHelper.GetFullFileName("print/print.html");
+            Directory.CreateDirectory(Path.GetDirectoryName(printPath));
             // Encoding.Default writes in the system ANSI code page, so the page is read back with
             // that code page's characters.
-            File.WriteAllText(url,sbHtml.ToString(), Encoding.Default);
-            int balong=0;
+            File.WriteAllText(printPath,sbHtml.ToString(), Encoding.Default);
+            int pollCount=0;
             // The browser is created once, sized zero and hidden, then reused for later prints.
             if (wb == null)
             {
@@ -131,14 +131,14 @@ namespace MellaZa.Forms
                 this.Controls.Add(wb);
                 wb.Hide();
             }
-            wb.LoadFile(url);
+            wb.LoadFile(printPath);
             while (wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
                 // Gives up after about ten seconds.
                 System.Threading.Thread.Sleep(10);
-                balong++;
-                if(balong > 1000)
+                pollCount++;
+                if(pollCount > 1000)
                 {
                     break;
                 }
@@ -146,9 +146,9 @@ namespace MellaZa.Forms
             wb.ShowPrintDialog();
             // Blanking the browser first lets the file be deleted while it may still be loaded.
             wb.LoadHtml(string.Empty);
-            if (File.Exists(url))
+            if (File.Exists(printPath))
             {
-                File.Delete(url);
+                File.Delete(printPath);
             }
         }
 
