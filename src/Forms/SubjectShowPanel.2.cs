@@ -28,7 +28,7 @@ namespace MellaZa.Forms
                 // are passed over.
                 foreach (SubjectShowItem item in this.subjectList.Controls)
                 {
-                    if ((int)item.SubjectType == -1)
+                    if (item.SubjectType == SubjectType.None)
                         continue;
                     item.AnswerChange -= new EventHandler(this.subject_AnswerChange);
                     item.AnswerFinish -= new EventHandler(this.subject_AnswerFinish);

@@ -29,7 +29,7 @@ namespace MellaZa.Forms
             foreach (SubjectShowItem item in subjectList.Items)
             {
                 // Items of type -1 are not questions and keep their state.
-                if ((int)item.SubjectType == -1) continue;
+                if (item.SubjectType == SubjectType.None) continue;
                 item.MyAnswer = String.Empty;
                 item.UserSelectedAnswerIsCorrect = false;
                 item.Selected = false;
@@ -119,7 +119,7 @@ namespace MellaZa.Forms
                     {
                         // Items of type -1 are not questions. They are skipped, so the in-page
                         // position counts only question items.
-                        if ((int)subjectList.Items[i].SubjectType != -1)
+                        if (subjectList.Items[i].SubjectType != SubjectType.None)
                         {
                             indexInPage++;
                             if (indexInPage == subjectIndex)
