@@ -82,8 +82,8 @@ namespace MellaZa.Forms
                 {
                     return;
                 }
-                bool flag = _showtime == SubjectShowTime.Result;
-                if (this.lstAnswer[0].Enabled == !flag && _subjectType != SubjectType.Multi && _subjectType != SubjectType.Uncertain)
+                bool showingResult = _showtime == SubjectShowTime.Result;
+                if (this.lstAnswer[0].Enabled == !showingResult && _subjectType != SubjectType.Multi && _subjectType != SubjectType.Uncertain)
                 {
                     return;
                 }
@@ -97,11 +97,11 @@ namespace MellaZa.Forms
                         if ((control as KryptonCheckButton).Checked)
                         {
                             control.Enabled = true;
-                            (control as KryptonCheckButton).Checked = !flag;
+                            (control as KryptonCheckButton).Checked = !showingResult;
                         }
                         else
                         {
-                            control.Enabled = !flag;
+                            control.Enabled = !showingResult;
                         }
                     }
                 }
@@ -109,7 +109,7 @@ namespace MellaZa.Forms
                 {
                     foreach (Control control in this.lstAnswer)
                     {
-                        control.Enabled = !flag;
+                        control.Enabled = !showingResult;
                     }
                 }
             }
@@ -334,8 +334,8 @@ namespace MellaZa.Forms
 
         private void BuildAnswer()
         {
-            int num;
-            int num2;
+            int singleIndex;
+            int multiIndex;
             if (lstAnswer == null)
             {
                 lstAnswer = new List<Control>();
@@ -376,19 +376,19 @@ namespace MellaZa.Forms
             switch (_subjectType)
             {
                 case SubjectType.Single:
-                    for (num = 0; num < _answercount; num++)
+                    for (singleIndex = 0; singleIndex < _answercount; singleIndex++)
                     {
                         // Choice letters start at 'A' (code 65), so index 0 is "A" and index 3 is
                         // "D"; counts above 26 would run past 'Z' into other characters.
-                        char c = (char)(65 + num);
-                        BuildCheckButton(c.ToString(), num);
+                        char c = (char)(65 + singleIndex);
+                        BuildCheckButton(c.ToString(), singleIndex);
                     }
                     break;
                 case SubjectType.Multi:
                 case SubjectType.Uncertain:
-                    for (num2 = 0; num2 < _answercount; num2++)
+                    for (multiIndex = 0; multiIndex < _answercount; multiIndex++)
                     {
-                        BuildCheckButton(((char)(65 + num2)).ToString(), num2);
+                        BuildCheckButton(((char)(65 + multiIndex)).ToString(), multiIndex);
                     }
                     break;
                 case SubjectType.TrueOrFalse:
