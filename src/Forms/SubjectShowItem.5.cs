@@ -21,10 +21,10 @@ namespace MellaZa.Forms
 			{
 				return;
 			}
-			frmWriteNote frmWriteNote = new frmWriteNote(this._subjectId, type);
-			if (!frmWriteNote.IsDisposed && frmWriteNote.ShowDialog() == DialogResult.OK)
+			frmWriteNote noteForm = new frmWriteNote(this._subjectId, type);
+			if (!noteForm.IsDisposed && noteForm.ShowDialog() == DialogResult.OK)
 			{
-				this._mynote = frmWriteNote.MyNoteText;
+				this._mynote = noteForm.MyNoteText;
 				this.RefreshControls();
 			}
 		}
@@ -63,10 +63,10 @@ namespace MellaZa.Forms
 		{
 			if (this._subjectId != 0)
 			{
-				frmWriteError frmWriteError = new frmWriteError(this._subjectId);
-				if (!frmWriteError.IsDisposed)
+				frmWriteError errorForm = new frmWriteError(this._subjectId);
+				if (!errorForm.IsDisposed)
 				{
-					frmWriteError.ShowDialog();
+					errorForm.ShowDialog();
 				}
 			}
 		}
@@ -134,8 +134,8 @@ namespace MellaZa.Forms
 			// description's visibility matches the answer state; passing false forces a full
 			// relayout.
 			if (checkHeight
-				&& this.htmSubjectTitle.Height == (int)this.htmSubjectTitle.AutoScrollMinSize.Height
-				&& this.htmDescription.Height == (int)this.htmDescription.AutoScrollMinSize.Height
+				&& this.htmSubjectTitle.Height == this.htmSubjectTitle.AutoScrollMinSize.Height
+				&& this.htmDescription.Height == this.htmDescription.AutoScrollMinSize.Height
 				&& this._showAnswer == this.htmDescription.Visible)
 			{
 				return;
@@ -145,7 +145,7 @@ namespace MellaZa.Forms
 			this.htmDescription.Width = width;
 			this.htmSubjectTitle.Width = width;
 			this.panFun.Width = this.Width - 2;
-			int num = 0;
+			int measuredHeight = 0;
 			SizeF titleSize = this.htmSubjectTitle.AutoScrollMinSize;
 			// Remeasures only when the title's scroll size and its height differ; the measuring
 			// Graphics is created once on first need and then reused.
@@ -155,12 +155,12 @@ namespace MellaZa.Forms
 				{
 					this.gMesaure = this.CreateGraphics();
 				}
-				SizeF sizeF = HtmlRender.Measure(this.gMesaure, this.htmSubjectTitle.Text, (float)this.htmSubjectTitle.Width, null, null, null);
-				num = (int)sizeF.Height;
-				this.htmSubjectTitle.Height = num;
-				if (num > this.htmSubjectTitle.Height)
+				SizeF measuredTitleSize = HtmlRender.Measure(this.gMesaure, this.htmSubjectTitle.Text, this.htmSubjectTitle.Width, null, null, null);
+				measuredHeight = (int)measuredTitleSize.Height;
+				this.htmSubjectTitle.Height = measuredHeight;
+				if (measuredHeight > this.htmSubjectTitle.Height)
 				{
-					this.htmSubjectTitle.Height = num;
+					this.htmSubjectTitle.Height = measuredHeight;
 				}
 			}
 			if (this._showAnswer)
@@ -172,12 +172,12 @@ namespace MellaZa.Forms
 					{
 						this.gMesaure = this.CreateGraphics();
 					}
-					SizeF sizeF2 = HtmlRender.Measure(this.gMesaure, this.htmDescription.Text, (float)this.htmDescription.Width, null, null, null);
-					num = (int)sizeF2.Height;
-					this.htmDescription.Height = num;
-					if (num != this.htmDescription.Height)
+					SizeF measuredDescriptionSize = HtmlRender.Measure(this.gMesaure, this.htmDescription.Text, this.htmDescription.Width, null, null, null);
+					measuredHeight = (int)measuredDescriptionSize.Height;
+					this.htmDescription.Height = measuredHeight;
+					if (measuredHeight != this.htmDescription.Height)
 					{
-						this.htmDescription.Height = num;
+						this.htmDescription.Height = measuredHeight;
 					}
 				}
 			}
@@ -188,11 +188,10 @@ namespace MellaZa.Forms
 				this.Height = this.htmSubjectTitle.Height + 2;
 				return;
 			}
-			int val = this.funPanelHeight;
 			// The function panel sits one pixel under the title and the description starts right
 			// below the panel, so the title height must be final before this point.
 			this.panFun.Location = new Point(1, this.htmSubjectTitle.Top + this.htmSubjectTitle.Height + 1);
-			this.panFun.Height = val;
+			this.panFun.Height = this.funPanelHeight;
 			this.htmDescription.Location = new Point(this.htmSubjectTitle.Left, this.panFun.Top + this.panFun.Height);
 			this.kryptonBorderEdge5.Visible = true;
 			this.panFun.Visible = true;
@@ -295,21 +294,21 @@ namespace MellaZa.Forms
 
 		private string BuildPStringOfHtml()
 		{
-			string[] array = new string[7];
-			array[0] = "<P class=" + AppFun.GetLanguageText("GetClassTitleMark") + ">";
-			array[1] = ((this.ForeColor != Color.Black) ? string.Concat(new string[]
+			string[] parts = new string[7];
+			parts[0] = "<P class=" + AppFun.GetLanguageText("GetClassTitleMark") + ">";
+			parts[1] = ((this.ForeColor != Color.Black) ? string.Concat(new string[]
 			{
 				"<font color='",
 				ColorTranslator.ToHtml(this.ForeColor),
 				"'>"
 			}) : string.Empty);
-			array[2] = AppFun.GetSubjectTypeName(this._subjectType) + ".";
-			array[3] = ((int)this.SubjectType).ToString();
-			array[4] = "</font></P>";
+			parts[2] = AppFun.GetSubjectTypeName(this._subjectType) + ".";
+			parts[3] = ((int)this.SubjectType).ToString();
+			parts[4] = "</font></P>";
 			// Open-ended subjects leave out the answer text.
-			array[5] = ((this._subjectType == SubjectType.OpenEnd) ? string.Empty : this._answer);
-			array[6] = "</P>";
-			return string.Concat(array);
+			parts[5] = ((this._subjectType == SubjectType.OpenEnd) ? string.Empty : this._answer);
+			parts[6] = "</P>";
+			return string.Concat(parts);
 		}
 
 		private void BuildDescriptionHTML(StringBuilder sbhtml, string pstring)
