@@ -40,16 +40,15 @@ namespace MellaZa
             panBottom1.Visible = false;
             // The advert picture is shown again only if it has a non-zero height, and
             // ShowCoursePage hides it.
-            Size size = this.picAD.Size;
-            if (size.Height > 0)
+            if (this.picAD.Size.Height > 0)
             {
                 picAD.Visible = true;
             }
             // The title buttons btns0 to btns9 are looked up by name, and any that are missing are
             // skipped. On the home page all of them are hidden.
-            for (int num = 0; num <= 9; num++)
+            for (int buttonIndex = 0; buttonIndex <= 9; buttonIndex++)
             {
-                Control control = (Control)this.Controls["btns" + num.ToString()];
+                Control control = this.Controls["btns" + buttonIndex.ToString()];
                 if (control != null)
                 {
                     control.Visible = false;
@@ -96,19 +95,19 @@ namespace MellaZa
             picLogo.Visible = false;
             // The medal icon belongs to the course page; ShowHomePage hides it again.
             picMedal.Visible = true;
-            for (int num = 0; num <= 9; num++)
+            for (int buttonIndex = 0; buttonIndex <= 9; buttonIndex++)
             {
-                Control control = this.Controls["btns" + num.ToString()] as Control;
+                Control control = this.Controls["btns" + buttonIndex.ToString()];
                 if (control == null)
                 {
                     continue;
                 }
                 if (IsBook)
                 {
-                    if (num == 0 || num == 3)
+                    if (buttonIndex == 0 || buttonIndex == 3)
                     {
                         control.Visible = true;
-                        if (num == 3)
+                        if (buttonIndex == 3)
                         {
                             // Button 3 sits 80 pixels after the logo offset for books, where it is
                             // the second visible button. For other courses it sits 240 pixels
@@ -126,12 +125,12 @@ namespace MellaZa
                 else
                 {
                     control.Visible = true;
-                    if (num == 3)
+                    if (buttonIndex == 3)
                     {
                         control.Left = picLogo.Left + 10 + 240;
                         control.Text = "[text 2]";
                     }
-                    else if (num == 1)
+                    else if (buttonIndex == 1)
                     {
                         (control as KryptonCheckButton).Checked = true;
                     }
@@ -293,7 +292,7 @@ namespace MellaZa
                 foreach (var item in this.panExam.Controls)
                 {
                     Control c = item as Control;
-                    if ((object)c != control)
+                    if (c != control)
                     {
                         c.Visible = false;
                     }
