@@ -212,7 +212,7 @@ namespace MellaZa
                         break;
                     }
 
-                case 4:
+                case ModuleType.WrongSubject:
                     {
                         if (this.panWrongList == null)
                         {
@@ -225,7 +225,7 @@ namespace MellaZa
                         break;
                     }
 
-                case 5:
+                case ModuleType.Ebbinghaus:
                     {
                         ShowEbbinghaus();
                         break;
