@@ -185,9 +185,7 @@ namespace MellaZa
         public static System.Windows.Forms.DialogResult ShowQuestionMessage(string Message, string Title)
         {
             // Defaults to "No" so that pressing Enter does not confirm the action.
-            System.Windows.Forms.DialogResult userChoice = MessageBox.Show(Message, Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-
-            return userChoice;
+            return MessageBox.Show(Message, Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
         }
 
 
@@ -198,9 +196,7 @@ namespace MellaZa
         /// <returns>返回DialogResult.Yes或DialogResult.No.</returns>
         public static System.Windows.Forms.DialogResult ShowQuestionMessage(string Message, string Title, MessageBoxDefaultButton defaultButton)
         {
-            System.Windows.Forms.DialogResult userChoice = MessageBox.Show(Message, Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultButton);
-
-            return userChoice;
+            return MessageBox.Show(Message, Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defaultButton);
         }
 
         /// <summary>
@@ -279,7 +275,7 @@ namespace MellaZa
         /// <returns></returns>
         public static String GetMyRemoteIP()
         {
-            string webRespince = "";
+            string responseText = "";
             Uri webPath = new Uri("http://www.net.cn/static/customercare/yourip.asp");
 
             HttpWebRequest webrq = (HttpWebRequest)WebRequest.Create(webPath);
@@ -296,7 +292,7 @@ namespace MellaZa
             //获取响应 
             StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("gb2312"));
 
-            webRespince = sr.ReadToEnd();
+            responseText = sr.ReadToEnd();
 
 
             //释放资源
@@ -307,7 +303,7 @@ namespace MellaZa
             // The IP is pulled from the page text by pattern, so a change in the page wording
             // yields string.Empty rather than an error. Network failures are not caught here and
             // reach the caller.
-            Match m = Regex.Match(webRespince, "您的IP是：\\[(?<IP>([0-9]{1,3}\\.){3}[0-9]{1,3}?)\\]");
+            Match m = Regex.Match(responseText, "您的IP是：\\[(?<IP>([0-9]{1,3}\\.){3}[0-9]{1,3}?)\\]");
             if (m.Success)
             {
                 return m.Groups["IP"].Value;
@@ -462,7 +458,7 @@ namespace MellaZa
         /// <returns></returns>
         public static string GetSubjectTypeName(SubjectType type)
         {
-            string str = string.Empty;
+            string name = string.Empty;
 
             if (Program.lstSubjectType != null)
             {
@@ -470,15 +466,15 @@ namespace MellaZa
                 // names, indexed by the enum's integer value.
                 if ((int)type >= 0 && Program.lstSubjectType.Count > (int)type)
                 {
-                    str = Program.lstSubjectType[(int)type];
+                    name = Program.lstSubjectType[(int)type];
                 }
             }
 
             // An empty configured entry falls back to the built-in names below; a type not listed
             // there returns empty.
-            if (str.Length != 0)
+            if (name.Length != 0)
             {
-                return str;
+                return name;
             }
 
             switch (type)
@@ -493,7 +489,7 @@ namespace MellaZa
                 case SubjectType.None: return CusAppGlobal.getvalue(CusAppGlobal.INNERTIP_SUBJECTNULL);
             }
 
-            return str;
+            return name;
         }
 
         /// <summary>
@@ -580,20 +576,20 @@ namespace MellaZa
                             key = 0;
                             break;
                         }
-                        KryptonTextBox ctr = (KryptonTextBox)sender;
-                        int p = ctr.Text.IndexOf(CusAppGlobal.getvalue(CusAppGlobal.INNERTIP_MACPOINT));
+                        KryptonTextBox textBox = (KryptonTextBox)sender;
+                        int pointIndex = textBox.Text.IndexOf(CusAppGlobal.getvalue(CusAppGlobal.INNERTIP_MACPOINT));
                         // A point is accepted only when the text has none yet; any later point is
                         // swallowed after the caret step below.
-                        if (p < 0)  //只有当没小数点时 
+                        if (pointIndex < 0)  //只有当没小数点时 
                         {
                             break;
                         }
                         // With the caret just before the existing point, typing another point
                         // moves the caret past it rather than inserting a second one, so the text
                         // keeps a single point.
-                        if (p == ctr.SelectionStart)
+                        if (pointIndex == textBox.SelectionStart)
                         {
-                            ctr.SelectionStart = ctr.SelectionStart + 1;
+                            textBox.SelectionStart = textBox.SelectionStart + 1;
                         }
                         key = 0;
                         break;
