@@ -155,7 +155,6 @@ namespace MellaZa.Forms
             // Callers check CurrentRow before calling, because the paper name and id below are
             // read from the current row of the chosen grid without a null check.
             DataGridView dgvList=isChapter?dgvChapterPaperList:dgvPaperList;
-            DataTable dataTable = dgvList.DataSource as DataTable;
             string paperName = TypeConvert.ToString(dgvList["paperName", dgvList.CurrentRow.Index].Value);
             int paperId = TypeConvert.ToInt(dgvList["id", dgvList.CurrentRow.Index].Value);
             if (isHistory) // 浏览历史练习记录
@@ -267,10 +266,10 @@ namespace MellaZa.Forms
         /// <param name="id">历史记录编号</param>
         private void OnCallBackOfLoadHistoryPaper(int id)
         {
-            DataTable dataTable = dgvChapterPaperList.DataSource as DataTable;
+            DataTable chapterPapers = dgvChapterPaperList.DataSource as DataTable;
             // id is an int, so the filter is a numeric compare, for example " id=42".
-            DataRow[] drs = dataTable.Select(" id=" + id);
-            if (drs.Length == 0)
+            DataRow[] matchingRows = chapterPapers.Select(" id=" + id);
+            if (matchingRows.Length == 0)
             {
                 AppFun.ShowInformationMessage(AppFun.GetLanguageText(AppFun.CONST_MODULE_TITLE + this.ucType), AppFun.GetLanguageText(AppFun.CONST_PAPER_TEXT + "notExists"));
                 return;
