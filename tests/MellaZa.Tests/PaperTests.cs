@@ -14,7 +14,7 @@ using Xunit;
 namespace MellaZa.Tests
 {
     /// <summary>
-    /// Papers (issue 7): building a paper from the seeded chapters in the paper dialog, its checks, and taking and
+    /// Papers: building a paper from the seeded chapters in the paper dialog, its checks, and taking and
     /// submitting it in the exam window. The dialogs' own buttons are pressed; the message boxes they open are read
     /// and answered.
     /// </summary>
