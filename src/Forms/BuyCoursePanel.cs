@@ -85,7 +85,7 @@ namespace MellaZa.Forms
             {
                 if (dr[Global.DBField_CourseImage] != System.DBNull.Value)
                 {
-                    courseImage = (Image)ImageHelper.ByteArrayToImage((byte[])dr[Global.DBField_CourseImage]);
+                    courseImage = ImageHelper.ByteArrayToImage((byte[])dr[Global.DBField_CourseImage]);
                 }
                 else
                 {
@@ -195,8 +195,8 @@ namespace MellaZa.Forms
             Font font = new Font("Arial", 14, FontStyle.Bold);
             // Leaves 2 pixels on each side and about 29 pixels at the bottom of the cover free of
             // text.
-            int width = (int)img.Width - 4;
-            int height = (int)img.Height - 29;
+            int width = img.Width - 4;
+            int height = img.Height - 29;
             int stringWidth = 0;
             int stringHeight = 0;
             Graphics grp = Graphics.FromImage(img);

@@ -78,7 +78,7 @@ namespace MellaZa.Forms
             string districtids = string.Empty;
             if (dalHelper.ExistDistrictInCourseOutline(courseId))
             {
-                string districtName = (string)CusSettingHelper.GetSettingValue("District");
+                string districtName = CusSettingHelper.GetSettingValue("District");
                 // An empty District setting counts as "全部". "全部" adds no filter, so every outline
                 // row is loaded.
                 if (districtName.Length == 0)

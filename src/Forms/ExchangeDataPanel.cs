@@ -139,7 +139,7 @@ namespace MellaZa.Forms
             AppFun.CreateWaitDialog("正在读取做题记录……");
             try
             {
-                ClientDataExchange client = new ClientDataExchange((string)Program.MachineId);
+                ClientDataExchange client = new ClientDataExchange(Program.MachineId);
                 // Both uploads send the same clear-server flag, so when it is checked, each kind
                 // of record on the server is cleared before its own upload.
                 client.UploadSubjectHistory(TALVITOR.DBUtility.LoginInformation.LoginUserId, this._courseid, chkClearServerData.Checked, Program.MachineId);
@@ -160,7 +160,7 @@ namespace MellaZa.Forms
             AppFun.CreateWaitDialog("正在下载记录，请稍等……");
             try
             {
-                ClientDataExchange client = new ClientDataExchange((string)Program.MachineId);
+                ClientDataExchange client = new ClientDataExchange(Program.MachineId);
                 // Empty strings are passed for both range arguments; the download is described to
                 // the user as replacing local records.
                 client.DownloadSubjectHistory(TALVITOR.DBUtility.LoginInformation.LoginUserId, string.Empty, string.Empty);

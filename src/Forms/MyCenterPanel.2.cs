@@ -89,7 +89,7 @@ namespace MellaZa.Forms
         {
             try
             {
-                LoadMyProcessOfChapter((TreeNode)e.Node);
+                LoadMyProcessOfChapter(e.Node);
             }
             catch (Exception ex)
             {

@@ -137,7 +137,7 @@ namespace MellaZa.Forms
             filter = string.Empty;
             if (dalHelper.IsPaperCourse(courseId))
             {
-                districtCode = (string)CusSettingHelper.GetSettingValue("DistrictCode");
+                districtCode = CusSettingHelper.GetSettingValue("DistrictCode");
                 // An empty district code is treated as "0", and "0" means no district filter, so
                 // every paper is listed.
                 if (districtCode.Length == 0)
@@ -166,7 +166,7 @@ namespace MellaZa.Forms
             // Course type 2 passes 0 as the second argument and every other type passes -1; the
             // filter always ends in "1=1", so it is never empty and a district clause is joined
             // with " and ".
-            tblChapter = (DataTable)dalHelper.LoadMyDoneChapter(courseId, courseType == 2 ? 0 : -1, true, filter);
+            tblChapter = dalHelper.LoadMyDoneChapter(courseId, courseType == 2 ? 0 : -1, true, filter);
 
             int i;
             DataRow[] rows = tblChapter.Select();
@@ -262,7 +262,7 @@ namespace MellaZa.Forms
             }
             // The parent id of the selected row, not its own id, is passed along with whether the
             // node has children.
-            logs = (DataTable)dalHelper.LoadMyDoneResult(_courseid, _courseType, node.Nodes.Count > 0, Convert.ToInt32(row["iparentid"]), true);
+            logs = dalHelper.LoadMyDoneResult(_courseid, _courseType, node.Nodes.Count > 0, Convert.ToInt32(row["iparentid"]), true);
             gridLog.DataSource = logs;
         }
 
@@ -291,7 +291,7 @@ namespace MellaZa.Forms
                 {
                     return;
                 }
-                frmr = new frmRegister(_courseid, (string)dalHelper.GetCourseName(_courseid));
+                frmr = new frmRegister(_courseid, dalHelper.GetCourseName(_courseid));
                 // The register form may dispose itself while it is being built, and ShowDialog on
                 // a disposed form would throw.
                 if (frmr.IsDisposed)

@@ -651,7 +651,7 @@ namespace MellaZa.Forms
 
                 ctlParent = this.Parent;
 
-                Form form = (Form)this.ParentForm;
+                Form form = this.ParentForm;
 
                 wb.Width += panLeft.Width;
                 wb.Left -= panLeft.Width;

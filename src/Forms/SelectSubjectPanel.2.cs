@@ -139,7 +139,7 @@ namespace MellaZa.Forms
 
 			if (showpanel == 0)
 			{
-				DataTable dtSubject = dalHelper.GetDataTable(sql, _selectType) as DataTable;
+				DataTable dtSubject = dalHelper.GetDataTable(sql, _selectType);
 				if (grid.DataSource != null)
 				{
 					DataTable dt = grid.DataSource as DataTable;

@@ -29,7 +29,7 @@ namespace MellaZa.Forms
 
                 // Assumes the panel is currently hosted on a form; a null form here would throw
                 // after ctlParent is already set, leaving the toggle stuck in the expanded state.
-                Form frm = (Form)this.FindForm();
+                Form frm = this.FindForm();
 
                 this.panLeft.Visible = false;
 
@@ -227,7 +227,7 @@ namespace MellaZa.Forms
                     // The chapter tree is reloaded before the subject list because LoadSubject
                     // reads the tree's selected node after the reload.
                     LoadChapter(_courseid, _coursetype, true);
-                    LoadSubject((TreeNode)tlChapter.SelectedNode);
+                    LoadSubject(tlChapter.SelectedNode);
 
                     // Bringing the main form back to the front after the modal confirmation
                     // returns focus to the client window.
@@ -253,7 +253,7 @@ namespace MellaZa.Forms
                     DeleteItem(false);
 
                     LoadChapter(_courseid, _coursetype, true);
-                    LoadSubject((TreeNode)tlChapter.SelectedNode);
+                    LoadSubject(tlChapter.SelectedNode);
 
                     ((Form)Program.frmm).Activate();
                 }

@@ -108,7 +108,7 @@ namespace MellaZa.Forms
             {
                 // "-----" stands for no region chosen; an empty option is treated the same, and
                 // only a real region adds a cdistrict filter.
-                strDistrict = (string)CusSettingHelper.GetSettingValue("District");
+                strDistrict = CusSettingHelper.GetSettingValue("District");
                 if (strDistrict.Length == 0)
                     strDistrict = "-----";
                 if (strDistrict != "-----")

@@ -468,7 +468,7 @@ namespace MellaZa.Forms
             subjectItem.SubjectType = (SubjectType)TypeConvert.ToInt(dr["sr_ParentType"]);
             subjectItem.Title = VariableHelper.DecryptToString(TypeConvert.ToString(dr["sr_Title"]));
 
-            string typeTitle = (string)TypeConvert.ToString(dr["sr_TypeTitle"]);
+            string typeTitle = TypeConvert.ToString(dr["sr_TypeTitle"]);
 
             // An empty type title falls back to the generic name for the question type.
             if (typeTitle.Length > 0)
@@ -574,7 +574,7 @@ namespace MellaZa.Forms
             // raised.
             bool hideMutiAnswer = i < this.Controls.Count - 1;
 
-            Control item = (Control)this.Controls[index];
+            Control item = this.Controls[index];
             if (hideMutiAnswer)
             {
                 for (int j = this.Controls.Count - 1; j > i; j--)

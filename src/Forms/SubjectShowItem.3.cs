@@ -182,7 +182,7 @@ namespace MellaZa.Forms
                             // Choice letters map to button positions: for "C", 'C' - 'A' gives 2,
                             // the third button. Only the first character is used for a single
                             // choice.
-                            int b = (int)((char)_myanswer[0] - 'A');
+                            int b = _myanswer[0] - 'A';
                             // Letters outside the button range are ignored rather than indexed.
                             if (b >= 0 && b < lstAnswer.Count)
                                 ((KryptonCheckButton)lstAnswer[b]).Checked = true;
@@ -198,7 +198,7 @@ namespace MellaZa.Forms
                                 char a = ss[i];
                                 // Each letter is applied on its own, so "ACD" checks buttons 0, 2
                                 // and 3. Repeated letters just check the same button again.
-                                int b = (int)(a - 'A');
+                                int b = a - 'A';
                                 if (b >= 0 && b < lstAnswer.Count)
                                     ((KryptonCheckButton)lstAnswer[b]).Checked = true;
                             }

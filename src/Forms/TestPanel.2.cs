@@ -175,7 +175,7 @@ namespace MellaZa.Forms
             int size = grd.ColumnCount;
             int col = (index - count) / size;
             int cell = (index - count) % size;
-            return grd.Rows[col].Cells[cell] as DataGridViewCell;
+            return grd.Rows[col].Cells[cell];
         }
     }
 }

@@ -198,7 +198,7 @@ namespace MellaZa.Forms
 			try
 			{
 				DataTable dt =
-					((DataTable)(subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, false)));
+					subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, false);
 				frm1 =
 					new MellaZa.Subject.frmCompleteSubject(dt, false);
 				if (!frm1.IsDisposed)
@@ -282,7 +282,7 @@ namespace MellaZa.Forms
 					return;
 				}
 				subjectShowPanel1.ClearMyAnswer();
-				this.ClearSubjectMyAnswer(((TreeNode)(tlChapter.SelectedNode)));
+				this.ClearSubjectMyAnswer(tlChapter.SelectedNode);
 				subjectShowPanel1.FindSubjectAndShow(0);
 			}
 			catch (Exception exp)
@@ -338,7 +338,7 @@ namespace MellaZa.Forms
 				// Location and Size are saved before reparenting so the restore branch can put the
 				// panel back exactly.
 				parentForm =
-					((Form)(this.FindForm()));
+					this.FindForm();
 				// The show panel grows leftward by panLeft's width to fill the space panLeft gives
 				// up; the restore branch undoes this in reverse, so the two adjustments must stay
 				// paired.

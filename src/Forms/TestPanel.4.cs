@@ -80,7 +80,7 @@ namespace MellaZa.Forms
                     return;
 
                 chapterId = TypeConvert.ToInt(tn.Tag);
-                p = new frmCreateChapterPaper(_courseid, chapterId, (System.String)tn.Text);
+                p = new frmCreateChapterPaper(_courseid, chapterId, tn.Text);
                 // These dialogs may dispose of themselves in the constructor, for example when
                 // there is nothing to show, so showing a disposed form is skipped.
                 if (p.IsDisposed)
@@ -246,7 +246,7 @@ namespace MellaZa.Forms
                 #region 加载练习类按钮
                 // The mode panel appears only on request, for a leaf node whose Tag matches a row
                 // in tblChapter; parent chapters never get it.
-                if (checkForExamMode && tblChapter != null && tlChapter.SelectedNode != null && tlChapter.SelectedNode.Nodes.Count == 0 && ((DataRow[])tblChapter.Select("id=" + tlChapter.SelectedNode.Tag.ToString()))
+                if (checkForExamMode && tblChapter != null && tlChapter.SelectedNode != null && tlChapter.SelectedNode.Nodes.Count == 0 && tblChapter.Select("id=" + tlChapter.SelectedNode.Tag.ToString())
                     .Length > 0)
                 {
                     lblCourseTitleForSelect.Values.Text = Properties.Resources.CourseTitleText + tlChapter.SelectedNode.Text;
@@ -304,7 +304,7 @@ namespace MellaZa.Forms
                 // The selected chapter's Tag is read here, so the answer is stored under whatever
                 // chapter is selected now. With no node selected, the cast leaves a null and the
                 // catch below drops the save.
-                preTestChapterId = TypeConvert.ToInt(((TreeNode)tlChapter.SelectedNode).Tag);
+                preTestChapterId = TypeConvert.ToInt(tlChapter.SelectedNode.Tag);
 
                 // The answer is written before the loading_count check, so answers are stored even
                 // while the progress refresh is held back.
@@ -443,7 +443,7 @@ namespace MellaZa.Forms
                 // Same leaf-and-table-row test as in LoadTestHistory. Search and history loading
                 // set _loadingHistory so that their node changes never open the panel.
                 if (!_loadingHistory && e.Node.Nodes.Count == 0
-                    && ((DataRow[])(tblChapter.Select("id=" + e.Node.Tag.ToString()))).Length > 0)
+                    && tblChapter.Select("id=" + e.Node.Tag.ToString()).Length > 0)
                 {
                     //开启综合练习背景
                     lblCourseTitleForSelect.Values.Text = Properties.Resources.CourseTitleText + e.Node.Text;
@@ -456,7 +456,7 @@ namespace MellaZa.Forms
                 {
                     panSelectMode.Visible = false;
                 }
-                Program.SetStatusText((System.String)(Properties.Resources.jiaozaixuanze));
+                Program.SetStatusText(Properties.Resources.jiaozaixuanze);
             }
             catch (Exception ex)
             {

@@ -479,13 +479,13 @@ namespace MellaZa.Forms
                         if (btncur == null || !btncur.Checked)
                             continue;
 
-                        _myanswer = (string)lstAnswer[i].Text;
+                        _myanswer = lstAnswer[i].Text;
                         break;
                     }
                     break;
                 case SubjectType.BLANK:
                 case SubjectType.COMPLETION:
-                    _myanswer = (string)lstAnswer[0].Text;
+                    _myanswer = lstAnswer[0].Text;
                     break;
                 case SubjectType.READING_JUDGE:
                 case SubjectType.CLOZE:
