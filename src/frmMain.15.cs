@@ -39,15 +39,15 @@ namespace MellaZa
             {
                 // The rate is compared as-is against 60, 20 and 1, with each bound inclusive;
                 // anything below 1 falls through to gray.
-                if (rate >= (decimal)60)
+                if (rate >= 60)
                 {
                     picMedal.Image = Properties.Resources.medal_gold_2;
                 }
-                else if (rate >= (decimal)20)
+                else if (rate >= 20)
                 {
                     picMedal.Image = Properties.Resources.medal_silver_2;
                 }
-                else if (rate >= (decimal)1)
+                else if (rate >= 1)
                 {
                     picMedal.Image = Properties.Resources.medal_bronze_2;
                 }

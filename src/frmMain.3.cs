@@ -43,7 +43,7 @@ namespace MellaZa
                 picArrow.BringToFront();
                 // The button Tag holds the sub-category id used to filter the bought courses.
                 _curSubClsssId = CLConvert.ToInt(ckb.Tag);
-                DataTable dt = (DataTable)_courseHelper.GetStudentBuyCourse2(_curParentClassId, _curSubClsssId);
+                DataTable dt = _courseHelper.GetStudentBuyCourse2(_curParentClassId, _curSubClsssId);
                 buyCoursePanel.LoadCourseList(dt, false);
             }
             catch
@@ -60,7 +60,7 @@ namespace MellaZa
             // Walks backwards because removing a control shifts the later indexes down.
             for (int i = parentControl.Controls.Count - 1; i >= 0; i--)
             {
-                Control subcontrol = (Control)parentControl.Controls[i];
+                Control subcontrol = parentControl.Controls[i];
                 // The border edge and the arrow picture are kept, since they belong to the panel
                 // rather than to one sub-category.
                 if (!(subcontrol is KryptonBorderEdge) && !(subcontrol is PictureBox))

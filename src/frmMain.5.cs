@@ -54,7 +54,7 @@ namespace MellaZa
             // children still to be visited.
             for (int i = parentControl.Controls.Count - 1; i >= 0; i--)
             {
-                Control tmpControl1 = (Control)parentControl.Controls[i];
+                Control tmpControl1 = parentControl.Controls[i];
                 // Border edges are kept in the parent and not disposed. Every other child is
                 // removed and disposed.
                 if (tmpControl1 is ComponentFactory.Krypton.Toolkit.KryptonBorderEdge)
@@ -113,7 +113,7 @@ namespace MellaZa
                 if (lastDownloadDate.Year > 1900 && File.Exists(upgradeFile))
                 {
                     var xmlHelper = new XMLHelper();
-                    DataSet ds = (DataSet)xmlHelper.XmlDocToDataSetFilePath(upgradeFile);
+                    DataSet ds = xmlHelper.XmlDocToDataSetFilePath(upgradeFile);
                     if (ds != null && ds.Tables.Count > 0)
                     {
                         DataTable dt = ds.Tables[0];

@@ -45,7 +45,7 @@ namespace MellaZa
                 // loop. It just polls again.
                 while (true)
                 {
-                    DataRow[] rows; lock (lockEditRow) rows = (DataRow[])tblSubjectFullInfo.Select("FullInfoFLAG=0");
+                    DataRow[] rows; lock (lockEditRow) rows = tblSubjectFullInfo.Select("FullInfoFLAG=0");
                     if (rows.Length == 0)
                     {
                         if (!downloadingFullInfo)

@@ -64,7 +64,7 @@ namespace MellaZa
                     if (showMessageCount == 0 || showMessageCount >= 100)
                     {
                         if (tblMessageList != null) tblMessageList.Dispose();
-                        tblMessageList = (DataTable)dalMsg.GetList(this._curCourseId);
+                        tblMessageList = dalMsg.GetList(this._curCourseId);
                         // Index -1 makes the next increment land on row 0 of the freshly loaded
                         // list.
                         showMessageIndex = -1;
@@ -89,7 +89,7 @@ namespace MellaZa
                         // unchanged instead of being reset to the same text.
                         if (showIndex != showMessageIndex)
                         {
-                            DataRow drmsg = (DataRow)tblMessageList.Rows[showIndex];
+                            DataRow drmsg = tblMessageList.Rows[showIndex];
                             showMessageIndex = showIndex;
 
                             // The row is captured before Invoke so the UI callback reads the row
@@ -133,7 +133,7 @@ namespace MellaZa
                     if (showPhotoADCount == 0 || showPhotoADCount >= 100)
                     {
                         if (tblImageList != null) tblImageList.Dispose();
-                        tblImageList = (DataTable)dalMsg.GetImageList();
+                        tblImageList = dalMsg.GetImageList();
                         // The current advertisement index is kept in picAD.Tag; -1 makes the next
                         // shown image row 0.
                         picAD.Tag = -1;
@@ -156,7 +156,7 @@ namespace MellaZa
 
                         if (showIndex != curIndex)
                         {
-                            DataRow dr = (DataRow)tblImageList.Rows[showIndex];
+                            DataRow dr = tblImageList.Rows[showIndex];
                             picAD.Tag = showIndex;
 
                             // Rows without image data are skipped, but the index still advances
@@ -290,14 +290,14 @@ namespace MellaZa
                         return;
                     }
 
-                    DataRow dr = (DataRow)tblSimulationlog.Rows[showSimulationlogIndex];
+                    DataRow dr = tblSimulationlog.Rows[showSimulationlogIndex];
                     // The reminder text is built once per row and cached in ContentToSystem; later
                     // rotations reuse it without querying the question again.
                     if (TypeConvert.ToString(dr["ContentToSystem"]).Length <= 0)
                     {
                         // An unknown question id stops this tick without advancing past it again;
                         // the index has already moved on.
-                        DataTable dt = (DataTable)dalCusMsg.GetChoiceQuestion(TypeConvert.ToString(dr["questionId"]));
+                        DataTable dt = dalCusMsg.GetChoiceQuestion(TypeConvert.ToString(dr["questionId"]));
                         if (dt.Rows.Count <= 0)
                         {
                             this.Invoke(new EventHandler((s2, e2) =>
@@ -307,7 +307,7 @@ namespace MellaZa
                             return;
                         }
 
-                        DataRow drNew = (DataRow)dt.Rows[0];
+                        DataRow drNew = dt.Rows[0];
 
 
 
@@ -320,7 +320,7 @@ namespace MellaZa
                         // CreateTime.
                         if (time < 0)//可能远程测试服务器的时间与目前所在的计算机时间不一致
                         {
-                            string nowTime = (string)dalCusMsg.GetDBTime();
+                            string nowTime = dalCusMsg.GetDBTime();
                             time = TALVITOR.Utility.TypeConvert.DateDiff(TALVITOR.Utility.TypeConvert.DatePartEnum.Minute, Convert.ToString(drNew["CreateTime"]), nowTime);
                         }
 
@@ -438,7 +438,7 @@ namespace MellaZa
                 dalCusMsg = new CustomerRHelper();
             }
 
-            DataTable dt = (DataTable)dalCusMsg.GetList(subClassId, string.Empty);
+            DataTable dt = dalCusMsg.GetList(subClassId, string.Empty);
             if (dt.Rows.Count <= 0)
             {
                 if (tblSimulationlog != null)

@@ -311,8 +311,8 @@ namespace MellaZa {
                 object logoFile = s.GetValue("logoFile");
                 // An empty logo name skips both the left and right logo lookups.
                 if ((((string)(logoFile)) != string.Empty)) {
-                    CourseHelper dal = new CourseHelper((CLConnection)s.DBAdapter);
-                    byte[] co = ((byte[])(dal.GetCourseImg(logoFile.ToString(), "logoFile")));
+                    CourseHelper dal = new CourseHelper(s.DBAdapter);
+                    byte[] co = dal.GetCourseImg(logoFile.ToString(), "logoFile");
                     if ((co != null)) {
                         // The width defaults to 247 when unset, then 5 is taken off and the result
                         // is capped at 300; an unset value gives 242.
@@ -336,7 +336,7 @@ namespace MellaZa {
                     }
                     // The right-hand logo is looked up under the logo name plus "_logo2" and is
                     // shown unscaled.
-                    co = ((byte[])(dal.GetCourseImg(logoFile.ToString(), logoFile.ToString() + "_logo2")));
+                    co = dal.GetCourseImg(logoFile.ToString(), logoFile.ToString() + "_logo2");
                     if ((co != null)) {
                         Image c = Image.FromStream(new MemoryStream(co));
                         this.picLogoRight.Image = c;

@@ -83,7 +83,7 @@ namespace MellaZa.Member
                 }
                 // The phone is optional. An empty value skips the format check, and only a
                 // non-empty value must pass IsMobilePhone.
-                tel = (txtTelphone.Text as string).Trim();
+                tel = txtTelphone.Text.Trim();
                 if (tel.Length > 0)
                 {
                     if (StringHelper.IsMobilePhone(tel) == false)
@@ -95,7 +95,7 @@ namespace MellaZa.Member
                 }
                 // The e-mail is required and must pass the format check. The help text on the form
                 // says it is used for password recovery.
-                email = (txtEMail.Text as string).Trim();
+                email = txtEMail.Text.Trim();
                 if (email.Length == 0)
                 {
                     AppFun.ShowErrorMessage("请输入您的邮箱", "验证失败");

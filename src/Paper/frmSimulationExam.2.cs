@@ -112,7 +112,7 @@ namespace MellaZa.Paper
                     {
                         // When a timed attempt is resumed, questions already answered are marked
                         // and the done/undone counts are recomputed from IsFinish.
-                        DataRow[] rows = (DataRow[])tblsubjects.Select("IsFinish=1");
+                        DataRow[] rows = tblsubjects.Select("IsFinish=1");
                         foreach (DataRow row in rows)
                         {
                             SetResultGridCellStyle(row, false);
@@ -126,7 +126,7 @@ namespace MellaZa.Paper
                 {
                     this.btnSumit.Enabled = false;//禁用交卷按钮
                     //加载用户已经完成试题
-                    DataRow[] rows = (DataRow[])tblsubjects.Select("IsFinish=1");
+                    DataRow[] rows = tblsubjects.Select("IsFinish=1");
                     foreach (DataRow row in rows)
                     {
                         // In review mode the finished rows are styled with true, unlike the
@@ -268,7 +268,7 @@ namespace MellaZa.Paper
                 // count. For example, "单选(2/5)" becomes "单选(3/5)" after one more is finished. The
                 // text must contain both '(' and '/', or Substring throws.
                 kryptonCheckButton1.Text = kryptonCheckButton1.Text.Substring(0, kryptonCheckButton1.Text.IndexOf('(') + 1)
-                    + ((DataRow[])tblsubjects.Select("TYPE=" + subjectType.ToString() + " and IsFinish = 1")).Length.ToString()
+                    + tblsubjects.Select("TYPE=" + subjectType.ToString() + " and IsFinish = 1").Length.ToString()
                     + kryptonCheckButton1.Text.Substring(kryptonCheckButton1.Text.IndexOf('/'));
             }
         }
