@@ -103,7 +103,7 @@ namespace MellaZa
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("显示系统消息异常，" + TypeConvert.ToString(ex.ToString()));
+                    Logger.Error("显示系统消息异常，" + ex.ToString());
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace MellaZa
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("显示系统广告异常，" + TypeConvert.ToString(ex.ToString()));
+                    Logger.Error("显示系统广告异常，" + ex.ToString());
                 }
             }
         }
