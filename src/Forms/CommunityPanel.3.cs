@@ -384,10 +384,9 @@ namespace MellaZa.Forms
 
         private void grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            Rectangle rownum_rc = e.RowBounds;
             // The rectangle spans the grid width minus 4 pixels, and the number is right-aligned
             // within it; for the third row the text drawn is "3", since RowIndex is zero-based.
-            Rectangle rc = new Rectangle(rownum_rc.Location.X, e.RowBounds.Location.Y, grid.Width - 4, e.RowBounds.Height);
+            Rectangle rc = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, grid.Width - 4, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), grid.RowHeadersDefaultCellStyle.Font, rc, grid.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         }
         #endregion

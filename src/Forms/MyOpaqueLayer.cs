@@ -70,10 +70,8 @@ namespace MellaZa.Forms
                 brush1 = new SolidBrush(base.BackColor);
             }
             base.OnPaint(e);
-            Size size1 = this.Size;
-            float width = (float)size1.Width;
-            Size size2 = this.Size;
-            float height = (float)size2.Height;
+            float width = this.Size.Width;
+            float height = this.Size.Height;
             e.Graphics.DrawRectangle(pen1, 0f, 0f, width, height);
             e.Graphics.FillRectangle(brush1, 0f, 0f, width, height);
             pen1.Dispose();

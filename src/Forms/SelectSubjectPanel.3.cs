@@ -374,12 +374,10 @@ namespace MellaZa.Forms
 
         private void grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            Rectangle bounds = e.RowBounds;
-            Point point = bounds.Location;
             // The rectangle is 4 pixels narrower than the row header, so the right-aligned row
             // number keeps a small gap from the grid border. For a 40-pixel header, the text ends
             // 36 pixels into it.
-            Rectangle rectangle = new Rectangle(point.X,
+            Rectangle rectangle = new Rectangle(e.RowBounds.Location.X,
                 e.RowBounds.Location.Y,
                 this.grid.RowHeadersWidth - 4,
                 e.RowBounds.Height);

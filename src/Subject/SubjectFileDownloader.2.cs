@@ -241,8 +241,7 @@ namespace MellaZa.Subject
             string val = FileHelper.ReadStringFromFile(fileName, System.Text.Encoding.UTF8);
             try
             {
-                DataTable result = JsonConvert.DeserializeObject<DataTable>(val);
-                return result;
+                return JsonConvert.DeserializeObject<DataTable>(val);
             }
             catch
             {
