@@ -59,7 +59,7 @@ namespace MellaZa.Forms
                 {
                     // Title rows and missing questions carry SubjectType -1 and never show an
                     // answer.
-                    if ((int)item.SubjectType == -1) continue;
+                    if (item.SubjectType == SubjectType.None) continue;
 
                     item.ShowAnswer = value;
                 }
@@ -224,7 +224,7 @@ namespace MellaZa.Forms
                 _isSingleModle = value;
                 foreach (SubjectShowItem item in alList)
                 {
-                    if ((int)item.SubjectType == -1) continue;
+                    if (item.SubjectType == SubjectType.None) continue;
                     item.ShowSingleMode = value;
                 }
             }
@@ -396,7 +396,7 @@ namespace MellaZa.Forms
 
             newItem.SubjectId = 0;
             newItem.MyAnswer = string.Empty;
-            newItem.SubjectType = (SubjectType)(-1);
+            newItem.SubjectType = SubjectType.None;
             newItem.Title = caption;
             alList.Add(newItem);
             // The layout flag is true only for a freshly created item. A title item is not reset
@@ -439,7 +439,7 @@ namespace MellaZa.Forms
             // exist. Its other fields keep any values from an earlier use of the control.
             if (tblSubjectInfo.Rows.Count == 0)
             {
-                subjectItem.SubjectType = (SubjectType)(-1);
+                subjectItem.SubjectType = SubjectType.None;
                 subjectItem.Title = "题目不存在";
                 return;
             }

@@ -48,7 +48,7 @@ namespace MellaZa.Forms
         private string _myanswer = string.Empty;
         private SubjectShowTime _showtime;
         private List<Control> lstAnswer;
-        private SubjectType _subjectType = (SubjectType)(-1);
+        private SubjectType _subjectType = SubjectType.None;
 
         private bool _redraw = false;
         private KryptonButton btnRedo;
@@ -248,7 +248,7 @@ namespace MellaZa.Forms
             _redraw = true;
 
             _myanswer = string.Empty;
-            _subjectType = (SubjectType)(-1);
+            _subjectType = SubjectType.None;
 
             InitializeComponent();
         }
