@@ -317,8 +317,8 @@ namespace MellaZa
         }
         internal void OpenModuleInExamPanle(int index, string para)
         {
-            // Index 5 opens its panel without moving the checked title tab.
-            if (index != 5)
+            // The Ebbinghaus module (index 5) opens its panel without moving the checked title tab.
+            if (index != ModuleType.Ebbinghaus)
             {
                 // Checking the tab here only syncs the highlight. The flag suppresses
                 // chkTitle_CheckedChanged so the panel is opened once, by the call below. This
