@@ -187,7 +187,6 @@ namespace MellaZa.Forms
         /// <param name="cellText">绘制的文字</param>
         private void DrawImageText(Image img, string cellText)
         {
-            string text = cellText;
             StringFormat format = new StringFormat(StringFormatFlags.NoClip);
             StringFormat myStringFormat = new StringFormat(format.FormatFlags);
             format.Alignment = StringAlignment.Center;
@@ -208,19 +207,19 @@ namespace MellaZa.Forms
                 grp.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // The two out values are the characters fitted and the lines filled, not pixel
                 // sizes. The loop below compares the first with the text length.
-                grp.MeasureString(text, font, new SizeF(width, height), myStringFormat, out stringWidth, out stringHeight);
+                grp.MeasureString(cellText, font, new SizeF(width, height), myStringFormat, out stringWidth, out stringHeight);
                 // Shrinks the font 2 points at a time until the whole name fits or the size drops
                 // below 8. Starting at 14, the steps are 12, 10, 8 and 6, so the smallest size
                 // tried is 6.
-                while (stringWidth < text.Length && font.Size >= 8)
+                while (stringWidth < cellText.Length && font.Size >= 8)
                 {
                     font = new Font(font.FontFamily, font.Size - 2, FontStyle.Bold);
-                    grp.MeasureString(text, font, new SizeF(width, height), myStringFormat, out stringWidth, out stringHeight);
+                    grp.MeasureString(cellText, font, new SizeF(width, height), myStringFormat, out stringWidth, out stringHeight);
                 }
                 format.FormatFlags = myStringFormat.FormatFlags;
                 // The text is drawn directly into the image object passed in, so the caller gets
                 // that same image back with the caption on it.
-                grp.DrawString(text, font, new SolidBrush(Color.White), new RectangleF(2, 4, width, height + 5), format);
+                grp.DrawString(cellText, font, new SolidBrush(Color.White), new RectangleF(2, 4, width, height + 5), format);
                 grp.Flush();
             }
             finally
