@@ -72,13 +72,13 @@ namespace MellaZa
                 if (btn.Checked == false)
                     return;
 
-                foreach (var temp in _lstCourseClass)
+                foreach (var classButton in _lstCourseClass)
                 {
                     // Only a checked button other than the sender is cleared, so each click causes
                     // a single extra CheckedChanged that returns at the guard above.
-                    if (temp.Checked && temp != btn)
+                    if (classButton.Checked && classButton != btn)
                     {
-                        temp.Checked = false;
+                        classButton.Checked = false;
                     }
                 }
 

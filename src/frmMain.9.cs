@@ -359,10 +359,10 @@ namespace MellaZa
             try
             {
                 CourseHelper cour = new CourseHelper();
-                DataTable temp = cour.SearchCourse(txtSearchChar.Text);
+                DataTable courses = cour.SearchCourse(txtSearchChar.Text);
                 // The search result table goes to buyCoursePanel.Stop with false as its second
                 // argument.
-                buyCoursePanel.LoadCourseList(temp, false);
+                buyCoursePanel.LoadCourseList(courses, false);
             }
             catch
             {

@@ -852,7 +852,7 @@ namespace MellaZa.Forms
 
             // The form is repainted only when a hover flag actually changes, which limits repaints
             // during ordinary mouse movement.
-            bool b = false;
+            bool repaint = false;
 
             //判断是否在关闭按钮区域内
             if ((mea.X > CloseBitmapLocation.X) && (mea.X < CloseBitmapLocation.X + CloseBitmapSize.Width)
@@ -871,7 +871,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     this.Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             //判断是否在最小化按钮区域内
@@ -891,7 +891,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     this.Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             //判断是否在最大化按钮区域内
@@ -911,7 +911,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             else if (bHasOptionMenu
@@ -930,7 +930,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     this.Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             else if (bHasOptionMenu
@@ -949,7 +949,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     this.Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             else if (bHasOptionMenu
@@ -968,7 +968,7 @@ namespace MellaZa.Forms
                     bIsMouseOverBorder = false;
                     this.Cursor = Cursors.Hand;
 
-                    b = true;
+                    repaint = true;
                 }
             }
             //判断是否在窗体边框上
@@ -1043,7 +1043,7 @@ namespace MellaZa.Forms
                     bIsMouseOverTitle = true;
                     bIsMouseOverBorder = false;
 
-                    b = true;
+                    repaint = true;
                 }
                 else if (bIsMouseDown)
                 {
@@ -1053,10 +1053,10 @@ namespace MellaZa.Forms
             else
             {
                 // Leaving the close, title or border area triggers a repaint. Leaving min, max,
-                // option, setting or user does not set b here.
+                // option, setting or user does not set repaint here.
                 if (bIsMouseOverClose || bIsMouseOverTitle || bIsMouseOverBorder)
                 {
-                    b = true;
+                    repaint = true;
                 }
 
                 bIsMouseOverClose = false;
@@ -1070,7 +1070,7 @@ namespace MellaZa.Forms
                 Cursor = Cursors.Default;
             }
 
-            if (b)
+            if (repaint)
             {
                 this.Invalidate();
             }

@@ -414,9 +414,9 @@ namespace MellaZa.Forms
             if (answersplit.Length >= answercount)
             {
                 int j = 0;
-                foreach (string temp in answersplit)
+                foreach (string piece in answersplit)
                 {
-                    if (temp.Trim().Length != 0)
+                    if (piece.Trim().Length != 0)
                     {
                         // More non-empty pieces than options means an option letter also occurs
                         // inside option text, so this split cannot be trusted and the fallback
@@ -431,7 +431,7 @@ namespace MellaZa.Forms
                             //避免题干含有选项的关键字母，比如：“正确答案是A、B”
                             if (answer.IndexOf(spliters[j]) != -1)
                             {
-                                answers.Add(spliters[j] + temp.TrimEnd());
+                                answers.Add(spliters[j] + piece.TrimEnd());
                             }
                         }
                         j++;

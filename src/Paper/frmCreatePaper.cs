@@ -319,8 +319,8 @@ namespace MellaZa.Paper
                 subjectNumArray = getRandomNum(relSubjectNum, 0, vSubjects.Length);
                 for (var i = 0; i < subjectNumArray.Length; i++)
                 {
-                    int num = subjectNumArray[i];
-                    dtAllSubject.Rows.Add(relSubjectType, vSubjects[num]["Kid"], itemSubjectType["Score"]);
+                    int rowIndex = subjectNumArray[i];
+                    dtAllSubject.Rows.Add(relSubjectType, vSubjects[rowIndex]["Kid"], itemSubjectType["Score"]);
                 }
             }
             // A returned id of 0 is how the caller detects that no paper was built.

@@ -549,18 +549,18 @@ namespace MellaZa.Subject
             //多线程下载    
             for (int i = 0; i < _threadNum; i++)
             {
-                List<int> temp = new List<int>();
-                temp.Add(i * blockSize);
+                List<int> range = new List<int>();
+                range.Add(i * blockSize);
                 // HTTP range ends are inclusive, hence the -1 on each end offset.
                 if (remainder != 0 && _threadNum - 1 == i)
                 {
-                    temp.Add(i * blockSize + blockSize + remainder - 1);
+                    range.Add(i * blockSize + blockSize + remainder - 1);
                 }
                 else
                 {
-                    temp.Add(i * blockSize + blockSize - 1);
+                    range.Add(i * blockSize + blockSize - 1);
                 }
-                readft.Add(temp);
+                readft.Add(range);
                 //这个地方千万注意，一定要写在循环中，不然谁也不知道到底是哪个线程在下载了
                 _thread[i] = new Thread(Download);
                 _thread[i].Name = i.ToString();
