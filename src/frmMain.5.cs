@@ -54,15 +54,15 @@ namespace MellaZa
             // children still to be visited.
             for (int i = parentControl.Controls.Count - 1; i >= 0; i--)
             {
-                Control tmpControl1 = parentControl.Controls[i];
+                Control child = parentControl.Controls[i];
                 // Border edges are kept in the parent and not disposed. Every other child is
                 // removed and disposed.
-                if (tmpControl1 is ComponentFactory.Krypton.Toolkit.KryptonBorderEdge)
+                if (child is ComponentFactory.Krypton.Toolkit.KryptonBorderEdge)
                 {
                     continue;
                 }
-                parentControl.Controls.Remove(tmpControl1);
-                tmpControl1.Dispose();
+                parentControl.Controls.Remove(child);
+                child.Dispose();
             }
         }
 

@@ -54,39 +54,39 @@ namespace MellaZa.Forms
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Pen pen1;
-            SolidBrush brush1;
+            Pen pen;
+            SolidBrush brush;
             if (this._transparentBG)
             {
                 // Alpha must lie in 0..255 or Color.FromArgb throws during paint; 125 is roughly
                 // half-covering.
-                Color color1 = Color.FromArgb(this._alpha, base.BackColor);
-                pen1 = new Pen(color1, 0f);
-                brush1 = new SolidBrush(color1);
+                Color color = Color.FromArgb(this._alpha, base.BackColor);
+                pen = new Pen(color, 0f);
+                brush = new SolidBrush(color);
             }
             else
             {
-                pen1 = new Pen(base.BackColor, 0f);
-                brush1 = new SolidBrush(base.BackColor);
+                pen = new Pen(base.BackColor, 0f);
+                brush = new SolidBrush(base.BackColor);
             }
             base.OnPaint(e);
             float width = this.Size.Width;
             float height = this.Size.Height;
-            e.Graphics.DrawRectangle(pen1, 0f, 0f, width, height);
-            e.Graphics.FillRectangle(brush1, 0f, 0f, width, height);
-            pen1.Dispose();
-            brush1.Dispose();
+            e.Graphics.DrawRectangle(pen, 0f, 0f, width, height);
+            e.Graphics.FillRectangle(brush, 0f, 0f, width, height);
+            pen.Dispose();
+            brush.Dispose();
         }
 
         protected override CreateParams CreateParams
         {
             get
             {
-                CreateParams params1 = base.CreateParams;
+                CreateParams createParams = base.CreateParams;
                 // 0x20 is WS_EX_TRANSPARENT, which makes windows beneath this one paint first so
                 // the fill can blend over them.
-                params1.ExStyle = (params1.ExStyle | 0x20);
-                return params1;
+                createParams.ExStyle = (createParams.ExStyle | 0x20);
+                return createParams;
             } //get
         } //CreateParams
 

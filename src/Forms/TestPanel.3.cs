@@ -190,7 +190,7 @@ namespace MellaZa.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnCompleteTest_Click(object sender, EventArgs e)
 		{
-			MellaZa.Subject.frmCompleteSubject frm1;
+			MellaZa.Subject.frmCompleteSubject frmComplete;
 			if ((subjectShowPanel1.subjectList.Items.Count == 0))
 			{
 				return;
@@ -199,11 +199,11 @@ namespace MellaZa.Forms
 			{
 				DataTable dt =
 					subjectShowPanel1.BuildExamResultTable(subjectShowPanel1.SubjectDataTable, false);
-				frm1 =
+				frmComplete =
 					new MellaZa.Subject.frmCompleteSubject(dt, false);
-				if (!frm1.IsDisposed)
+				if (!frmComplete.IsDisposed)
 				{
-					frm1.ShowDialog();
+					frmComplete.ShowDialog();
 				}
 			}
 			catch

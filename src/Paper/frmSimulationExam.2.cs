@@ -250,26 +250,26 @@ namespace MellaZa.Paper
         /// <param name="subjectType"></param>
         private void RefreshSubjectTypeCount(int subjectType)
         {
-            ComponentFactory.Krypton.Toolkit.KryptonCheckButton kryptonCheckButton1 = null;
+            ComponentFactory.Krypton.Toolkit.KryptonCheckButton typeButton = null;
             foreach (ComponentFactory.Krypton.Toolkit.KryptonCheckButton k in this.kryptonCheckSet1.CheckButtons)
             {
                 // Buttons are matched by the integer type stored in Tag by BuildTypeCheck. If
                 // there is no match, the caption is left unchanged.
                 if (Convert.ToInt32(k.Tag) == subjectType)
                 {
-                    kryptonCheckButton1 = k;
+                    typeButton = k;
                     break;
                 }
             }
-            if (kryptonCheckButton1 != null)
+            if (typeButton != null)
             {
                 // The caption has the form "Name(done/total)". This keeps everything up to and
                 // including '(' and everything from '/' onward, and swaps in only the finished
                 // count. For example, "单选(2/5)" becomes "单选(3/5)" after one more is finished. The
                 // text must contain both '(' and '/', or Substring throws.
-                kryptonCheckButton1.Text = kryptonCheckButton1.Text.Substring(0, kryptonCheckButton1.Text.IndexOf('(') + 1)
+                typeButton.Text = typeButton.Text.Substring(0, typeButton.Text.IndexOf('(') + 1)
                     + tblsubjects.Select("TYPE=" + subjectType.ToString() + " and IsFinish = 1").Length.ToString()
-                    + kryptonCheckButton1.Text.Substring(kryptonCheckButton1.Text.IndexOf('/'));
+                    + typeButton.Text.Substring(typeButton.Text.IndexOf('/'));
             }
         }
     }
