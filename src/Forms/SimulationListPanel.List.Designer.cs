@@ -5,7 +5,7 @@ namespace MellaZa.Forms
         #region 试卷列表设计器生成的代码
 
         /// <summary>
-        /// 试卷列表（SimulationListPanel.cs / .2.cs）的控件：左侧章节列表（设计器的 kryptonPanel18 与 chapterListPanel）上方的标题和下方的地区栏，
+        /// 试卷列表（SimulationListPanel.cs / SimulationListPanel.Events.cs）的控件：左侧章节列表（设计器的 kryptonPanel18 与 chapterListPanel）上方的标题和下方的地区栏，
         /// 右侧的未考/已考切换、生成试卷、试卷表格与试用提示。在 InitializeComponent 之后调用
         /// </summary>
         private void InitializeListComponent()

@@ -5,7 +5,7 @@ using MellaZa.Paper;
 namespace MellaZa.Forms
 {
     /// <summary>
-    /// 试卷列表（真题与章节试卷，SimulationListPanel.3.cs）：显示、隐藏与打开试卷的窗口
+    /// 试卷列表（真题与章节试卷，SimulationListPanel.PaperLoading.cs）：显示、隐藏与打开试卷的窗口
     /// </summary>
     public partial class SimulationListPanel : UserControl
     {

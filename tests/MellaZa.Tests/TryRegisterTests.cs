@@ -7,7 +7,7 @@ using Xunit;
 namespace MellaZa.Tests
 {
     /// <summary>
-    /// frmMain.TryRegister, the registration gate of opening a course (frmMain.5.cs): a free course needs no
+    /// frmMain.TryRegister, the registration gate of opening a course (frmMain.OnlineCheck.cs): a free course needs no
     /// registration; for a course with a serial code it opens SerialCode.frmRegister, and a refused code or a
     /// cancelled dialog leaves the course closed. Compiles once frmMain is in the build.
     /// </summary>

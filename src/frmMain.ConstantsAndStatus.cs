@@ -67,7 +67,7 @@ namespace MellaZa
         }
 
         /// <summary>
-        /// 显示最近一次模拟考试的结果（取自 frmMain.14.cs，那一份不在生成中）
+        /// 显示最近一次模拟考试的结果（取自 frmMain.BackgroundDownloads.cs，那一份不在生成中）
         /// </summary>
         private void DownloadSimulationExamResult()
         {
