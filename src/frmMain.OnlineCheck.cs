@@ -224,34 +224,23 @@ namespace MellaZa
         /// <param name="online"></param>
         private void SetOnlineShow(bool online)
         {
-            // The buy message is read on the calling thread (the timer's, whose catch swallows a
-            // failing query); only the label is set on the UI thread.
-            string buyMessage = online ? ExamHelper.GetBuyMessage() : null;
-            MethodInvoker show = delegate
+            // Runs on the timer thread: the buy message is read here, where the caller's catch
+            // swallows a failing query, and SetSystemMessage puts each text on the label from the
+            // UI thread.
+            if (online)
             {
-                if (online)
+                if ("我的账户1".Equals(lblSystemMsg.Text))
                 {
-                    if ("我的账户1".Equals(lblSystemMsg.Text))
-                    {
-                        lblSystemMsg.Text = "";
-                    }
-                    lblSystemMsg.Text = buyMessage;
-                    lblSystemMsg.Enabled = true;
+                    SetSystemMessage("");
                 }
-                else
-                {
-                    lblSystemMsg.Text = "我的账户1";
-                    lblSystemMsg.Text = Program.MachineId;
-                    lblSystemMsg.Enabled = true;
-                }
-            };
-            if (this.InvokeRequired)
-            {
-                this.BeginInvoke(show);
+                SetSystemMessage(ExamHelper.GetBuyMessage());
+                lblSystemMsg.Enabled = true;
             }
             else
             {
-                show();
+                SetSystemMessage("我的账户1");
+                SetSystemMessage(Program.MachineId);
+                lblSystemMsg.Enabled = true;
             }
         }
 
