@@ -40,6 +40,19 @@ namespace MellaZa.Tests
             return host;
         }
 
+        /// <summary>
+        /// Builds a paper of course 3 holding question 3001; returns its id.
+        /// </summary>
+        private static int BuildPaper(string name)
+        {
+            DataTable subjects = new DataTable();
+            subjects.Columns.Add("SubjectType", typeof(int));
+            subjects.Columns.Add("Kid", typeof(int));
+            subjects.Columns.Add("Score", typeof(decimal));
+            subjects.Rows.Add(0, 3001, 1m);
+            return new CourseHelper().BuildNewPaper(3, 1, 10, name, subjects);
+        }
+
         private static int[] Listed(SelectSubjectPanel panel)
         {
             KryptonDataGridView grid = LicenceTestSupport.Field<KryptonDataGridView>(panel, "grid");
@@ -198,12 +211,7 @@ namespace MellaZa.Tests
         public void APaperDeletedFromTheSimulationListIsGone()
         {
             CourseHelper helper = new CourseHelper();
-            DataTable subjects = new DataTable();
-            subjects.Columns.Add("SubjectType", typeof(int));
-            subjects.Columns.Add("Kid", typeof(int));
-            subjects.Columns.Add("Score", typeof(decimal));
-            subjects.Rows.Add(0, 3001, 1m);
-            int paperId = helper.BuildNewPaper(3, 1, 10, "待删除的试卷", subjects);
+            int paperId = BuildPaper("待删除的试卷");
 
             SimulationListPanel panel = new SimulationListPanel();
             using (Host(panel))
@@ -224,12 +232,7 @@ namespace MellaZa.Tests
         [Fact]
         public void APaperWhoseWindowWasClosedOpensAgain()
         {
-            DataTable subjects = new DataTable();
-            subjects.Columns.Add("SubjectType", typeof(int));
-            subjects.Columns.Add("Kid", typeof(int));
-            subjects.Columns.Add("Score", typeof(decimal));
-            subjects.Rows.Add(0, 3001, 1m);
-            new CourseHelper().BuildNewPaper(3, 1, 10, "再次打开的试卷", subjects);
+            BuildPaper("再次打开的试卷");
 
             SimulationListPanel panel = new SimulationListPanel();
             using (Host(panel))
