@@ -180,12 +180,12 @@ namespace MellaZa.Forms
                 {
                     foreach (var item in lstAnswer)
                     {
-                        // A checked option is only unchecked here and stays enabled; only
-                        // unchecked options, and controls that are not check buttons, get
-                        // disabled.
+                        // A checked option keeps its check and stays enabled, so the given
+                        // answer stays shown and stored; only unchecked options, and controls
+                        // that are not check buttons, get disabled.
                         if (item is KryptonCheckButton && (item as KryptonCheckButton).Checked)
                         {
-                            (item as KryptonCheckButton).Checked = false;
+                            item.Enabled = true;
                         }
                         else
                         {

@@ -103,6 +103,21 @@ namespace MellaZa.Tests
             });
         }
 
+        [Fact]
+        public void FinishingAMultipleChoiceKeepsTheGivenAnswer()
+        {
+            Run(SubjectShowTime.Test, true, "ID=1002", panel =>
+            {
+                SubjectShowItem multi = Item(panel, 1002);
+                Button(multi, "A.").PerformClick();
+                Button(multi, "C.").PerformClick();
+                Controls(multi).OfType<KryptonButton>().Single(b => b.Name == "btnFinishAnswer").PerformClick();
+                Assert.True(multi.Finish);
+                Assert.Equal("A.C.", multi.MyAnswer);
+                Assert.True(((KryptonCheckButton)Button(multi, "C.")).Checked);
+            });
+        }
+
         // Shows a panel with the questions of the filter in a form, runs the test, then closes it and puts
         // back the user state of the questions.
         private static void Run(SubjectShowTime showTime, bool singleMode, string filter, Action<SubjectShowPanel> test)
