@@ -48,6 +48,13 @@ namespace MellaZa.Subject
             {
                 cmbFont.Items.Add(s);
             }
+
+            // The dialog opens on the saved choices, so a confirm keeps what it does not change.
+            idownloadsubject.Checked = TALVITOR.BLLClient.CusSettingHelper.GetSettingValue("downloadsubject") == "1";
+            btnBackColor.StateCommon.Back.Color1 = btnBackColor.StateCommon.Back.Color2 = btnBackColor.OverrideDefault.Back.Color1 = btnBackColor.OverrideDefault.Back.Color2 = Program.SubjectBackColor;
+            btnForeColor.StateCommon.Back.Color1 = btnForeColor.StateCommon.Back.Color2 = btnForeColor.OverrideDefault.Back.Color1 = btnForeColor.OverrideDefault.Back.Color2 = Program.SubjectForeColor;
+            tbFontSize.Value = (int)((Font)Program.SubjectFont).Size;
+            cmbFont.Text = ((Font)Program.SubjectFont).Name;
         }
 
         private void btnEnter_Click(object sender, EventArgs e)
@@ -70,8 +77,9 @@ namespace MellaZa.Subject
                     cs.SetValue("MoveNextSubjectType", movenextsubjecttype.ToString());
                 }
                 cs.SetValue("downloadsubject", this.idownloadsubject.Checked ? "1" : "0");
-                // With no font chosen, none of the font, size or colour settings are saved or
-                // applied, so an unchanged colour pick is lost too.
+                // The list opens on the current font; only when that font is not in the list
+                // and none is chosen are the font, size and colour settings neither saved nor
+                // applied.
                 if (this.cmbFont.Text.Length > 0)
                 {
                     cs.SetValue("QueryFont", cmbFont.Text.ToString());

@@ -99,7 +99,9 @@ namespace MellaZa.Tests
         [Fact]
         public void FontChosenInTheDialogIsWhatStartUpReads()
         {
-            // A stored move-next mode 1 is shown, and a change back to mode 0 is stored too.
+            // A stored move-next mode 1 is shown, and a change back to mode 0 is stored too; the
+            // download option, left alone, keeps its stored value.
+            new CusSettingHelper().SetValue("downloadsubject", "1");
             FieldInfo moveNext = typeof(frmMain).Assembly.GetType("MellaZa.Program").GetField("MoveNextSubjectType", BindingFlags.Public | BindingFlags.Static);
             new CusSettingHelper().SetValue("MoveNextSubjectType", "1");
             moveNext.SetValue(null, 1);
@@ -118,6 +120,7 @@ namespace MellaZa.Tests
             dialog.Dispose();
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("0", new CusSettingHelper().GetSetting("MoveNextSubjectType"));
+            Assert.Equal("1", new CusSettingHelper().GetSetting("downloadsubject"));
 
             // Start-up (frmMain's constructor, through InitPara) sets the subject font from the
             // settings; another font is put in place first, so the one read back comes from them.
@@ -129,6 +132,21 @@ namespace MellaZa.Tests
             Font read = (Font)subjectFont.GetValue(null);
             Assert.Equal(chosen, read.Name);
             Assert.Equal(15f, read.Size);
+
+            // The dialog opens on that font, so a new size alone is saved with it.
+            var sizeOnly = new frmSetSubjectFont();
+            ShowDialogDriven(sizeOnly, () =>
+            {
+                Field<TrackBar>(sizeOnly, "tbFontSize").Value = 12;
+                Field<Button>(sizeOnly, "btnEnter").PerformClick();
+            });
+            sizeOnly.Dispose();
+            using (var main = new frmMain())
+            {
+            }
+            read = (Font)subjectFont.GetValue(null);
+            Assert.Equal(chosen, read.Name);
+            Assert.Equal(12f, read.Size);
         }
 
         [Fact]
