@@ -68,7 +68,14 @@ namespace MellaZa.Forms
         public bool IsPasswordChar
         {
             get { return this._passwordChar; }
-            set { this._passwordChar = value; }
+            set
+            {
+                this._passwordChar = value;
+
+                // With no hint the box never shows unmasked text, so the mask goes on at once.
+                if (this._textHint.Length == 0)
+                    this.Edit.PasswordChar = value ? '*' : '\0';
+            }
         }
 
         /// <summary>
@@ -90,6 +97,10 @@ namespace MellaZa.Forms
             set
             {
                 this.Edit.Text = value;
+
+                // Text put in a password box is masked at once; only the hint is shown unmasked.
+                if (this._passwordChar && value.Length > 0)
+                    this.Edit.PasswordChar = '*';
 
                 // An empty value gets the grey hint colour, although the hint text is not put back
                 // until Leave or the next unfocused paint.

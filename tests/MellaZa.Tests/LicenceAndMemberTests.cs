@@ -93,6 +93,8 @@ namespace MellaZa.Tests
             {
                 LicenceTestSupport.Invoke(f, "picResigst_Click", f, EventArgs.Empty);
                 LicenceTestSupport.FillMember(f, name, "secret12", name + "@example.com");
+                // A password put in before its box is focused is masked too.
+                Assert.Equal('*', LicenceTestSupport.Field<MellaZa.Forms.CLEdit>(f, "txtPassword1").Edit.PasswordChar);
                 LicenceTestSupport.Invoke(f, "btnEnter_Click", f, EventArgs.Empty);
             }))
             {
