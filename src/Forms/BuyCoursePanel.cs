@@ -156,8 +156,8 @@ namespace MellaZa.Forms
         private Point GetAddCourseLocation()
         {
             // The add tile takes the slot right after the last course. With 3 columns and 4
-            // courses, i = 4 gives column 1, row 1, so X = 10 + 1 * (330 + 5) = 345 and Y = 10 +
-            // (tile height + 10).
+            // courses, i = 4 gives column 1, row 1, so unscrolled X = 10 + 1 * (330 + 5) = 345
+            // and Y = 10 + (tile height + 10).
             int i = _itemcount;
             // With no courses there is no tile to measure, so the fixed top-left spot is used and
             // GetFirstItemHeight is never read.
@@ -178,7 +178,7 @@ namespace MellaZa.Forms
             }
             x = i % _colCount;
             y = i / _colCount;
-            return new System.Drawing.Point((10 + (x * (width + 5))), (10 + y * (GetFirstItemHeight + 10)));
+            return new System.Drawing.Point((10 + (x * (width + 5))) - this.HorizontalScroll.Value, (10 + y * (GetFirstItemHeight + 10)) - this.VerticalScroll.Value);
         }
         /// <summary>
         /// 对课程内容进行绘图
@@ -361,7 +361,8 @@ namespace MellaZa.Forms
                         {
                             ctl.Width = 330;
                         }
-                        ctl.Location = new System.Drawing.Point((10 + (x * (ctl.Width + 5))), (10 + y * (ctl.Height + 10)));
+                        // Less the scroll offsets, as in BuildByCourseItem.
+                        ctl.Location = new System.Drawing.Point((10 + (x * (ctl.Width + 5))) - this.HorizontalScroll.Value, (10 + y * (ctl.Height + 10)) - this.VerticalScroll.Value);
                     }
                     i++;
                 }

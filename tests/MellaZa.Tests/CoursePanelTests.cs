@@ -220,6 +220,25 @@ namespace MellaZa.Tests
             Assert.Equal(2, selected);
         }
 
+        [Fact]
+        public void MyCoursesReloadedWhileScrolledKeepTheAddTileInTheSlotAfterTheLastCourse()
+        {
+            BuyCoursePanel panel = new BuyCoursePanel();
+            using (Form host = Show(panel))
+            {
+                host.Height = 250;
+                DataTable courses = new CourseHelper().GetStudentBuyCourse2(0, 0);
+                panel.LoadCourseList(courses, true);
+                panel.AutoScrollPosition = new System.Drawing.Point(0, 100);
+                Assert.NotEqual(0, panel.VerticalScroll.Value);
+                panel.LoadCourseList(courses, true);
+
+                BuyCourseItem first = panel.Controls.OfType<BuyCourseItem>().First();
+                PictureBox add = Field<PictureBox>(panel, "picAddCourse");
+                Assert.Equal(first.Top + panel.CourseCount / 3 * (first.Height + 10), add.Top);
+            }
+        }
+
         /// <summary>
         /// Answers every message box shown while it lives with the given result and records its text.
         /// </summary>
