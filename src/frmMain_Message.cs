@@ -112,8 +112,9 @@ namespace MellaZa
             {
                 if (this.mMessageData.Rows.Count > 0)
                 {
-                    // Only the first unread row is shown per tick. It is marked read and removed,
-                    // so the next tick moves on to the following row.
+                    // Only the first unread row is shown per tick. It is removed whether it is
+                    // shown and marked read here or was read elsewhere, so the next tick moves on
+                    // to the following row.
                     int messageId = TypeConvert.ToInt(this.mMessageData.Rows[0]["MessageID"]);
                     this.ShowMessageList(); //刷新通知列表
 
@@ -121,8 +122,8 @@ namespace MellaZa
                     {
                         AppFun.MessageBoxSoundShow(Resources.TipMass, "考务通知");
                         this.ClientDataExchange.SaveMessageIsRead(messageId);
-                        this.mMessageData.Rows.RemoveAt(0);
                     }
+                    this.mMessageData.Rows.RemoveAt(0);
 
                     // Once every notice has been shown, the timer is stopped, disposed and
                     // cleared, so it never fires again.
